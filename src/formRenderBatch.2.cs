@@ -58,12 +58,6 @@ namespace V4
 		movieTool movieTool = new movieTool();
 		public UIprefs UIPrefs = new UIprefs();
 
-		/// <summary>
-		/// Container extensions that count as video clips; image-sequence extensions such as .DPX
-		/// are handled on their own in listView1_SelectedIndexChanged.
-		/// </summary>
-		private string[] extensions = {".mov", ".mts", ".m2ts", ".ts", ".avi", ".mxf", ".mpg", ".mp4", ".m2t"};
-
 		public Fader fader = new Fader();
 		private LensTool lensTool = new LensTool();
 		private SQL sql = new SQL();

@@ -13,7 +13,6 @@ using System.Security.Cryptography;
 using System.Media;
 using MySql.Data.MySqlClient;
 using NAudio.Codecs;
-using MovieTool;
 using AxQTOControlLib;
 using Microsoft.Win32;
 using System.Resources;
@@ -1031,7 +1030,7 @@ namespace V4
         /// Extensions are matched in lower case. Path.GetExtension includes the dot, so each entry
         /// starts with one.
         /// </summary>
-        readonly List<string> extensions = new List<string> { ".mov", ".mp4", ".mkv", ".avi", ".mxf", ".ts", ".3gp", ".vob", ".flv", ".wmv", ".wav", ".aif", ".aifc", ".aiff" };
+        readonly List<string> extensions = new List<string> { ".mov", ".mp4", ".mkv", ".avi", ".mxf", ".ts", ".3gp", ".vob", ".flv", ".wmv", ".wav", ".aif", ".aifc", ".aiff", ".mts", ".m2ts", ".mpg", ".m2t" };
 
         /// <summary>
         /// Queues each new media file once and restarts the delayed conversion. The straggler scan

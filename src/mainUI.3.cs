@@ -1242,8 +1242,7 @@ namespace V4
 
     private void toolStripMenuItem3_Click(object sender, EventArgs e)
     {
-      prefs p = new prefs();
-      p.Show(this);
+      ((formRenderBatch)Application.OpenForms["formRenderBatch"]).UIPrefs.Show(this);
     }
 
     private void label21_Click(object sender, EventArgs e)

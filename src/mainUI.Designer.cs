@@ -1,0 +1,9 @@
+namespace V4
+{
+    partial class mainUI
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}

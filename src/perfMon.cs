@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace V4
+{
+    public partial class perfMon : Form
+    {
+        
+        public perfMon()
+        {
+        }
+    }
+}

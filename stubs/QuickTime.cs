@@ -1,0 +1,3 @@
+namespace QTOLibrary { public class QTMovie { public int Time, Duration, TimeScale; public float AudioVolume; public bool Loop, KeysEnabled; public void Play(double rate) {} public void Pause() {} public void Stop() {} public void Disconnect() {} } }
+namespace QTOControlLib { public enum QTSizingModeEnum { qtMovieFitsControl, qtMovieFitsControlMaintainAspectRatio } }
+namespace AxQTOControlLib { public class AxQTControl : System.Windows.Forms.Control { public string FileName; public QTOLibrary.QTMovie Movie = new QTOLibrary.QTMovie(); public QTOControlLib.QTSizingModeEnum Sizing; } public class _IQTControlEvents_MouseMoveEvent {} }

@@ -1,0 +1,1 @@
+namespace SharpOSC { public class OscMessage { public OscMessage(string address, object arg) {} } public class UDPSender { public UDPSender(string host, int port) {} public void Send(OscMessage m) {} } }
