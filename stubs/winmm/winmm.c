@@ -1,7 +1,7 @@
 /* Stands in for Windows winmm.dll under Mono (built into libwinmm.so beside V4.exe, which Mono
    loads for DllImport("winmm.dll")): the MIDI-input calls NAudio 1.10's MidiIn makes. It offers
    one virtual input device. Raw MIDI bytes written to the named pipe "midi-in" beside this
-   library (made when the device is opened) are parsed into short messages and delivered to the
+   library (made when the devices are counted) are parsed into short messages and delivered to the
    CALLBACK_FUNCTION as Windows does: MIM_DATA, the packed message in dwParam1, milliseconds
    since midiInStart in dwParam2. Example: printf '\x90\x3c\x7f' > midi-in */
 #define _GNU_SOURCE
@@ -22,9 +22,9 @@
 #define MMSYSERR_BADDEVICEID 2
 #define MMSYSERR_ALLOCATED 4
 #define MMSYSERR_NOMEM 7
+#define MMSYSERR_INVALFLAG 10
 #define CALLBACK_TYPEMASK 0x70000
 #define CALLBACK_FUNCTION 0x30000
-#define MMSYSERR_INVALFLAG 10
 
 typedef void (*midi_callback)(intptr_t handle, int msg, intptr_t instance, intptr_t param1, intptr_t param2);
 
@@ -39,22 +39,13 @@ typedef struct {
 static device *current;  /* the one open handle, or NULL */
 
 typedef struct { uint16_t mid, pid; uint32_t driver_version; char name[32]; uint32_t support; } MIDIINCAPS;
-typedef struct { uint16_t mid, pid; uint32_t driver_version; uint16_t name[32]; uint32_t support; } MIDIINCAPSW;
 
-static const char product_name[] = "V4 Virtual MIDI In";
-
-
-/* NAudio declares it with CharSet.Auto; the size it passes tells which layout it marshals. */
-int midiInGetDevCaps(intptr_t id, void *caps, int size)
+/* NAudio declares it with CharSet.Auto, which Mono on Linux marshals with 8-bit characters. */
+int midiInGetDevCaps(intptr_t id, MIDIINCAPS *caps, int size)
 {
     if (id != 0) return MMSYSERR_BADDEVICEID;
     memset(caps, 0, size);
-    if (size >= (int)sizeof(MIDIINCAPSW)) {
-        MIDIINCAPSW *c = caps;
-        for (int i = 0; product_name[i]; i++) c->name[i] = product_name[i];
-    } else {
-        strcpy(((MIDIINCAPS *)caps)->name, product_name);
-    }
+    strcpy(caps->name, "V4 Virtual MIDI In");
     return 0;
 }
 
