@@ -41,7 +41,7 @@ namespace V4
                         movie = ".m4a";
                         acodec = " -c:a alac -strict experimental ";
                         break;
-                    case "copy":
+                    case "Copy":
                         // Stream copy keeps the source extension, because the container has to
                         // match the copied stream.
                         movie = Path.GetExtension(origFile);
@@ -129,7 +129,7 @@ namespace V4
             // Create standardized metadata to inform editor of original clip framerate and timecode
             //
             if (checkBoxCopyright.Checked && textBoxCopyright.Text != "")
-                metaData = "-metadata:s:v:0 reel_name=\"" + textBoxPrefix.Text.Replace("\"", "\\\"") + "\" -metadata copyright=\"" + textBoxCopyright.Text.Replace("\"", "\\\"") + "\"";
+                metaData = " -metadata:s:v:0 reel_name=\"" + textBoxPrefix.Text.Replace("\"", "\\\"") + "\" -metadata copyright=\"" + textBoxCopyright.Text.Replace("\"", "\\\"") + "\"";
             if (!checkBoxCopyright.Checked || textBoxCopyright.Text == "")
                 metaData = " -metadata:s:v:0 reel_name=\"" + textBoxPrefix.Text.Replace("\"", "\\\"") + "\"";
 
@@ -399,11 +399,11 @@ namespace V4
                 //only vingetting
                 if (lensTool.checkBoxVig.Checked && lensTool.radioButton4.Checked)
                 {
-                    filterString += "vignette=PI/8" + corrInvert;
+                    filterString += ",vignette=PI/8" + corrInvert;
                 }
                 if (lensTool.checkBoxVig.Checked && lensTool.radioButton5.Checked)
                 {
-                    filterString += "vignette=PI/4 + mode";
+                    filterString += ",vignette=PI/4" + corrInvert;
                 }
             }
             if (labelLUT.Text != "N/A" && File.Exists(lutName))
@@ -574,13 +574,13 @@ namespace V4
                 {
                     filterString += "scale=w=" + width + ":h=" + height + ",crop=" + width + ":" + ycrop + ":0:" + yo;
                 }
-                // DCI scale options rescale after the crop and then trim to UHD or HD height; the
+                // DCI crop options rescale after the crop and then trim to UHD or HD height; the
                 // crop offsets of 128 and 64 are taken from the top.
-                if (labelScale.Text == "DCI 4K")
+                if (labelCrop.Text == "4K-UHD")
                 {
                     filterString += ",scale=w=3840:h=2160,crop=3840:2160:0:128";
                 }
-                if (labelScale.Text == "DCI 2K")
+                if (labelCrop.Text == "2K-HD")
                 {
                     filterString += ",scale=w=1920:h=1080,crop=1920:1080:0:64";
                 }

@@ -162,7 +162,7 @@ namespace V4
                 }
                 this.fps = "60";
             }
-            if (this.labelFactor.Text == "1/8 Speed")
+            if (this.labelFactor.Text == "4/5 Speed")
             {
                 if (!this.checkBoxPTSAudio.Checked)
                 {
@@ -292,7 +292,8 @@ namespace V4
                                 num2++;
                             }
                         }
-                        str2 = Math.Round(num3 * this.frameRate, 0).ToString();
+                        this.numFrames = Math.Round(num3 * this.frameRate, 0);
+                        str2 = this.numFrames.ToString();
                         this.labelNumFrames.Text = str2.ToString();
                     }
                     // An existing output under any of the four container extensions triggers the
@@ -384,12 +385,12 @@ namespace V4
                     {
                         if ((this.labelCodec.Text == "PNG") || ((this.labelCodec.Text == "DPX") || (this.labelCodec.Text == "TIFF")))
                         {
-                            if (this.labelAcodec.Text == "44.1k 16-bit")
+                            if (this.labelAcodec.Text == "44k 16-bit")
                             {
                                 this.acodec = " -acodec pcm_s16le -ar 44100";
                                 this.movie = ".wav";
                             }
-                            if (this.labelAcodec.Text == "44.1k 24-bit")
+                            if (this.labelAcodec.Text == "44k 24-bit")
                             {
                                 this.acodec = " -acodec pcm_s24le -ar 44100";
                                 this.movie = ".wav";

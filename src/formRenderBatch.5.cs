@@ -519,8 +519,8 @@ namespace V4
         }
         private void listView1_DragDrop(object sender, DragEventArgs e)
         {
-            // Only files with a recognised video extension count toward the progress bar and grow
-            // the list height. Other dropped files are skipped.
+            // Only files with a recognised video extension are added to the list, count toward the
+            // progress bar and grow the list height. Other dropped files are skipped.
             string[] files = (string[])e.Data.GetData(DataFormats.FileDrop, false);
             timerSeconds.Enabled = true;
             pictureBoxThumb.Width = 160;
@@ -556,7 +556,8 @@ namespace V4
                         // handlers already execute on that thread.
                         this.Invoke(new MethodInvoker(delegate ()
                        {
-
+                           listViewInfo();
+                           listView1.Items.Add(file, 0).SubItems.Add(duration);
                            listView1.Height = listView1.Height + 50;
                            numDirFiles++;
                            // The progress maximum is the total number of dropped files, so skipped

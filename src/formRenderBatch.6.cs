@@ -304,7 +304,7 @@ namespace V4
                     buttonDown.Visible = true;
 
                     break;
-				case "OP Atom 4K":
+				case "OP Atom 4k":
 					
 					labelColorSpace.Text                   = "YUV 4:2:2 8-bit";
 					labelAcodec.Text       = "48k 16-bit";
@@ -527,7 +527,7 @@ namespace V4
 				// crop, LUT, curve and scale because these cases leave the picture as it is.
 				case "MOV Wrap":
 					
-		            labelAcodec.Text         = "copy";
+		            labelAcodec.Text         = "Copy";
 					labelCrop.ForeColor      = System.Drawing.Color.DimGray;
 					labelLUT.ForeColor       = System.Drawing.Color.DimGray;
 					labelCurve.ForeColor     = System.Drawing.Color.DimGray;
@@ -569,7 +569,7 @@ namespace V4
 				// Apollo copies audio like the wrap formats and also shows the profile label.
 				case "Apollo":
 					
-		            labelAcodec.Text         = "copy";
+		            labelAcodec.Text         = "Copy";
 					// Burn-in stays available only for the "ProRes STD" and "Proxy" profiles. Any
 					// other profile text clears and locks it, and so does an empty profile.
 					if(labelProfile.Text != "ProRes STD" && labelProfile.Text != "Proxy") { checkBoxBurn.Checked = false;checkBoxBurn.Enabled = false; }
@@ -622,7 +622,7 @@ namespace V4
 					break;
 				case "MKV Wrap":
 					
-		            labelAcodec.Text         = "copy";
+		            labelAcodec.Text         = "Copy";
 					labelCrop.ForeColor      = System.Drawing.Color.DimGray;
 					labelLUT.ForeColor       = System.Drawing.Color.DimGray;
 					labelCurve.ForeColor     = System.Drawing.Color.DimGray;
@@ -661,11 +661,11 @@ namespace V4
 					labelScale.Text = "N/A";
 				
 				break;
-				// Clip Welder locks the audio label and the audio menu with "copy", so the audio
+				// Clip Welder locks the audio label and the audio menu with "Copy", so the audio
 				// cannot be changed here.
 				case "Clip Welder":
 					
-		            labelAcodec.Text         = "copy";labelAcodec.Enabled = false;
+		            labelAcodec.Text         = "Copy";labelAcodec.Enabled = false;
 					labelCrop.ForeColor      = System.Drawing.Color.DimGray;
 					labelLUT.ForeColor       = System.Drawing.Color.DimGray;
 					labelCurve.ForeColor     = System.Drawing.Color.DimGray;
@@ -708,7 +708,7 @@ namespace V4
 				// scale text unchanged.
 				case "Raw Video":
 					
-		            labelAcodec.Text         = "copy";
+		            labelAcodec.Text         = "Copy";
 					labelCrop.ForeColor      = System.Drawing.Color.DimGray;
 					labelLUT.ForeColor       = System.Drawing.Color.DimGray;
 					labelCurve.ForeColor     = System.Drawing.Color.DimGray;
@@ -770,7 +770,7 @@ namespace V4
 					
 				// Audio only sets the colour space to "N/A" and locks every picture setting, but
 				// it keeps the audio menu enabled.
-				case "audio only":
+				case "Audio Only":
 					
 		            labelColorSpace.Text     = "N/A";
 					labelCrop.ForeColor = System.Drawing.Color.DimGray;

@@ -600,8 +600,8 @@ namespace V4
             FF = totalFramesAdded / frameRate;
 
             iHrs = Convert.ToInt32(FF / 60) / 60;
-            iMins = Convert.ToInt32(FF) / 60;
-            iSecs = Convert.ToInt32(FF - (iHrs * 60) - (iMins * 60));
+            iMins = Convert.ToInt32(FF) / 60 - (iHrs * 60);
+            iSecs = Convert.ToInt32(FF - (iHrs * 3600) - (iMins * 60));
 
             Framez = totalFramesAdded - ((iHrs * 60 * 60 * frameRate) + (iMins * 60 * frameRate) + (iSecs * frameRate));
             if (Framez < 0)

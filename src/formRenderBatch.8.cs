@@ -787,7 +787,7 @@ namespace V4
 
         private void toolStripMenuItem82_Click_1(object sender, EventArgs e)
         {
-            labelCodec.Text = "OP Atom 4K";
+            labelCodec.Text = "OP Atom 4k";
             setOptions();
         }
 

@@ -1103,9 +1103,7 @@ namespace V4
       double start = double.Parse(labelMarkIn.Text);
       double end = double.Parse(labelMarkOut.Text);
       double duration = end - start;
-      // This local hides the numFrames field that the progress handlers divide by, so the field is
-      // not updated here.
-      double numFrames = (Math.Round(duration * double.Parse(labelFPS1.Text), 0));
+      numFrames = (Math.Round(duration * double.Parse(labelFPS1.Text), 0));
       
      
       // Encodes from the in mark for (out - in) seconds to ProRes profile 0, 10-bit 4:2:2, with
