@@ -245,6 +245,7 @@ namespace V4
             this.dialogProgress = new ProgressBar();
             this.panel1 = new Panel();
             this.pictureBox9 = new PictureBox();
+            this.pictureBox10 = new PictureBox();
             this.labelTitle = new Label();
             this.label58 = new Label();
             this.label21 = new Label();
@@ -274,7 +275,6 @@ namespace V4
             this.label422 = new Label();
             this.labelI = new Label();
             this.pictureBox1 = new PictureBox();
-            this.pictureBox10 = new PictureBox();
             this.panel2 = new Panel();
             this.listView1 = new CustomListView();
             this.panelVScroll = new Panel();
@@ -810,6 +810,8 @@ namespace V4
             this.panel1.ContextMenuStrip = this.contextMenuStrip2;
             this.pictureBox9.Location = new Point(4, 4);
             this.pictureBox9.Size = new Size(20, 20);
+            this.pictureBox10.Location = new Point(960, 4);
+            this.pictureBox10.Size = new Size(20, 20);
             this.labelTitle.AutoSize = true;
             this.labelTitle.Location = new Point(28, 5);
             this.labelTitle.Text = "Convert V4";
@@ -917,8 +919,6 @@ namespace V4
             this.pictureBox1.Location = new Point(203, 172);
             this.pictureBox1.Size = new Size(24, 24);
             this.toolTip1.SetToolTip(this.pictureBox1, "Add Media");
-            this.pictureBox10.Location = new Point(360, 205);
-            this.pictureBox10.Size = new Size(24, 24);
             this.panel2.Location = new Point(394, 28);
             this.panel2.Size = new Size(618, 234);
             this.panel2.BackColor = Color.FromArgb(25, 25, 30);
@@ -1153,10 +1153,10 @@ namespace V4
             this.label1.AutoSize = true;
             this.label1.Location = new Point(340, 168);
             this.label1.Text = "Output Folder";
+            this.label1.ContextMenuStrip = this.contextMenuStripDir;
             this.textBoxRootDir.Location = new Point(440, 166);
             this.textBoxRootDir.Size = new Size(200, 20);
             this.textBoxRootDir.ForeColor = Color.Gainsboro;
-            this.textBoxRootDir.ContextMenuStrip = this.contextMenuStripDir;
             this.textBoxRootDir.BackColor = Color.FromArgb(40, 40, 45);
             this.textBoxRootDir.BorderStyle = BorderStyle.FixedSingle;
             this.checkBoxSubDir.AutoSize = true;
@@ -1324,8 +1324,8 @@ namespace V4
             this.panelRez.Controls.AddRange(new Control[] { this.labelW, this.textBoxWidth, this.labelH, this.textBoxHeight });
             this.panelMods.Controls.AddRange(new Control[] { this.label3, this.labelCodec, this.label11, this.labelProfile, this.label5, this.labelColorSpace, this.label24, this.textBoxCRF, this.label10, this.labelScale, this.panelRez, this.label7, this.labelCrop, this.label2, this.labelAspect, this.label28, this.labelDeinterlace, this.label6, this.labelLUT, this.label4, this.labelCurve, this.checkBoxCorr, this.pictureBoxCorr, this.checkBox1, this.label54, this.radioButton1, this.radioButton2, this.radioButton3, this.radioButton4, this.radioButton5, this.radioButton6, this.radioButton7, this.radioButton8, this.label17, this.labelAcodec, this.label18, this.labelTC, this.label8, this.textBoxHour, this.textBoxMin, this.textBoxSec, this.textBoxFrames, this.label30, this.label31, this.labelTCChar, this.TCFrame, this.checkBoxBurn, this.label23, this.labelFont, this.checkBoxCopyright, this.textBoxCopyright, this.label34, this.textBoxPrefix, this.label1, this.textBoxRootDir, this.checkBoxSubDir, this.label39, this.checkBoxWatch, this.labelWatch, this.pictureBox8, this.checkBoxPriority, this.label40, this.panelPTS, this.pictureBox3, this.labelPS, this.buttonUP, this.buttonDown });
             this.panel2.Controls.AddRange(new Control[] { this.listView1 });
-            this.panelSource.Controls.AddRange(new Control[] { this.pictureBoxThumb, this.label12, this.labelinCodec, this.label26, this.labelRez1, this.label29, this.labelFPS1, this.label20, this.labelDur, this.label27, this.labelNumFrames, this.label9, this.labelInAudio, this.label16, this.labelChannels, this.label43, this.labelMatrix, this.label13, this.labelLumaRange, this.label14, this.label1NumClips, this.label422, this.labelI, this.pictureBox1, this.pictureBox10 });
-            this.panel1.Controls.AddRange(new Control[] { this.pictureBox9, this.labelTitle, this.label58, this.label21, this.labelX });
+            this.panelSource.Controls.AddRange(new Control[] { this.pictureBoxThumb, this.label12, this.labelinCodec, this.label26, this.labelRez1, this.label29, this.labelFPS1, this.label20, this.labelDur, this.label27, this.labelNumFrames, this.label9, this.labelInAudio, this.label16, this.labelChannels, this.label43, this.labelMatrix, this.label13, this.labelLumaRange, this.label14, this.label1NumClips, this.label422, this.labelI, this.pictureBox1 });
+            this.panel1.Controls.AddRange(new Control[] { this.pictureBox9, this.pictureBox10, this.labelTitle, this.label58, this.label21, this.labelX });
             this.panel6.Controls.AddRange(new Control[] { this.dialogMessage, this.dialogProgress });
             this.panelPresets.Controls.AddRange(new Control[] { this.labelPreset, this.label44, this.pictureBox6, this.pictureBox2, this.pictureBox5, this.pictureBox7, this.button4 });
             this.panelAAC.Controls.AddRange(new Control[] { this.label51, this.label52, this.checkBox128k, this.label50, this.checkBox192k, this.label47, this.checkBox384k, this.label48, this.checkBox933k, this.label49, this.label53 });

@@ -1,10 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace V4.Tests
 {
     public class StartTests
     {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, Any).GetValue(o);
+        static void Call(object o, string method, params object[] args) => o.GetType().GetMethod(method, Any).Invoke(o, args);
+
+        // The main window as the program builds it: ProRes picked from the codec menu, a clip
+        // selected (getClipInfo reads it with ffmpeg), then the ffmpeg arguments of the batch.
         [Fact]
-        public void Builds() { Assert.NotNull(typeof(formRenderBatch)); }
+        public void ProResFromCodecMenuReachesTheFfmpegArguments()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "v4start" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string clip = Path.Combine(dir, "clip.mov");
+            Process.Start(new ProcessStartInfo("ffmpeg", "-loglevel error -y -f lavfi -i testsrc=size=320x240:rate=25 -f lavfi -i sine -t 2 -c:v libx264 -pix_fmt yuv420p -c:a aac \"" + clip + "\"") { UseShellExecute = false }).WaitForExit();
+
+            var f = new formRenderBatch();
+            f.ffmpegVer = "ffmpeg";
+            f.tmpDirRoot = dir;
+            Get<ToolStripMenuItem>(f, "toolStripMenuItem20").PerformClick();
+            Assert.Equal("ProRes", f.labelCodec.Text);
+            Assert.Equal("4:2:2 HQ", f.labelProfile.Text);
+
+            f.origFile = clip;
+            Call(f, "getClipInfo");
+            Call(f, "getArgz");
+            string argz = Get<string>(f, "argz");
+            Assert.Contains("-i \"" + clip + "\"", argz);
+            Assert.Contains(" -r 25 ", argz);
+            Assert.Contains("-c:v prores -profile:v 3", argz);
+            Assert.Contains("-pix_fmt yuv422p10le", argz);
+            Assert.Contains("-c:a pcm_s16le -ar 48000", argz);
+            Assert.EndsWith("clip.mov\"", argz);
+        }
+
+        // Each choice menu writes its item's own text into the label the menu belongs to, so
+        // what the user picks is what getArgz and setOptions later compare against.
+        [Theory]
+        [InlineData("contextMenuStripCodec", "labelCodec")]
+        [InlineData("contextMenuStripProfile", "labelProfile")]
+        [InlineData("contextMenuStripProRes", "labelProfile")]
+        [InlineData("contextMenuStripDNxHD", "labelProfile")]
+        [InlineData("contextMenuStripApollo", "labelProfile")]
+        [InlineData("contextMenuStripCrops", "labelCrop")]
+        [InlineData("contextMenuStripScales", "labelScale")]
+        [InlineData("contextMenuStripDAR", "labelAspect")]
+        [InlineData("contextMenuStripAudio", "labelAcodec")]
+        [InlineData("contextMenuStripInterlaced", "labelDeinterlace")]
+        [InlineData("contextMenuStripVimeo", "labelPreset")]
+        [InlineData("contextMenuStripYouTube", "labelPreset")]
+        [InlineData("contextMenuStripBD", "labelPreset")]
+        [InlineData("contextMenuStripAvid", "labelPreset")]
+        public void MenuItemSetsItsOwnText(string menu, string label)
+        {
+            var f = new formRenderBatch();
+            var items = new Stack<ToolStripItem>();
+            foreach (ToolStripItem i in Get<ContextMenuStrip>(f, menu).Items) items.Push(i);
+            int n = 0;
+            while (items.Count > 0)
+            {
+                if (!(items.Pop() is ToolStripMenuItem item)) continue;
+                if (item.HasDropDownItems) { foreach (ToolStripItem i in item.DropDownItems) items.Push(i); continue; }
+                item.PerformClick();
+                Assert.Equal(item.Text, Get<Label>(f, label).Text);
+                n++;
+            }
+            Assert.True(n > 0);
+        }
     }
 }
