@@ -13,18 +13,29 @@ namespace V4.Tests
 {
     // The cutting tool's remote control: OSC to the tablet on UDP 5220, notes from the virtual
     // MIDI device (stubs/winmm) fed through the pipe midi-in beside the program.
-    public class RemoteTests
+    public class RemoteTests : IDisposable
     {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "v4remote" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose() { if (Directory.Exists(dir)) Directory.Delete(dir, true); }
+
         static object F(object o, string name) =>
             o.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
         static void Call(object o, string name) =>
             o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
 
+        // Runs a message loop, as Application.Run does, until done or 20 s have passed.
         static void Wait(Func<bool> done)
         {
-            var sw = Stopwatch.StartNew();
-            while (!done() && sw.ElapsedMilliseconds < 10000) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            var ctx = new ApplicationContext();
+            var end = DateTime.Now.AddSeconds(20);
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) => { if (done() || DateTime.Now > end) { timer.Stop(); ctx.ExitThread(); } };
+                timer.Start();
+                Application.Run(ctx);
+            }
             Assert.True(done());
         }
 
@@ -52,7 +63,7 @@ namespace V4.Tests
         // The main window, then the cutting tool on it as the media browser menu opens it.
         static (formRenderBatch, mainUI) Open()
         {
-            var main = new formRenderBatch();
+            var main = new formRenderBatch { ffmpegVer = "ffmpeg" };
             main.Show();
             var ui = new mainUI { textBoxIP = { Text = "127.0.0.1" } };
             ui.Show();
@@ -66,17 +77,16 @@ namespace V4.Tests
             main.Dispose();
         }
 
-        static string Clip()
+        string Clip()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "remote-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string clip = Path.Combine(dir, "clip.mov");
-            Process.Start(new ProcessStartInfo("ffmpeg", "-v error -f lavfi -i testsrc=size=320x240:rate=25 -f lavfi -i sine -t 2 -c:v libx264 -c:a aac \"" + clip + "\"") { UseShellExecute = false }).WaitForExit();
+            Process.Start(new ProcessStartInfo("ffmpeg", "-v error -y -f lavfi -i testsrc=size=320x240:rate=25 -f lavfi -i sine -t 2 -c:v libx264 -pix_fmt yuv420p -c:a aac \"" + clip + "\"") { UseShellExecute = false }).WaitForExit();
             return clip;
         }
 
         // Loads the clip by selecting it in the list, as the user does, and switches MIDI on.
-        static void LoadAndMidiOn(mainUI ui)
+        void LoadAndMidiOn(mainUI ui)
         {
             string clip = Clip();
             ui.listView1.Items.Add(clip);
