@@ -924,11 +924,11 @@ namespace V4
                     // containers copy both streams.
                     if (Path.GetExtension(origFile).ToUpper() == ".MP4")
                     {
-                        argz = "-threads " + threads + " -safe 0 -f concat -i " + tmpDirRoot + @"\spans.txt " + timecode + " -c:v copy -c:a aac -b:a 192k -ar 48000 -strict experimental  -y \"" + renderDir + @"\" + shortFileName + "-" + serHelp + movie + "\"";
+                        argz = "-threads " + threads + " -safe 0 -f concat -i \"" + tmpDirRoot + @"\spans.txt"" " + timecode + " -c:v copy -c:a aac -b:a 192k -ar 48000 -strict experimental  -y \"" + renderDir + @"\" + shortFileName + "-" + serHelp + movie + "\"";
                     }
                     if (Path.GetExtension(origFile).ToUpper() != ".MP4")
                     {
-                        argz = "-threads " + threads + " -safe 0 -f concat -i " + tmpDirRoot + @"\spans.txt " + timecode + " -c:v copy -c:a copy -strict -1  -y \"" + renderDir + @"\" + shortFileName + "-" + serHelp + movie + "\"";
+                        argz = "-threads " + threads + " -safe 0 -f concat -i \"" + tmpDirRoot + @"\spans.txt"" " + timecode + " -c:v copy -c:a copy -strict -1  -y \"" + renderDir + @"\" + shortFileName + "-" + serHelp + movie + "\"";
                     }
                 }
             }
@@ -947,7 +947,7 @@ namespace V4
                 labelLog.Text = "Generating GIF Palette";
                 doProcess(ffmpegVer, 1);
                 labelLog.Text = "|";
-                argz = "-threads " + threads + " -i \"" + origFile + "\" -i " + tmpDirRoot + @"\palette.png -filter_complex fps=30,scale=" + textBoxWidth.Text + ":-1:flags=lanczos[x];[x][1:v]paletteuse -y \"" + renderDir + "\\" + shortFileName + ".gif\"";
+                argz = "-threads " + threads + " -i \"" + origFile + "\" -i \"" + tmpDirRoot + @"\palette.png"" -filter_complex fps=30,scale=" + textBoxWidth.Text + ":-1:flags=lanczos[x];[x][1:v]paletteuse -y \"" + renderDir + "\\" + shortFileName + ".gif\"";
             }
             if (labelCodec.Text == "MPEG MXF")
             {

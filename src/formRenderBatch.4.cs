@@ -427,9 +427,8 @@ namespace V4
                                 this.acodec = " -acodec alac -strict experimental ";
                                 this.movie = ".m4a";
                             }
-                            // The output path's opening quote is never closed in this string, and
-                            // threads are fixed at 4 here rather than taken from threads.
-                            this.argz = "-threads 4 -i \"" + this.origFile + "\" -vn " + this.acodec + " -y \"" + this.renderDir + @"\audio" + this.movie;
+                            // Threads are fixed at 4 here rather than taken from threads.
+                            this.argz = "-threads 4 -i \"" + this.origFile + "\" -vn " + this.acodec + " -y \"" + this.renderDir + @"\audio" + this.movie + "\"";
                             this.doProcess(this.ffmpegVer, 0);
                         }
                     }
@@ -532,7 +531,7 @@ namespace V4
                             }
                             // tsMuxeR is given the meta file and an output path with no extension,
                             // under renderDir.
-                            this.argz = this.renderDir + @"\bluray.meta " + this.renderDir + @"\" + this.shortFileName;
+                            this.argz = "\"" + this.renderDir + @"\bluray.meta"" """ + this.renderDir + @"\" + this.shortFileName + "\"";
                             this.doProcess("tsMuxeR.exe", 1);
                         }
                         // Trial limit in watch mode: once the list has shrunk by two items,
