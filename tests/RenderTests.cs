@@ -1,0 +1,160 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace V4.Tests
+{
+    // Batch renders through the main window's own worker, with the outside tools of stubs/tools
+    // beside the program (ffmpeg64.exe hands on to Debian's ffmpeg; bmxtranswrap.exe, raw2bmx.exe
+    // and tsMuxeR.exe do their work with ffmpeg). Each renders a 1 s clip and checks the output
+    // with ffprobe.
+    public class RenderTests
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+        static void Call(object o, string name) => o.GetType().GetMethod(name, Any).Invoke(o, new object[] { null, EventArgs.Empty });
+
+        static string Run(string exe, string args)
+        {
+            var p = Process.Start(new ProcessStartInfo(exe, args) { UseShellExecute = false, RedirectStandardOutput = true });
+            string o = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return o;
+        }
+
+        // "video codec,audio codec,seconds" of a file's first streams, as ffprobe reports them.
+        static string Probe(string file)
+        {
+            Func<string, string> q = e => (Run("ffprobe", "-v error -of default=nw=1:nk=1 " + e + " \"" + file + "\"") + "\n").Split('\n')[0];
+            double s;
+            double.TryParse(q("-show_entries format=duration"), NumberStyles.Float, CultureInfo.InvariantCulture, out s);
+            return q("-select_streams v:0 -show_entries stream=codec_name") + "," + q("-select_streams a:0 -show_entries stream=codec_name") + "," + s.ToString("0.0", CultureInfo.InvariantCulture);
+        }
+
+        // Opens the main window as a user would leave it: the output folder chosen (what the
+        // folder picker leaves), a clip dropped on the queue, then the menu items in picks clicked.
+        static formRenderBatch Open(string dir, params string[] picks)
+        {
+            string clip = Path.Combine(dir, "clip.mov"), outDir = Path.Combine(dir, "out");
+            Directory.CreateDirectory(outDir);
+            Run("ffmpeg", "-v error -y -f lavfi -i testsrc=size=320x240:rate=25 -f lavfi -i sine -t 1 -c:v libx264 -pix_fmt yuv420p -c:a aac -ac 2 \"" + clip + "\"");
+            var f = new formRenderBatch();
+            f.Show();
+            f.textBoxRootDir.Text = outDir;
+            typeof(formRenderBatch).GetField("rootDir", Any).SetValue(f, outDir);
+            var drop = new DataObject(DataFormats.FileDrop, new[] { clip });
+            f.GetType().GetMethod("listView1_DragDrop", Any).Invoke(f, new object[] { null, new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+            foreach (string text in picks) Pick(f, text);
+            return f;
+        }
+
+        // Clicks the item of that text in the codec, audio or Blu-ray menu.
+        static void Pick(formRenderBatch f, string text)
+        {
+            var items = new Stack<ToolStripItem>();
+            foreach (string menu in new[] { "contextMenuStripCodec", "contextMenuStripAudio", "contextMenuStripBD" })
+                foreach (ToolStripItem i in Get<ContextMenuStrip>(f, menu).Items) items.Push(i);
+            while (items.Count > 0)
+            {
+                if (!(items.Pop() is ToolStripMenuItem i)) continue;
+                if (i.Text == text && !i.HasDropDownItems) { i.PerformClick(); return; }
+                foreach (ToolStripItem c in i.DropDownItems) items.Push(c);
+            }
+            throw new Exception("no menu item " + text);
+        }
+
+        // Presses Render Batch! and waits for the batch end, which runs on this thread between
+        // DoEvents calls as under Application.Run.
+        static void Render(formRenderBatch f)
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Call(f, "buttonConvert_Click");
+            var end = DateTime.Now.AddMinutes(3);
+            while (Get<Label>(f, "labelLog").Text != "Done!" && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(50); }
+            Assert.Equal("Done!", Get<Label>(f, "labelLog").Text);
+        }
+
+        static string NewDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "v4render-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        // One ffmpeg run per clip: a delivery codec, an intermediate, a wrap and audio only.
+        [Theory]
+        [InlineData("H.264", "clip.mp4", "h264,aac,1.0")]
+        [InlineData("ProRes", "clip.mov", "prores,pcm_s16le,1.0")]
+        [InlineData("MOV Wrap", "clip.mov", "h264,aac,1.0")]
+        [InlineData("Audio Only|48k 24-bit", "clip.wav", ",pcm_s24le,1.0")]
+        public void EncodeRendersTheClip(string picks, string output, string expect)
+        {
+            string dir = NewDir();
+            var f = Open(dir, picks.Split('|'));
+            Render(f);
+            Assert.Equal(expect, Probe(Path.Combine(dir, "out", output)));
+            f.Close();
+        }
+
+        // PNG frames go to <root>\<prefix>\<clip>\, and a second ffmpeg run writes the audio
+        // beside them without waiting for it.
+        [Fact]
+        public void ImageSequenceWritesEveryFrameAndTheAudio()
+        {
+            string dir = NewDir();
+            var f = Open(dir, "PNG");
+            Render(f);
+            string seq = Path.Combine(dir, "out", f.textBoxPrefix.Text, "clip");
+            Assert.Equal(25, Directory.GetFiles(seq, "clip*.png").Length);
+            Assert.Equal("png", Probe(Path.Combine(seq, "clip00000001.png")).Split(',')[0]);
+            var end = DateTime.Now.AddSeconds(30);
+            while (!File.Exists(Path.Combine(seq, "audio.m4a")) && DateTime.Now < end) Thread.Sleep(100);
+            Thread.Sleep(1000);
+            Assert.Equal(",alac,1.0", Probe(Path.Combine(seq, "audio.m4a")));
+            f.Close();
+        }
+
+        // MXF through the bmx stand-ins: MPEG MXF rewraps ffmpeg's tmp.mxf as OP1a with
+        // bmxtranswrap; the OP Atom codecs encode raw essence and a wav, which raw2bmx wraps as
+        // <clip>_v1.mxf and one mono <clip>_aN.mxf per channel; XDCAM's encode carries -intra.
+        [Theory]
+        [InlineData("MPEG MXF", "clip.mxf", "dnxhd,pcm_s16le,1.0")]
+        [InlineData("OP Atom DNxHD", "clip_v1.mxf", "dnxhd,,1.0")]
+        [InlineData("OP Atom XDCAM", "clip_v1.mxf", "mpeg2video,,1.0")]
+        public void MxfWrapsThroughBmx(string codec, string output, string expect)
+        {
+            string dir = NewDir();
+            var f = Open(dir, codec);
+            Render(f);
+            string outDir = Path.Combine(dir, "out");
+            Assert.Equal(expect, Probe(Path.Combine(outDir, output)));
+            if (codec != "MPEG MXF")
+            {
+                Assert.Equal(",pcm_s16le,1.0", Probe(Path.Combine(outDir, "clip_a2.mxf")));
+                Assert.False(File.Exists(Path.Combine(outDir, "clip.dnx")));
+            }
+            else Assert.False(File.Exists(Path.Combine(outDir, "tmp.mxf")));
+            f.Close();
+        }
+
+        // The Blu-ray preset encodes the video, extracts the audio, writes bluray.meta and has
+        // tsMuxeR mux both into the disc folder named after the clip.
+        [Fact]
+        public void BluRayDiscMuxesVideoAndAudio()
+        {
+            string dir = NewDir();
+            var f = Open(dir, "BluRay Disc");
+            Call(f, "button4_Click");
+            Assert.Equal("BluRay Disc", f.labelCodec.Text);
+            Render(f);
+            Assert.Equal("h264,aac,1.0", Probe(Path.Combine(dir, "out", "clip", "BDMV", "STREAM", "00000.m2ts")));
+            f.Close();
+        }
+    }
+}
