@@ -701,7 +701,9 @@ namespace V4
 			Color evenColor = Color.FromArgb(30, 30, 35);
 			// Rows alternate by index: odd rows such as index 3 get (20,20,25), and even rows get
 			// (30,30,35).
-			e.Item.BackColor = e.ItemIndex % 2 == 1 ? Color.FromArgb(255, oddColor.R, oddColor.G, oddColor.B) : Color.FromArgb(255, evenColor.R, evenColor.G, evenColor.B);
+			// Set only on a change: under Mono each set repaints the list, which raises this event again.
+			Color rowColor = e.ItemIndex % 2 == 1 ? Color.FromArgb(255, oddColor.R, oddColor.G, oddColor.B) : Color.FromArgb(255, evenColor.R, evenColor.G, evenColor.B);
+			if (e.Item.BackColor != rowColor) e.Item.BackColor = rowColor;
 			e.Item.UseItemStyleForSubItems = true;
 			e.DrawBackground();
 		}

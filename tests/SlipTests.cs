@@ -1,0 +1,122 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace V4.Tests
+{
+    // The plain slips of the first commit: each test goes through the handlers the user reaches.
+    public class SlipTests
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, Any).GetValue(o);
+        static void Set(object o, string field, object value) => o.GetType().GetField(field, Any).SetValue(o, value);
+        static void Call(object o, string method, params object[] args) => o.GetType().GetMethod(method, Any).Invoke(o, args);
+        static void Click(formRenderBatch f, string item) => Get<ToolStripMenuItem>(f, item).PerformClick();
+
+        static string Clip(string name)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "v4slip" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string clip = Path.Combine(dir, name);
+            Process.Start(new ProcessStartInfo("ffmpeg", "-loglevel error -y -f lavfi -i testsrc=size=320x240:rate=25 -f lavfi -i sine -t 2 -c:v libx264 -pix_fmt yuv420p -c:a aac \"" + clip + "\"") { UseShellExecute = false }).WaitForExit();
+            return clip;
+        }
+
+        static formRenderBatch WithClip(string clip)
+        {
+            var f = new formRenderBatch { ffmpegVer = "ffmpeg", origFile = clip };
+            f.tmpDirRoot = Path.GetDirectoryName(clip);
+            Call(f, "getClipInfo");
+            return f;
+        }
+
+        // Slider step 3 (4/5 speed) gives ffmpeg a setpts filter, not an empty one.
+        [Fact]
+        public void FourFifthsSpeedStepBuildsItsFilter()
+        {
+            var f = new formRenderBatch();
+            f.trackBar1.Value = 3;
+            f.getTbVal();
+            Assert.Equal("4/5 Speed", f.labelFactor.Text);
+            Call(f, "getPTS");
+            Assert.Contains("setpts=(1/.8)*PTS", Get<string>(f, "filterString"));
+        }
+
+        // The argument strings of getArgz: DCI crop, lens filters, reel metadata.
+        [Fact]
+        public void GetArgzJoinsCropLensAndMetadata()
+        {
+            var f = WithClip(Clip("a.mov"));
+            Click(f, "dCI2KToHDToolStripMenuItem1");
+            Get<CheckBox>(f, "checkBoxCorr").Checked = true;
+            var lens = Get<Form>(f, "lensTool");
+            ((RadioButton)lens.GetType().GetField("radioButton4").GetValue(lens)).Checked = true;
+            ((CheckBox)lens.GetType().GetField("checkBoxVig").GetValue(lens)).Checked = true;
+            Get<CheckBox>(f, "checkBoxCopyright").Checked = true;
+            Get<TextBox>(f, "textBoxCopyright").Text = "me";
+            Call(f, "getArgz");
+            string filters = Get<string>(f, "filterString"), argz = Get<string>(f, "argz");
+            Assert.Contains(",crop=1920:1080:0:64", filters);
+            Assert.Contains("lenscorrection=k1=" + f.k1 + ":k2=" + f.k2 + ",vignette=PI/8:mode=backward", filters);
+            Assert.DoesNotContain("+ mode", filters);
+            Assert.StartsWith(" -metadata:s:v:0 reel_name=", Get<string>(f, "metaData"));
+            Assert.DoesNotContain("\"-metadata", argz);
+        }
+
+        // The audio menu's "Copy" reaches the audio-only switch of getArgz.
+        [Fact]
+        public void CopyAudioOfAnAudioOnlyClipIsAStreamCopy()
+        {
+            var f = WithClip(Clip("a.mov"));
+            Click(f, "copySourceToolStripMenuItem");
+            f.labelNumFrames.Text = "0";
+            Call(f, "getArgz");
+            Assert.Contains("-c:a copy", Get<string>(f, "acodec"));
+        }
+
+        // The codec menus whose labels setOptions must recognise.
+        [Theory]
+        [InlineData("oPAtom4kToolStripMenuItem", "labelColorSpace", "YUV 4:2:2 8-bit")]
+        [InlineData("srripAudioOnlyToolStripMenuItem", "labelColorSpace", "N/A")]
+        public void CodecMenuChoiceIsKnownToSetOptions(string item, string label, string expected)
+        {
+            var f = new formRenderBatch();
+            Click(f, item);
+            Assert.Equal(expected, Get<Label>(f, label).Text);
+        }
+
+        // Dropping two clips onto the queue lists both.
+        [Fact]
+        public void DroppedClipsJoinTheQueue()
+        {
+            string a = Clip("a.mov"), b = Clip("b.mp4");
+            var f = new formRenderBatch { ffmpegVer = "ffmpeg" };
+            f.CreateControl();
+            var data = new DataObject(DataFormats.FileDrop, new[] { a, b, Path.ChangeExtension(a, ".txt") });
+            Call(f, "listView1_DragDrop", f.listView1, new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.Copy));
+            Assert.Equal(2, f.listView1.Items.Count);
+            Assert.Equal(b, f.listView1.Items[1].Text);
+            Assert.Equal("00:00:02.00", f.listView1.Items[1].SubItems[1].Text);
+        }
+
+        // A user-assigned start of 01:00:00:00 plus 1 h 1 min 40 s of clips before the second clip.
+        [Fact]
+        public void StartTimecodeAddsHoursMinutesAndSeconds()
+        {
+            var f = new formRenderBatch();
+            f.Show();
+            f.listView1.Items.Add("first");
+            f.listView1.Items.Add("second").Selected = true;
+            Set(f, "frameRate", 25.0);
+            Set(f, "totalFramesAdded", 3700.0 * 25);
+            f.textBoxHour.Text = "01"; f.textBoxMin.Text = "00"; f.textBoxSec.Text = "00"; f.textBoxFrames.Text = "00";
+            Call(f, "adjustTC");
+            Assert.Equal(new[] { 2, 1, 40, 0 }, new[] { f.textBoxHour, f.textBoxMin, f.textBoxSec, f.textBoxFrames }.Select(t => int.Parse(t.Text)).ToArray());
+        }
+    }
+}
