@@ -27,7 +27,7 @@ namespace V4.Tests
 
             var f = new formRenderBatch();
             f.ffmpegVer = "ffmpeg";
-            f.tmpDirRoot = dir;
+            f.tmpDirRoot = Path.Combine(dir, "tmp"); // getClipInfo writes tmpDirRoot + "\\scopes.tif"
             Get<ToolStripMenuItem>(f, "toolStripMenuItem20").PerformClick();
             Assert.Equal("ProRes", f.labelCodec.Text);
             Assert.Equal("4:2:2 HQ", f.labelProfile.Text);
@@ -42,6 +42,7 @@ namespace V4.Tests
             Assert.Contains("-pix_fmt yuv422p10le", argz);
             Assert.Contains("-c:a pcm_s16le -ar 48000", argz);
             Assert.EndsWith("clip.mov\"", argz);
+            Directory.Delete(dir, true);
         }
 
         // Each choice menu writes its item's own text into the label the menu belongs to, so
