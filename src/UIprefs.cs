@@ -1,12 +1,34 @@
+using System;
 using System.Windows.Forms;
 
 namespace V4
 {
+    /// <summary>
+    /// Preferences of the batch window. Its boxes are read where they are used and saved by
+    /// formRenderBatch_FormClosing; formRenderBatch_Load puts the saved values back. Both windows
+    /// show the one instance, so closing it only hides it.
+    /// </summary>
     public partial class UIprefs : Form
     {
-        public TextBox textBoxWatchDir = new TextBox(), textBoxLogDir = new TextBox(), textBoxChapterList = new TextBox(), textBoxCRF = new TextBox(); public CheckBox checkBoxOverwrite = new CheckBox(), checkBoxMPV = new CheckBox(), checkBoxCBR = new CheckBox(), checkBoxSettings = new CheckBox(), checkBoxChptMin = new CheckBox(), checkBoxChptList = new CheckBox(); public RadioButton radioButton4 = new RadioButton(), radioButton5 = new RadioButton(), radioButton6 = new RadioButton(), radioButton7 = new RadioButton(), radioButton8 = new RadioButton();
         public UIprefs()
         {
+            InitializeComponent();
+        }
+
+        private void buttonClose_Click(object sender, EventArgs e)
+        {
+            Hide();
+        }
+
+        // Only the user's close is turned into a hide; a close of the owner or of the program
+        // goes through, or it would be held open.
+        private void UIprefs_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                Hide();
+            }
         }
     }
 }
