@@ -33,6 +33,7 @@ namespace V4
             this.textBoxInfo.ReadOnly = true;
             this.textBoxInfo.ScrollBars = System.Windows.Forms.ScrollBars.Both;
             this.textBoxInfo.Size = new System.Drawing.Size(584, 444);
+            this.textBoxInfo.TabIndex = 1;
             this.textBoxInfo.WordWrap = false;
             // 
             // buttonClose
@@ -42,6 +43,7 @@ namespace V4
             this.buttonClose.Location = new System.Drawing.Point(517, 460);
             this.buttonClose.Name = "buttonClose";
             this.buttonClose.Size = new System.Drawing.Size(75, 26);
+            this.buttonClose.TabIndex = 0;
             this.buttonClose.Text = "Close";
             this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
             // 

@@ -12,7 +12,7 @@ namespace V4
         public FormClipInfo(string text, string file)
         {
             InitializeComponent();
-            Text = Path.GetFileName(file);
+            Text = "Clip Info - " + Path.GetFileName(file);
             // The tools on Linux end lines with \n alone, which a Windows text box does not break on.
             textBoxInfo.Text = text?.Replace("\r\n", "\n").Replace("\n", "\r\n");
         }

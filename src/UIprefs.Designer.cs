@@ -173,36 +173,36 @@ namespace V4
             // 
             // radioButton4
             // 
-            this.radioButton4.AutoSize = true;
             this.radioButton4.Location = new System.Drawing.Point(140, 263);
+            this.radioButton4.Size = new System.Drawing.Size(70, 20);
             this.radioButton4.Name = "radioButton4";
             this.radioButton4.Text = "23.976";
             // 
             // radioButton5
             // 
-            this.radioButton5.AutoSize = true;
-            this.radioButton5.Location = new System.Drawing.Point(210, 263);
+            this.radioButton5.Location = new System.Drawing.Point(215, 263);
+            this.radioButton5.Size = new System.Drawing.Size(50, 20);
             this.radioButton5.Name = "radioButton5";
             this.radioButton5.Text = "25";
             // 
             // radioButton6
             // 
-            this.radioButton6.AutoSize = true;
-            this.radioButton6.Location = new System.Drawing.Point(260, 263);
+            this.radioButton6.Location = new System.Drawing.Point(270, 263);
+            this.radioButton6.Size = new System.Drawing.Size(50, 20);
             this.radioButton6.Name = "radioButton6";
             this.radioButton6.Text = "30";
             // 
             // radioButton7
             // 
-            this.radioButton7.AutoSize = true;
-            this.radioButton7.Location = new System.Drawing.Point(310, 263);
+            this.radioButton7.Location = new System.Drawing.Point(325, 263);
+            this.radioButton7.Size = new System.Drawing.Size(50, 20);
             this.radioButton7.Name = "radioButton7";
             this.radioButton7.Text = "50";
             // 
             // radioButton8
             // 
-            this.radioButton8.AutoSize = true;
-            this.radioButton8.Location = new System.Drawing.Point(360, 263);
+            this.radioButton8.Location = new System.Drawing.Point(380, 263);
+            this.radioButton8.Size = new System.Drawing.Size(70, 20);
             this.radioButton8.Name = "radioButton8";
             this.radioButton8.Text = "59.94";
             // 
