@@ -31,6 +31,7 @@ namespace V4
             this.treeView1.ForeColor = System.Drawing.Color.Gainsboro;
             this.treeView1.Location = new System.Drawing.Point(8, 8);
             this.treeView1.Name = "treeView1";
+            this.treeView1.TabIndex = 2;
             this.treeView1.Size = new System.Drawing.Size(384, 340);
             this.treeView1.BeforeExpand += new System.Windows.Forms.TreeViewCancelEventHandler(this.treeView1_BeforeExpand);
             this.treeView1.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_AfterSelect);
@@ -41,6 +42,7 @@ namespace V4
             this.textBoxPath.ForeColor = System.Drawing.Color.White;
             this.textBoxPath.Location = new System.Drawing.Point(8, 356);
             this.textBoxPath.Name = "textBoxPath";
+            this.textBoxPath.TabIndex = 3;
             this.textBoxPath.ReadOnly = true;
             this.textBoxPath.Size = new System.Drawing.Size(384, 21);
             // 
@@ -49,6 +51,7 @@ namespace V4
             this.buttonOK.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.buttonOK.Location = new System.Drawing.Point(236, 386);
             this.buttonOK.Name = "buttonOK";
+            this.buttonOK.TabIndex = 1;
             this.buttonOK.Size = new System.Drawing.Size(75, 26);
             this.buttonOK.Text = "OK";
             this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
@@ -58,6 +61,7 @@ namespace V4
             this.buttonCancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.buttonCancel.Location = new System.Drawing.Point(317, 386);
             this.buttonCancel.Name = "buttonCancel";
+            this.buttonCancel.TabIndex = 0;
             this.buttonCancel.Size = new System.Drawing.Size(75, 26);
             this.buttonCancel.Text = "Cancel";
             this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);

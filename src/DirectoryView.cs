@@ -38,7 +38,9 @@ namespace V4
             e.Node.Nodes.Clear();
             try
             {
-                foreach (string dir in Directory.GetDirectories((string)e.Node.Tag))
+                string[] dirs = Directory.GetDirectories((string)e.Node.Tag);
+                Array.Sort(dirs);
+                foreach (string dir in dirs)
                 {
                     addNode(e.Node.Nodes, Path.GetFileName(dir), dir);
                 }
