@@ -1,0 +1,173 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace V4.Tests
+{
+    // The tool windows run ffmpeg through the main window's ffmpegVer and tmpDirRoot, so each test
+    // works with the main window shown as the program shows it.
+    public class ToolTests
+    {
+        static readonly string Dir = Path.Combine(Path.GetTempPath(), "v4tools-" + Guid.NewGuid().ToString("N"));
+
+        static string Run(string exe, string args)
+        {
+            var p = Process.Start(new ProcessStartInfo(exe, args) { UseShellExecute = false, RedirectStandardOutput = true });
+            string o = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return o.Trim();
+        }
+
+        static string Clip(string name, string args)
+        {
+            Directory.CreateDirectory(Dir);
+            string file = Path.Combine(Dir, name);
+            Run("ffmpeg", "-v error -y " + args + " \"" + file + "\"");
+            return file;
+        }
+
+        static string Clip(string name) { return Clip(name, "-f lavfi -i testsrc=size=320x240:rate=25 -f lavfi -i sine -t 2 -shortest -pix_fmt yuv420p"); }
+
+        static string Probe(string file, string entry) { return Run("ffprobe", "-v error -show_entries " + entry + " -of default=nw=1:nk=1 \"" + file + "\""); }
+
+        static double Seconds(string file) { return double.Parse(Probe(file, "format=duration"), CultureInfo.InvariantCulture); }
+
+        static formRenderBatch Main()
+        {
+            var f = (formRenderBatch)Application.OpenForms["formRenderBatch"];
+            if (f == null) { f = new formRenderBatch(); f.Show(); }
+            return f;
+        }
+
+        static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o); }
+
+        static void Go(Form tool, Button go) { tool.Show(); go.PerformClick(); }
+
+        [Fact]
+        public void ScopesDrawWaveformParadeAndVectorscopeAndCloseOnlyHides()
+        {
+            var main = Main();
+            Run("ffmpeg", "-v error -y -f lavfi -i testsrc=size=1920x1080 -vf scale=w=480:h=270 -vframes 1 -pix_fmt rgb24 \"" + main.tmpDirRoot.Replace('\\', '/') + "/scopes.tif\"");
+            var scopes = Get<ScopeViewer>(main, "scopes");
+            scopes.Show();
+            scopes.paintPicture();
+            Assert.Equal(new Size(480 + 480 + 256, 256), scopes.pictureBoxScopes.Image.Size);
+            scopes.Close();
+            Assert.False(scopes.IsDisposed || scopes.Visible);
+        }
+
+        [Fact]
+        public void LensK1ReachesRenderAndCorrectsFrame()
+        {
+            var main = Main();
+            Run("ffmpeg", "-v error -y -f lavfi -i color=white:size=1920x1080 -vframes 1 \"" + main.tmpDirRoot.Replace('\\', '/') + "/relay.png\"");
+            var lens = Get<LensTool>(main, "lensTool");
+            lens.Show();
+            lens.textBoxK1.Text = "-0.5";
+            Assert.Equal("-0.5", main.k1);
+            var view = (Bitmap)lens.pictureBoxView.Image;
+            // A white frame pulled in by barrel correction leaves black corners.
+            Assert.True(view.GetPixel(2, 2).GetBrightness() < 0.1 && view.GetPixel(240, 135).GetBrightness() > 0.9);
+        }
+
+        [Fact]
+        public void EdlSavesClipInOutLinesForTheBatchImport()
+        {
+            var edl = new FormEDL();
+            var item = edl.listView1.Items.Add("/media/a clip.mov");
+            foreach (string s in new[] { "1.5", "3.25", "00:00:01:12", "00:00:03:06", "00:00:01:19" }) item.SubItems.Add(s);
+            string file = Path.Combine(Dir, "cuts.sedl");
+            Directory.CreateDirectory(Dir);
+            edl.saveEDL(file);
+            Assert.Equal(new[] { "/media/a clip.mov,1.5,3.25" }, File.ReadAllLines(file));
+        }
+
+        [Fact]
+        public void DeShakerWritesStabilisedClip()
+        {
+            Main();
+            string clip = Clip("shaky.mov", "-f lavfi -i testsrc=size=360x280:rate=25 -t 2 -vf crop=320:240:'20+15*sin(n)':'20+15*cos(n*2)' -pix_fmt yuv420p");
+            var ds = new DeShaker(clip);
+            Go(ds, ds.buttonGo);
+            Assert.Equal(2, Seconds(Path.Combine(Dir, "shaky_stab.mov")), 1);
+        }
+
+        [Fact]
+        public void SurroundJoinsSixMonoWavsIntoFivePointOne()
+        {
+            Main();
+            string folder = Path.Combine(Dir, "split");
+            Directory.CreateDirectory(folder);
+            foreach (string ch in new[] { "lf", "rf", "center", "lfe", "lr", "rr" })
+                Clip("split/" + ch + ".wav", "-f lavfi -i sine -t 1 -ac 1 -ar 48000");
+            var st = new surroundTool();
+            st.textBoxFile.Text = folder;
+            Go(st, st.buttonGo);
+            Assert.Equal("6\n5.1", Probe(Path.Combine(folder, "split_51.wav"), "stream=channels,channel_layout"));
+        }
+
+        [Fact]
+        public void MergeJoinsClipsInOrder()
+        {
+            Main();
+            var mt = new movieTool();
+            mt.listBoxClips.Items.Add(Clip("m1.mov"));
+            mt.listBoxClips.Items.Add(Clip("m2.mov"));
+            Go(mt, mt.buttonGo);
+            Assert.Equal(4, Seconds(Path.Combine(Dir, "m1_merged.mov")), 1);
+        }
+
+        [Fact]
+        public void FaderStartsAndEndsBlack()
+        {
+            Main();
+            var fd = new Fader();
+            fd.textBoxFile.Text = Clip("f.mov");
+            Go(fd, fd.buttonGo);
+            string faded = Path.Combine(Dir, "f_fade.mov");
+            // Mean luma of the first, middle and last frame.
+            string y = Run("ffprobe", "-v error -f lavfi -i \"movie='" + faded + "',signalstats\" -show_entries frame_tags=lavfi.signalstats.YAVG -of csv=p=0");
+            string[] f = y.Split('\n');
+            Func<string, double> v = s => double.Parse(s, CultureInfo.InvariantCulture);
+            Assert.True(v(f[0]) < 20 && v(f[f.Length / 2]) > 60 && v(f[f.Length - 1]) < 30, y);
+        }
+
+        [Fact]
+        public void ThumbsMakeFourByFourSheet()
+        {
+            Main();
+            var th = new FormThumbs();
+            th.textBoxFile.Text = Clip("t.mov");
+            Go(th, th.buttonGo);
+            Assert.Equal("1280\n960", Probe(Path.Combine(Dir, "t_thumbs.png"), "stream=width,height"));
+        }
+
+        [Fact]
+        public void PerfMonShowsLiveFigures()
+        {
+            var pm = new perfMon();
+            pm.Show();
+            for (int i = 0; i < 30; i++) { Application.DoEvents(); Thread.Sleep(50); }
+            Assert.Matches(@"^Processor \d+ %$", pm.labelCPU.Text);
+            Assert.Matches(@"^Memory \d+ of [1-9]\d* MB$", pm.labelMem.Text);
+        }
+
+        [Fact]
+        public void PreviewPlaysTheClip()
+        {
+            string clip = Clip("p.mov");
+            var pv = new preview(clip);
+            pv.Show();
+            for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(50); }
+            Assert.Equal(clip, pv.axQTControl1.FileName);
+            Assert.True(pv.axQTControl1.Movie.Time > 0);
+            pv.Close();
+        }
+    }
+}
