@@ -35,9 +35,8 @@ namespace V4
             string trf = (ToolRun.Main.tmpDirRoot + "\\transforms.trf").Replace("\\", "/");
             labelStatus.Text = "Stabilising...";
             labelStatus.Refresh();
-            string log;
-            bool ok = ToolRun.ffmpeg("-i \"" + file + "\" -vf vidstabdetect=result='" + trf + "' -f null -", out log)
-                && ToolRun.ffmpeg("-i \"" + file + "\" -vf vidstabtransform=input='" + trf + "' -c:v libx264 -crf 18 -c:a copy -y \"" + outFile + "\"", out log);
+            bool ok = ToolRun.ffmpeg("-i \"" + file + "\" -vf vidstabdetect=result='" + trf + "' -f null -", out _)
+                && ToolRun.ffmpeg("-i \"" + file + "\" -vf vidstabtransform=input='" + trf + "' -c:v libx264 -crf 18 -c:a copy -y \"" + outFile + "\"", out _);
             labelStatus.Text = ok ? "Done: " + outFile : "Failed";
         }
     }

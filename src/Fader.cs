@@ -29,8 +29,7 @@ namespace V4
             string file = textBoxFile.Text;
             string outFile = Path.GetDirectoryName(file) + "\\" + Path.GetFileNameWithoutExtension(file) + "_fade.mov";
             string st = (ToolRun.duration(file) - 1).ToString(CultureInfo.InvariantCulture);
-            string log;
-            bool ok = ToolRun.ffmpeg("-i \"" + file + "\" -vf fade=t=in:d=1,fade=t=out:st=" + st + ":d=1 -af afade=t=in:d=1,afade=t=out:st=" + st + ":d=1 -c:v libx264 -crf 18 -y \"" + outFile + "\"", out log);
+            bool ok = ToolRun.ffmpeg("-i \"" + file + "\" -vf fade=t=in:d=1,fade=t=out:st=" + st + ":d=1 -af afade=t=in:d=1,afade=t=out:st=" + st + ":d=1 -c:v libx264 -crf 18 -y \"" + outFile + "\"", out _);
             labelStatus.Text = ok ? "Done: " + outFile : "Failed";
         }
 

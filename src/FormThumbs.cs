@@ -30,8 +30,7 @@ namespace V4
             string outFile = Path.GetDirectoryName(file) + "\\" + Path.GetFileNameWithoutExtension(file) + "_thumbs.png";
             // 16 frames over the clip's length fill the 4x4 tile.
             string rate = (16 / ToolRun.duration(file)).ToString(CultureInfo.InvariantCulture);
-            string log;
-            bool ok = ToolRun.ffmpeg("-i \"" + file + "\" -vf fps=" + rate + ",scale=320:-2,tile=4x4 -frames:v 1 -y \"" + outFile + "\"", out log);
+            bool ok = ToolRun.ffmpeg("-i \"" + file + "\" -vf fps=" + rate + ",scale=320:-2,tile=4x4 -frames:v 1 -y \"" + outFile + "\"", out _);
             pictureBoxSheet.Image = ok ? ToolRun.load(outFile) : null;
             labelStatus.Text = ok ? "Done: " + outFile : "Failed";
         }

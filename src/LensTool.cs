@@ -27,15 +27,14 @@ namespace V4
         }
 
         /// <summary>Runs lenscorrection with K1/K2 on relay.png and shows the result.</summary>
-        public void showCorrected()
+        private void showCorrected()
         {
             string tmp = ToolRun.Main.tmpDirRoot;
             if (!File.Exists(tmp + "\\relay.png"))
             {
                 return;
             }
-            string log;
-            bool ok = ToolRun.ffmpeg("-i \"" + tmp + "\\relay.png\" -vf lenscorrection=k1=" + textBoxK1.Text + ":k2=" + textBoxK2.Text + ",scale=480:270 -y \"" + tmp + "\\lensView.png\"", out log);
+            bool ok = ToolRun.ffmpeg("-i \"" + tmp + "\\relay.png\" -vf lenscorrection=k1=" + textBoxK1.Text + ":k2=" + textBoxK2.Text + ",scale=480:270 -y \"" + tmp + "\\lensView.png\"", out _);
             pictureBoxView.Image = ok ? ToolRun.load(tmp + "\\lensView.png") : null;
         }
 

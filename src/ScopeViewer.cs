@@ -17,12 +17,11 @@ namespace V4
         public void paintPicture()
         {
             string tmp = ToolRun.Main.tmpDirRoot;
-            string log;
             bool ok = ToolRun.ffmpeg("-i \"" + tmp + "\\scopes.tif\" -filter_complex \"[0]split=3[a][b][c];"
                 + "[a]format=yuv444p,waveform=c=1:i=0.1:g=green,format=rgb24,scale=480:256[w];"
-                + "[b]format=gbrp,waveform=d=parade:c=7:i=0.1,format=rgb24,scale=480:256[p];"
+                + "[b]format=gbrp,waveform=d=parade:c=7:i=0.3,format=rgb24,scale=480:256[p];"
                 + "[c]format=yuv444p,vectorscope=m=color3:g=green,format=rgb24,scale=256:256[v];"
-                + "[w][p][v]hstack=3\" -frames:v 1 -y \"" + tmp + "\\scopesView.png\"", out log);
+                + "[w][p][v]hstack=3\" -frames:v 1 -y \"" + tmp + "\\scopesView.png\"", out _);
             pictureBoxScopes.Image = ok ? ToolRun.load(tmp + "\\scopesView.png") : null;
         }
 

@@ -36,8 +36,7 @@ namespace V4
                     w.WriteLine("file '" + clip.Replace("\\", "/") + "'");
                 }
             }
-            string log;
-            bool ok = ToolRun.ffmpeg("-f concat -safe 0 -i \"" + list + "\" -c copy -y \"" + outFile + "\"", out log);
+            bool ok = ToolRun.ffmpeg("-f concat -safe 0 -i \"" + list + "\" -c copy -y \"" + outFile + "\"", out _);
             labelStatus.Text = ok ? "Done: " + outFile : "Failed";
         }
 

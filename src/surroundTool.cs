@@ -32,8 +32,7 @@ namespace V4
             {
                 argz += "-i \"" + dir + "\\" + ch + ".wav\" ";
             }
-            string log;
-            bool ok = ToolRun.ffmpeg(argz + "-filter_complex \"join=inputs=6:channel_layout=5.1:map=0.0-FL|1.0-FR|2.0-FC|3.0-LFE|4.0-BL|5.0-BR\" -c:a pcm_s16le -y \"" + outFile + "\"", out log);
+            bool ok = ToolRun.ffmpeg(argz + "-filter_complex \"join=inputs=6:channel_layout=5.1:map=0.0-FL|1.0-FR|2.0-FC|3.0-LFE|4.0-BL|5.0-BR\" -c:a pcm_s16le -y \"" + outFile + "\"", out _);
             labelStatus.Text = ok ? "Done: " + outFile : "Failed";
         }
     }

@@ -69,10 +69,10 @@ namespace V4.Tests
             Run("ffmpeg", "-v error -y -f lavfi -i color=white:size=1920x1080 -vframes 1 \"" + main.tmpDirRoot.Replace('\\', '/') + "/relay.png\"");
             var lens = Get<LensTool>(main, "lensTool");
             lens.Show();
-            lens.textBoxK1.Text = "-0.5";
-            Assert.Equal("-0.5", main.k1);
+            lens.textBoxK1.Text = "0.5";
+            Assert.Equal("0.5", main.k1);
             var view = (Bitmap)lens.pictureBoxView.Image;
-            // A white frame pulled in by barrel correction leaves black corners.
+            // Correcting a white frame with a positive K1 reaches past its edges: black corners.
             Assert.True(view.GetPixel(2, 2).GetBrightness() < 0.1 && view.GetPixel(240, 135).GetBrightness() > 0.9);
         }
 
