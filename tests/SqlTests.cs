@@ -41,6 +41,8 @@ namespace V4.Tests
             ((UIprefs)Get(f, "UIPrefs")).textBoxLogDir.Text = dir;
             ((TextBox)Get(f, "textBoxCopyright")).Text = copyright;
             ((ListView)Get(f, "listView1")).Items.Add(clip, 0).SubItems.Add("00:00:01");
+            // As under Application.Run, the batch end runs on this thread, between DoEvents calls.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Call(f, "buttonConvert_Click");
             var end = DateTime.Now.AddMinutes(2);
             while (((Label)Get(f, "labelLog")).Text != "Done!" && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(50); }
