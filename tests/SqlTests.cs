@@ -41,11 +41,19 @@ namespace V4.Tests
             ((UIprefs)Get(f, "UIPrefs")).textBoxLogDir.Text = dir;
             ((TextBox)Get(f, "textBoxCopyright")).Text = copyright;
             ((ListView)Get(f, "listView1")).Items.Add(clip, 0).SubItems.Add("00:00:01");
-            // As under Application.Run, the batch end runs on this thread, between DoEvents calls.
+            // The batch starts and ends inside a message loop, as under Application.Run.
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            Call(f, "buttonConvert_Click");
+            var ctx = new ApplicationContext();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
             var end = DateTime.Now.AddMinutes(2);
-            while (((Label)Get(f, "labelLog")).Text != "Done!" && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(50); }
+            bool started = false;
+            timer.Tick += (s, e) =>
+            {
+                if (!started) { started = true; Call(f, "buttonConvert_Click"); }
+                else if (((Label)Get(f, "labelLog")).Text == "Done!" || DateTime.Now > end) { timer.Stop(); ctx.ExitThread(); }
+            };
+            timer.Start();
+            Application.Run(ctx);
             Assert.Equal("Done!", ((Label)Get(f, "labelLog")).Text);
         }
 
