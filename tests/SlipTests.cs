@@ -108,10 +108,11 @@ namespace V4.Tests
         [Fact]
         public void StartTimecodeAddsHoursMinutesAndSeconds()
         {
-            var f = new formRenderBatch();
-            f.Show();
-            f.listView1.Items.Add("first");
-            f.listView1.Items.Add("second").Selected = true;
+            string clip = Clip("a.mov");
+            var f = new formRenderBatch { ffmpegVer = "ffmpeg", tmpDirRoot = Path.GetDirectoryName(clip) };
+            Assert.NotEqual(IntPtr.Zero, f.listView1.Handle);
+            f.listView1.Items.Add(clip);
+            f.listView1.Items.Add(clip).Selected = true;
             Set(f, "frameRate", 25.0);
             Set(f, "totalFramesAdded", 3700.0 * 25);
             f.textBoxHour.Text = "01"; f.textBoxMin.Text = "00"; f.textBoxSec.Text = "00"; f.textBoxFrames.Text = "00";
