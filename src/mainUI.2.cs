@@ -369,7 +369,9 @@ namespace V4
 			Color colSelect = Color.FromArgb(30, 30, 35);
 
 			// Odd rows take a blue that depends on cCaption. Even rows use the fixed dark grey.
-			e.Item.BackColor = (e.ItemIndex % 2 == 1) ? Color.FromArgb(255, color.R, color.G, color.B) : Color.FromArgb(255, colSelect.R, colSelect.G, colSelect.B);
+			// Set only on a change: under Mono each set repaints the list, which raises this event again.
+			Color rowColor = (e.ItemIndex % 2 == 1) ? Color.FromArgb(255, color.R, color.G, color.B) : Color.FromArgb(255, colSelect.R, colSelect.G, colSelect.B);
+			if (e.Item.BackColor != rowColor) e.Item.BackColor = rowColor;
 
 			e.Item.UseItemStyleForSubItems = true;
 		}

@@ -216,7 +216,7 @@ namespace V4
                 // The still is reread on every move so it follows the last written scope frame. A
                 // point outside the bitmap makes GetPixel throw, and the empty catch leaves the
                 // last shown colour in place.
-                Bitmap bm = new Bitmap(tmpDirRoot + "\\scopes.tif");
+                Bitmap bm = new Bitmap((tmpDirRoot + "\\scopes.tif").Replace('\\', Path.DirectorySeparatorChar));
                 Color c = bm.GetPixel(unscaled_p.X, unscaled_p.Y);
 
                 textBoxHSL.Text = "R : " + c.R + " G : " + c.G + " B : " + c.B;
@@ -378,7 +378,7 @@ namespace V4
             // The encoder must finish writing relay.png before it is loaded.
             proc.WaitForExit();
             
-            lensTool.pictureBoxOrig.Load(tmpDirRoot + "\\relay.png");
+            lensTool.pictureBoxOrig.Load((tmpDirRoot + "\\relay.png").Replace('\\', Path.DirectorySeparatorChar));
 
             if (lensTool.Visible == false)
             {

@@ -23,7 +23,7 @@ namespace QTOLibrary
             if (file == null) return;
             // TimeScale counts ticks per second: 100 per frame for whole rates (25 fps: 2500), the
             // rate's numerator otherwise (29.97 fps: 30000). Duration is the length in those ticks.
-            var p = Process.Start(new ProcessStartInfo("ffprobe", "-v error -select_streams v:0 -show_entries stream=r_frame_rate:format=duration -of default=nw=1 \"" + file.Replace('\\', '/') + "\"") { UseShellExecute = false, RedirectStandardOutput = true, CreateNoWindow = true });
+            var p = Process.Start(new ProcessStartInfo("ffprobe", "-v quiet -select_streams v:0 -show_entries stream=r_frame_rate:format=duration -of default=nw=1 \"" + file.Replace('\\', '/') + "\"") { UseShellExecute = false, RedirectStandardOutput = true, CreateNoWindow = true });
             double seconds = 0;
             foreach (string line in p.StandardOutput.ReadToEnd().Split('\n'))
             {
@@ -35,8 +35,6 @@ namespace QTOLibrary
             p.WaitForExit();
             Duration = (int)Math.Round(seconds * TimeScale);
         }
-
-        public bool Playing => rate != 0;
 
         public int Time
         {
@@ -75,6 +73,7 @@ namespace AxQTOControlLib
     public class AxQTControl : Control
     {
         string fileName;
+        int shownTime;
         readonly Timer repaint = new Timer { Interval = 200 };
         public QTOLibrary.QTMovie Movie = new QTOLibrary.QTMovie();
         public QTOControlLib.QTSizingModeEnum Sizing;
@@ -84,7 +83,7 @@ namespace AxQTOControlLib
         {
             BackColor = Color.Black;
             ForeColor = Color.DimGray;
-            repaint.Tick += (s, e) => { if (Movie.Playing) Invalidate(); };
+            repaint.Tick += (s, e) => { if (Movie.Time != shownTime) Invalidate(); };
             repaint.Start();
         }
 
@@ -96,8 +95,9 @@ namespace AxQTOControlLib
 
         protected override void OnPaint(PaintEventArgs e)
         {
+            shownTime = Movie.Time;
             e.Graphics.DrawRectangle(Pens.DimGray, 0, 0, Width - 1, Height - 1);
-            TextRenderer.DrawText(e.Graphics, fileName + "\n" + ((double)Movie.Time / Movie.TimeScale).ToString("0.00") + " / " + ((double)Movie.Duration / Movie.TimeScale).ToString("0.00") + " s", Font, ClientRectangle, ForeColor);
+            TextRenderer.DrawText(e.Graphics, fileName + "\n" + ((double)shownTime / Movie.TimeScale).ToString("0.00") + " / " + ((double)Movie.Duration / Movie.TimeScale).ToString("0.00") + " s", Font, ClientRectangle, ForeColor);
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
