@@ -31,7 +31,7 @@ namespace V4.Tests
             ui.Show();
         }
 
-        public void Dispose() { ui.Dispose(); }
+        public void Dispose() { ui.Dispose(); Directory.Delete(Clips, true); }
 
         static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, All).GetValue(o);
         void Click(string name) { var c = Get<object>(ui, name); if (c is Button b) b.PerformClick(); else if (c is ToolStripItem m) m.PerformClick(); else Raise(c, "OnClick", EventArgs.Empty); }
@@ -225,11 +225,12 @@ namespace V4.Tests
         public void ClipInfoAndExifOpenWindowsWithTheToolsReports()
         {
             Load(Clip("b.mov"));
+            int open = Application.OpenForms.OfType<FormClipInfo>().Count();
             Click("viewClipInfoToolStripMenuItem");
             Assert.Contains("Complete name", Get<string>(ui, "error"));
             Click("eXIFDataToolStripMenuItem");
             Assert.Contains("File Name", Get<string>(ui, "error"));
-            Assert.Equal(2, Application.OpenForms.OfType<FormClipInfo>().Count());
+            Assert.Equal(open + 2, Application.OpenForms.OfType<FormClipInfo>().Count());
         }
 
         [Fact]
