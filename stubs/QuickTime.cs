@@ -28,8 +28,7 @@ namespace QTOLibrary
             foreach (string line in p.StandardOutput.ReadToEnd().Split('\n'))
             {
                 string[] kv = line.Trim().Split('=', '/');
-                if (kv[0] == "r_frame_rate" && kv.Length == 3 && int.TryParse(kv[1], out int num) && kv[2] == "1" && num > 0) TimeScale = num * 100;
-                else if (kv[0] == "r_frame_rate" && kv.Length == 3 && int.TryParse(kv[1], out num) && num > 0) TimeScale = num;
+                if (kv[0] == "r_frame_rate" && kv.Length == 3 && int.TryParse(kv[1], out int num) && num > 0) TimeScale = kv[2] == "1" ? num * 100 : num;
                 else if (kv[0] == "duration") double.TryParse(kv[1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds);
             }
             p.WaitForExit();
