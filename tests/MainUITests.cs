@@ -90,16 +90,14 @@ namespace V4.Tests
         {
             Load(Clip("b.mov"));
             Click("buttonPlay");
-            Pump(600);
-            Assert.True(ui.QT1.Movie.Time > 0 && double.Parse(Text("labelCurrTime")) > 0);
+            Wait(() => double.Parse(Text("labelCurrTime"), CultureInfo.InvariantCulture) > 0.2);
             Click("buttonPlay");
             int paused = ui.QT1.Movie.Time;
             Pump(300);
             Assert.Equal(paused, ui.QT1.Movie.Time);
             Click("button1");
-            Pump(300);
+            Wait(() => ui.QT1.Movie.Time < paused);
             Click("button1");
-            Assert.True(ui.QT1.Movie.Time < paused);
             Scrub(2500);
             Assert.Equal(new[] { "1", "25" }, new[] { Text("labelCurrTime"), Text("textBoxFrameNum") });
             Click("button3");
