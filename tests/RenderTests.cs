@@ -47,7 +47,7 @@ namespace V4.Tests
             var f = new formRenderBatch();
             f.Show();
             f.textBoxRootDir.Text = outDir;
-            typeof(formRenderBatch).GetField("rootDir", Any).SetValue(f, outDir);
+            f.rootDir = outDir;
             var drop = new DataObject(DataFormats.FileDrop, new[] { clip });
             f.GetType().GetMethod("listView1_DragDrop", Any).Invoke(f, new object[] { null, new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
             foreach (string text in picks) Pick(f, text);
