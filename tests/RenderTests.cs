@@ -14,8 +14,12 @@ namespace V4.Tests
     // beside the program (ffmpeg64.exe hands on to Debian's ffmpeg; bmxtranswrap.exe, raw2bmx.exe
     // and tsMuxeR.exe do their work with ffmpeg). Each renders a 1 s clip and checks the output
     // with ffprobe.
-    public class RenderTests
+    public class RenderTests : IDisposable
     {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "v4render-" + Guid.NewGuid().ToString("N"));
+        public RenderTests() { Directory.CreateDirectory(dir); }
+        public void Dispose() { Directory.Delete(dir, true); }
+
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
         static void Call(object o, string name) => o.GetType().GetMethod(name, Any).Invoke(o, new object[] { null, EventArgs.Empty });
@@ -80,13 +84,6 @@ namespace V4.Tests
             Assert.Equal("Done!", Get<Label>(f, "labelLog").Text);
         }
 
-        static string NewDir()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "v4render-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return dir;
-        }
-
         // One ffmpeg run per clip: a delivery codec, an intermediate, a wrap and audio only.
         [Theory]
         [InlineData("H.264", "clip.mp4", "h264,aac,1.0")]
@@ -95,7 +92,6 @@ namespace V4.Tests
         [InlineData("Audio Only|48k 24-bit", "clip.wav", ",pcm_s24le,1.0")]
         public void EncodeRendersTheClip(string picks, string output, string expect)
         {
-            string dir = NewDir();
             var f = Open(dir, picks.Split('|'));
             Render(f);
             Assert.Equal(expect, Probe(Path.Combine(dir, "out", output)));
@@ -107,7 +103,6 @@ namespace V4.Tests
         [Fact]
         public void ImageSequenceWritesEveryFrameAndTheAudio()
         {
-            string dir = NewDir();
             var f = Open(dir, "PNG");
             Render(f);
             string seq = Path.Combine(dir, "out", f.textBoxPrefix.Text, "clip");
@@ -129,7 +124,6 @@ namespace V4.Tests
         [InlineData("OP Atom XDCAM", "clip_v1.mxf", "mpeg2video,,1.0")]
         public void MxfWrapsThroughBmx(string codec, string output, string expect)
         {
-            string dir = NewDir();
             var f = Open(dir, codec);
             Render(f);
             string outDir = Path.Combine(dir, "out");
@@ -148,7 +142,6 @@ namespace V4.Tests
         [Fact]
         public void BluRayDiscMuxesVideoAndAudio()
         {
-            string dir = NewDir();
             var f = Open(dir, "BluRay Disc");
             Call(f, "button4_Click");
             Assert.Equal("BluRay Disc", f.labelCodec.Text);
