@@ -60,21 +60,21 @@ namespace V4.Tests
 
         static UdpClient Listener() => new UdpClient(new IPEndPoint(IPAddress.Loopback, 5220)) { Client = { ReceiveTimeout = 5000 } };
 
-        // The main window, then the cutting tool on it as the media browser menu opens it.
-        static (formRenderBatch, mainUI) Open()
+        // The main window (one stays open across the tests), then the cutting tool on it as the
+        // media browser menu opens it.
+        static mainUI Open()
         {
-            var main = new formRenderBatch { ffmpegVer = "ffmpeg" };
-            main.Show();
+            var main = (formRenderBatch)Application.OpenForms["formRenderBatch"];
+            if (main == null) { main = new formRenderBatch(); main.Show(); }
             var ui = new mainUI { textBoxIP = { Text = "127.0.0.1" } };
             ui.Show();
-            return (main, ui);
+            return ui;
         }
 
-        static void Close(formRenderBatch main, mainUI ui)
+        static void Close(mainUI ui)
         {
             if (ui.midiIn != null) ((Button)F(ui, "button5")).PerformClick();
             ui.Dispose();
-            main.Dispose();
         }
 
         string Clip()
@@ -105,7 +105,7 @@ namespace V4.Tests
         [Fact]
         public void TimerTickSendsLabelsAndLedsToTheTablet()
         {
-            var (main, ui) = Open();
+            var ui = Open();
             try
             {
                 ui.textBoxHour.Text = "00";
@@ -124,7 +124,7 @@ namespace V4.Tests
                         Receive(udp, 8));
                 }
             }
-            finally { Close(main, ui); }
+            finally { Close(ui); }
         }
 
         // NAudio names note 12n+k after octave n: G1 = 19 plays/pauses, D1 = 14 steps a frame,
@@ -132,7 +132,7 @@ namespace V4.Tests
         [Fact]
         public void MidiNotesPlayStepAndMarkIn()
         {
-            var (main, ui) = Open();
+            var ui = Open();
             try
             {
                 LoadAndMidiOn(ui);
@@ -147,14 +147,14 @@ namespace V4.Tests
                 string mark = Math.Round((double)ui.trackBar1.Value / ui.QT1.Movie.TimeScale, 3).ToString();
                 Wait(() => ui.labelMarkIn.Text == mark);
             }
-            finally { Close(main, ui); }
+            finally { Close(ui); }
         }
 
         // B2 (35) sets the 1000-unit scroll step, whose LED the tick lights with the value 2.
         [Fact]
         public void ScrollStepNoteLightsItsLed()
         {
-            var (main, ui) = Open();
+            var ui = Open();
             try
             {
                 LoadAndMidiOn(ui);
@@ -167,7 +167,7 @@ namespace V4.Tests
                     Assert.Equal(new[] { ("/1/led4", (object)0), ("/1/led2", 0), ("/1/led3", 2) }, got.GetRange(5, 3));
                 }
             }
-            finally { Close(main, ui); }
+            finally { Close(ui); }
         }
     }
 }
