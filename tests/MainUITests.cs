@@ -167,6 +167,7 @@ namespace V4.Tests
             ui.buttonConvert.PerformClick();
             Wait(() => Text("labelFileName") == Dir + "\\preview.mov");
             Assert.Equal(1.5, Seconds(Path.Combine(Dir, "preview.mov")), 1);
+            Assert.Equal(Math.Round(1.5 * 25), Get<double>(ui, "numFrames"));
             Assert.Equal("prores", Run("ffprobe", "-v error -show_entries stream=codec_name -of default=nw=1:nk=1 \"" + Path.Combine(Dir, "preview.mov") + "\""));
         }
 

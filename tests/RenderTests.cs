@@ -98,20 +98,21 @@ namespace V4.Tests
             f.Close();
         }
 
-        // PNG frames go to <root>\<prefix>\<clip>\, and a second ffmpeg run writes the audio
-        // beside them without waiting for it.
+        // PNG frames go to <root>\<prefix>\<clip>\, and a second ffmpeg run writes the chosen
+        // 44.1 kHz audio beside them without waiting for it.
         [Fact]
         public void ImageSequenceWritesEveryFrameAndTheAudio()
         {
-            var f = Open(dir, "PNG");
+            var f = Open(dir, "PNG", "44k 16-bit");
             Render(f);
             string seq = Path.Combine(dir, "out", f.textBoxPrefix.Text, "clip");
             Assert.Equal(25, Directory.GetFiles(seq, "clip*.png").Length);
             Assert.Equal("png", Probe(Path.Combine(seq, "clip00000001.png")).Split(',')[0]);
             var end = DateTime.Now.AddSeconds(30);
-            while (!File.Exists(Path.Combine(seq, "audio.m4a")) && DateTime.Now < end) Thread.Sleep(100);
+            while (!File.Exists(Path.Combine(seq, "audio.wav")) && DateTime.Now < end) Thread.Sleep(100);
             Thread.Sleep(1000);
-            Assert.Equal(",alac,1.0", Probe(Path.Combine(seq, "audio.m4a")));
+            Assert.Equal(",pcm_s16le,1.0", Probe(Path.Combine(seq, "audio.wav")));
+            Assert.Equal("44100", Run("ffprobe", "-v error -show_entries stream=sample_rate -of default=nw=1:nk=1 \"" + Path.Combine(seq, "audio.wav") + "\"").Trim());
             f.Close();
         }
 
