@@ -408,11 +408,11 @@ namespace V4
             }
             if (labelLUT.Text != "N/A" && File.Exists(lutName))
             {
-                // The first two characters of the path (the drive letter and colon) are dropped
+                // The drive prefix (the drive letter and colon; nothing on a Unix root) is dropped
                 // and backslashes are turned into forward slashes. A Windows drive colon would
                 // otherwise be read as a filter option separator. For example, "C:\luts\a.cube"
                 // becomes "/luts/a.cube".
-                Xpose = lutName.Remove(0, 2);
+                Xpose = lutName.Remove(0, Path.GetPathRoot(lutName).Length - 1);
                 Xpose = System.Text.RegularExpressions.Regex.Replace(Xpose, @"\\", "/");
                 LUT = "lut3d=file='" + Xpose + "'";
                 if (filterNum == 0)
@@ -428,7 +428,7 @@ namespace V4
             }
             if (labelCurve.Text != "N/A" && File.Exists(curveName))
             {
-                Xpose = curveName.Remove(0, 2);
+                Xpose = curveName.Remove(0, Path.GetPathRoot(curveName).Length - 1);
                 Xpose = System.Text.RegularExpressions.Regex.Replace(Xpose, @"\\", "/");
                 CURVE = "curves=psfile='" + Xpose + "'";
                 if (filterNum == 0)

@@ -925,10 +925,10 @@ namespace V4
             // above has cleared LUT.
             if (labelLUT.Text != "N/A")
             {
-                // Remove(0, 2) drops the first two characters of the path (for a path like
-                // "C:\x\y.cube" that is the drive letter and colon), and the backslashes become
+                // The drive prefix (the drive letter and colon of a path like "C:\x\y.cube"; nothing on a
+                // Unix root) is dropped, and the backslashes become
                 // forward slashes so the path can sit inside the filter argument.
-                Xpose = lutName.Remove(0, 2); 
+                Xpose = lutName.Remove(0, Path.GetPathRoot(lutName).Length - 1); 
                 Xpose = Regex.Replace(Xpose, @"\\", "/");
                 LUT = "lut3d=file='" + Xpose + "'";
                 if (filterNum == 0) filterString = @" -vf """;
@@ -943,7 +943,7 @@ namespace V4
 
             if (labelCurve.Text != "N/A")
             {
-                Xpose = curveName.Remove(0, 2);
+                Xpose = curveName.Remove(0, Path.GetPathRoot(curveName).Length - 1);
                 Xpose = Regex.Replace(Xpose, @"\\", "/");
                 CURVE = "curves=psfile='" + Xpose + "'";
                 if (filterNum == 0) filterString = @" -vf """;

@@ -291,10 +291,10 @@ public partial class formRenderBatch : System.Windows.Forms.Form, IMessageFilter
             }
             if (labelLUT.Text != "N/A")
             {
-                // Remove(0, 2) drops the drive prefix such as "C:". Backslashes become slashes,
+                // The drive prefix such as "C:" is dropped (nothing on a Unix root). Backslashes become slashes,
                 // because ffmpeg's filter syntax treats ':' and '\' specially inside the filter
                 // string.
-                Xpose = lutName.Remove(0, 2);
+                Xpose = lutName.Remove(0, Path.GetPathRoot(lutName).Length - 1);
                 Xpose = Regex.Replace(Xpose, @"\\", "/");
                 LUT = "lut3d=file='" + Xpose + "'";
                 // LUT and curve are joined into one -vf chain: the first filter opens the quoted
@@ -311,7 +311,7 @@ public partial class formRenderBatch : System.Windows.Forms.Form, IMessageFilter
             }
             if (labelCurve.Text != "N/A")
             {
-                Xpose = curveName.Remove(0, 2);
+                Xpose = curveName.Remove(0, Path.GetPathRoot(curveName).Length - 1);
                 Xpose = Regex.Replace(Xpose, @"\\", "/");
                 CURVE = "curves=psfile='" + Xpose + "'";
                 if (filterNum == 0) { filterString = " -vf \""; }

@@ -47,7 +47,7 @@ namespace V4.Tests
             Assert.Contains("setpts=(1/.8)*PTS", Get<string>(f, "filterString"));
         }
 
-        // The argument strings of getArgz: DCI crop, lens filters, reel metadata.
+        // The argument strings of getArgz: DCI crop, lens filters, reel metadata, and the LUT by its full path.
         [Fact]
         public void GetArgzJoinsCropLensAndMetadata()
         {
@@ -59,9 +59,13 @@ namespace V4.Tests
             ((CheckBox)lens.GetType().GetField("checkBoxVig").GetValue(lens)).Checked = true;
             Get<CheckBox>(f, "checkBoxCopyright").Checked = true;
             Get<TextBox>(f, "textBoxCopyright").Text = "me";
+            f.lutName = Path.Combine(f.tmpDirRoot, "a.cube");
+            File.WriteAllText(f.lutName, "LUT_3D_SIZE 2\n0 0 0\n1 0 0\n0 1 0\n1 1 0\n0 0 1\n1 0 1\n0 1 1\n1 1 1\n");
+            Get<Label>(f, "labelLUT").Text = "a.cube";
             Call(f, "getArgz");
             string filters = Get<string>(f, "filterString"), argz = Get<string>(f, "argz");
             Assert.Contains(",crop=1920:1080:0:64", filters);
+            Assert.Contains("lut3d=file='" + f.lutName + "'", filters);
             Assert.Contains("lenscorrection=k1=" + f.k1 + ":k2=" + f.k2 + ",vignette=PI/8:mode=backward", filters);
             Assert.DoesNotContain("+ mode", filters);
             Assert.StartsWith(" -metadata:s:v:0 reel_name=", Get<string>(f, "metaData"));
