@@ -169,5 +169,65 @@ namespace V4.Tests
             Assert.True(pv.axQTControl1.Movie.Time > 0);
             pv.Close();
         }
+    
+
+        // An S-EDL saved by FormEDL goes through the batch window's import and Render Batch!: each
+        // cut renders its own span under the clip's name (so the last cut is what stays, and the
+        // user has ticked overwrite, else the second cut asks), and while the first cut renders
+        // the progress reads the EDL frame total from numFrames; the next cut's selection puts
+        // that clip's own length back.
+        [Fact]
+        public void EdlImportedByTheBatchRendersEachCut()
+        {
+            string clip = Clip("edl.mov"), file = Path.Combine(Dir, "job.sedl"), outDir = Path.Combine(Dir, "edlout");
+            Directory.CreateDirectory(outDir);
+            var edl = new FormEDL();
+            foreach (var cut in new[] { new[] { "0.2", "0.6" }, new[] { "0.5", "1.7" } })
+            {
+                var item = edl.listView1.Items.Add(clip);
+                item.SubItems.Add(cut[0]); item.SubItems.Add(cut[1]);
+            }
+            edl.saveEDL(file);
+            var f = new formRenderBatch();
+            f.Show();
+            f.textBoxRootDir.Text = f.rootDir = outDir;
+            f.UIPrefs.checkBoxOverwrite.Checked = true;
+            // Answers the open dialog as the user does: types the name and presses Open.
+            var answer = new System.Windows.Forms.Timer { Interval = 300, Enabled = true };
+            answer.Tick += (s, e) =>
+            {
+                Form dialog = null;
+                foreach (Form o in Application.OpenForms) if (o.Modal) dialog = o;
+                if (dialog == null) return;
+                answer.Stop();
+                foreach (Control c in Descendants(dialog)) if (c is ComboBox box && box.DropDownStyle == ComboBoxStyle.DropDown) box.Text = file;
+                foreach (Control c in Descendants(dialog)) if (c is Button b && b.Text == "Open") { b.PerformClick(); break; }
+            };
+            const BindingFlags any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+            f.GetType().GetMethod("importSEDLToolStripMenuItem_Click", any).Invoke(f, new object[] { null, EventArgs.Empty });
+            Assert.Equal(2, f.listView1.Items.Count);
+            var items = new System.Collections.Generic.Stack<ToolStripItem>();
+            foreach (ToolStripItem i in Get<ContextMenuStrip>(f, "contextMenuStripCodec").Items) items.Push(i);
+            while (items.Count > 0)
+                if (items.Pop() is ToolStripMenuItem m)
+                {
+                    if (m.Text == "H.264" && !m.HasDropDownItems) { m.PerformClick(); break; }
+                    foreach (ToolStripItem c in m.DropDownItems) items.Push(c);
+                }
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            f.GetType().GetMethod("buttonConvert_Click", any).Invoke(f, new object[] { null, EventArgs.Empty });
+            var end = DateTime.Now.AddMinutes(3);
+            var seen = new System.Collections.Generic.HashSet<double>();
+            while (Get<Label>(f, "labelLog").Text != "Done!" && DateTime.Now < end) { seen.Add(Get<double>(f, "numFrames")); Application.DoEvents(); Thread.Sleep(10); }
+            Assert.Equal("Done!", Get<Label>(f, "labelLog").Text);
+            Assert.Equal(1.2, Seconds(Path.Combine(outDir, "edl.mp4")), 1);
+            Assert.Contains((0.4 + 1.2) * 25, seen);
+            f.Close();
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Descendants(Control c)
+        {
+            foreach (Control k in c.Controls) { yield return k; foreach (Control d in Descendants(k)) yield return d; }
+        }
     }
 }
