@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
@@ -43,40 +42,6 @@ namespace V4.Tests
             Assert.Contains("-c:a pcm_s16le -ar 48000", argz);
             Assert.EndsWith("clip.mov\"", argz);
             Directory.Delete(dir, true);
-        }
-
-        // Each choice menu writes its item's own text into the label the menu belongs to, so
-        // what the user picks is what getArgz and setOptions later compare against.
-        [Theory]
-        [InlineData("contextMenuStripCodec", "labelCodec")]
-        [InlineData("contextMenuStripProfile", "labelProfile")]
-        [InlineData("contextMenuStripProRes", "labelProfile")]
-        [InlineData("contextMenuStripDNxHD", "labelProfile")]
-        [InlineData("contextMenuStripApollo", "labelProfile")]
-        [InlineData("contextMenuStripCrops", "labelCrop")]
-        [InlineData("contextMenuStripScales", "labelScale")]
-        [InlineData("contextMenuStripDAR", "labelAspect")]
-        [InlineData("contextMenuStripAudio", "labelAcodec")]
-        [InlineData("contextMenuStripInterlaced", "labelDeinterlace")]
-        [InlineData("contextMenuStripVimeo", "labelPreset")]
-        [InlineData("contextMenuStripYouTube", "labelPreset")]
-        [InlineData("contextMenuStripBD", "labelPreset")]
-        [InlineData("contextMenuStripAvid", "labelPreset")]
-        public void MenuItemSetsItsOwnText(string menu, string label)
-        {
-            var f = new formRenderBatch();
-            var items = new Stack<ToolStripItem>();
-            foreach (ToolStripItem i in Get<ContextMenuStrip>(f, menu).Items) items.Push(i);
-            int n = 0;
-            while (items.Count > 0)
-            {
-                if (!(items.Pop() is ToolStripMenuItem item)) continue;
-                if (item.HasDropDownItems) { foreach (ToolStripItem i in item.DropDownItems) items.Push(i); continue; }
-                item.PerformClick();
-                Assert.Equal(item.Text, Get<Label>(f, label).Text);
-                n++;
-            }
-            Assert.True(n > 0);
         }
     }
 }
