@@ -192,7 +192,10 @@ namespace V4.Tests
             f.Show();
             f.textBoxRootDir.Text = f.rootDir = outDir;
             f.UIPrefs.checkBoxOverwrite.Checked = true;
-            // Answers the open dialog as the user does: types the name and presses Open.
+            // Answers the open dialog as the user does: types the name and presses Open. It opens in
+            // the test's folder: Mono's dialog otherwise starts at ~/Desktop and, where there is
+            // none, stops on a message box.
+            Get<OpenFileDialog>(f, "openFiles").InitialDirectory = Dir;
             var answer = new System.Windows.Forms.Timer { Interval = 300, Enabled = true };
             answer.Tick += (s, e) =>
             {
