@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static V4.Tests.Reflect;
 
 namespace V4.Tests
 {
@@ -14,8 +15,6 @@ namespace V4.Tests
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
-        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
-        static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Any).Invoke(o, args);
         static T Find<T>(Control c, string name) where T : Control => (T)c.Controls.Find(name, true)[0];
 
         static object Settings() => typeof(formRenderBatch).Assembly.GetType("V4.Properties.Settings").GetProperty("Default", Any).GetValue(null);
@@ -63,7 +62,7 @@ namespace V4.Tests
             f.UIPrefs.checkBoxOverwrite.Checked = true;
             f.UIPrefs.checkBoxCBR.Checked = true;
             f.UIPrefs.textBoxLogDir.Text = logs;
-            Field<Tips>(f, "tips").checkBoxShow.Checked = false;
+            Get<Tips>(f, "tips").checkBoxShow.Checked = false;
             f.Close();
 
             Call(Settings(), "Reload");
@@ -73,7 +72,7 @@ namespace V4.Tests
             Assert.False(g.UIPrefs.checkBoxMPV.Checked);
             Assert.False(g.UIPrefs.checkBoxSettings.Checked);
             Assert.Equal(logs, g.UIPrefs.textBoxLogDir.Text);
-            Assert.False(Field<Tips>(g, "tips").Visible);
+            Assert.False(Get<Tips>(g, "tips").Visible);
             g.Close();
         }
 
@@ -102,8 +101,8 @@ namespace V4.Tests
             Assert.Equal(6, f.trackBar1.Value);
             Assert.Equal("10x Speed", f.labelFactor.Text);
             Call(f, "getPTS");
-            Assert.Contains("setpts=(1/10)*PTS", Field<string>(f, "filterString"));
-            Assert.Equal("60", Field<string>(f, "fps"));
+            Assert.Contains("setpts=(1/10)*PTS", Get<string>(f, "filterString"));
+            Assert.Equal("60", Get<string>(f, "fps"));
             f.Close();
         }
 
@@ -146,7 +145,7 @@ namespace V4.Tests
             Assert.Equal(123456789L, f.license);
             Assert.NotEqual(f.z, f.license);
             Call(f, "mediaBrowserToolStripMenuItem_Click", f, EventArgs.Empty);
-            Assert.Equal("This feature not enabled in trial version", Field<Label>(f, "labelWarning").Text);
+            Assert.Equal("This feature not enabled in trial version", Get<Label>(f, "labelWarning").Text);
             f.Close();
         }
 

@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static V4.Tests.Reflect;
 
 namespace V4.Tests
 {
@@ -33,7 +34,6 @@ namespace V4.Tests
 
         public void Dispose() { ui.Dispose(); Directory.Delete(Clips, true); }
 
-        static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, All).GetValue(o);
         void Click(string name) { var c = Get<object>(ui, name); if (c is Button b) b.PerformClick(); else if (c is ToolStripItem m) m.PerformClick(); else Raise(c, "OnClick", EventArgs.Empty); }
         static void Raise(object c, string on, EventArgs e) => c.GetType().GetMethod(on, All, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
         string Text(string name) => Get<Control>(ui, name).Text;

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static V4.Tests.Reflect;
 
 namespace V4.Tests
 {
@@ -21,7 +22,6 @@ namespace V4.Tests
         public void Dispose() { Directory.Delete(dir, true); }
 
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-        static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
         static void Call(object o, string name) => o.GetType().GetMethod(name, Any).Invoke(o, new object[] { null, EventArgs.Empty });
 
         static string Run(string exe, string args)

@@ -2,20 +2,16 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static V4.Tests.Reflect;
 
 namespace V4.Tests
 {
     // The plain slips of the first commit: each test goes through the handlers the user reaches.
     public class SlipTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
-        static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, Any).GetValue(o);
-        static void Set(object o, string field, object value) => o.GetType().GetField(field, Any).SetValue(o, value);
-        static void Call(object o, string method, params object[] args) => o.GetType().GetMethod(method, Any).Invoke(o, args);
         static void Click(formRenderBatch f, string item) => Get<ToolStripMenuItem>(f, item).PerformClick();
 
         static string Clip(string name)

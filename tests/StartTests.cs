@@ -1,18 +1,15 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static V4.Tests.Reflect;
 
 namespace V4.Tests
 {
     public class StartTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
-        static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, Any).GetValue(o);
-        static void Call(object o, string method, params object[] args) => o.GetType().GetMethod(method, Any).Invoke(o, args);
 
         // The main window as the program builds it: ProRes picked from the codec menu, a clip
         // selected (getClipInfo reads it with ffmpeg), then the ffmpeg arguments of the batch.

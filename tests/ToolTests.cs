@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static V4.Tests.Reflect;
 
 namespace V4.Tests
 {
@@ -45,7 +46,6 @@ namespace V4.Tests
             return f;
         }
 
-        static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o); }
 
         static void Go(Form tool, Button go) { tool.Show(); go.PerformClick(); }
 
