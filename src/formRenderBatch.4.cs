@@ -238,7 +238,7 @@ namespace V4
             string str9;
             MethodInvoker method = null;
             // Turns off the cross-thread check so this worker can read and set form controls
-            // directly; only the watch-mode shutdown below marshals through Invoke.
+            // directly; the steps that paint or show a window marshal through Invoke.
             Control.CheckForIllegalCrossThreadCalls = false;
             // lCount is captured once, so items added to the list after the batch starts are not
             // counted by this loop.
@@ -268,8 +268,9 @@ namespace V4
                         break;
                     }
                     // The current item is selected and its text taken as the source path, so
-                    // helpers that read the selection or origFile see this clip.
-                    this.listView1.Items[this.index].Selected = true;
+                    // helpers that read the selection or origFile see this clip. The selection
+                    // handler loads the clip's details and thumbnail, so it runs on the UI thread.
+                    this.Invoke(new MethodInvoker(() => this.listView1.Items[this.index].Selected = true));
                     this.origFile = this.listView1.Items[this.index].Text;
                     this.shortFileName = Path.GetFileNameWithoutExtension(this.origFile);
                     str = this.renderDir + @"\" + this.shortFileName;
@@ -298,10 +299,10 @@ namespace V4
                     }
                     // An existing output under any of the four container extensions triggers the
                     // prompt unless overwrite is preset; answering No stops the entire batch, not
-                    // just this clip.
+                    // just this clip. The prompt is shown on the UI thread.
                     if (File.Exists(str + ".mov") || (File.Exists(str + ".mxf") || (File.Exists(str + ".AVI") || File.Exists(str + ".mp4"))))
                     {
-                        if (!UIPrefs.checkBoxOverwrite.Checked && (MessageBox.Show("File exists in target directory - overwrite?", "Confirm Overwrite", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No))
+                        if (!UIPrefs.checkBoxOverwrite.Checked && ((DialogResult)this.Invoke(new Func<DialogResult>(() => MessageBox.Show("File exists in target directory - overwrite?", "Confirm Overwrite", MessageBoxButtons.YesNo, MessageBoxIcon.Question))) == DialogResult.No))
                         {
                             break;
                         }
@@ -554,10 +555,11 @@ namespace V4
                         // cancel the increment above, so the next pass reads the new first item.
                         // The source file is then moved into the processed subfolder; if that
                         // folder is missing or the name already exists there, the move throws and
-                        // the outer catch ends the batch.
+                        // the outer catch ends the batch. The removal repaints the list, so it runs
+                        // on the UI thread.
                         if (this.checkBoxWatch.Checked)
                         {
-                            this.removeSelected();
+                            this.Invoke(new MethodInvoker(this.removeSelected));
                             this.index--;
                             str9 = this.origFile;
                             string destFileName = this.watchDir + @"\processed\" + Path.GetFileName(this.origFile);
@@ -599,18 +601,29 @@ namespace V4
                     string[] strArray = Regex.Split(input, @"\s+");
                     string text = Regex.Replace(strArray[3], "=", "");
                     text = "fps " + text;
+                    // The label and the progress splitter are set on the UI thread, which paints
+                    // them; once the window is gone, BeginInvoke throws and the line is dropped.
                     try
                     {
-                        string text2 = Regex.Replace(strArray[0], "=", "");
-                        this.thisFrame = strArray[1];
-                        text2 = "Frame " + strArray[1];
-                        this.labelLog.Text = text2 + " " + text;
-                        double num = double.Parse(this.thisFrame);
-                        // Progress width is 80 × frame / numFrames; for example, frame 120 of 1200
-                        // gives 80 / (1200 / 120) = 8. A zero frame divides to infinity, and the
-                        // cast and splitter errors are absorbed by the catch.
-                        double num2 = 80.0 / (this.numFrames / num);
-                        this.splitContainer1.SplitterDistance = (int)num2;
+                        this.BeginInvoke(new MethodInvoker(delegate
+                        {
+                            try
+                            {
+                                string text2 = Regex.Replace(strArray[0], "=", "");
+                                this.thisFrame = strArray[1];
+                                text2 = "Frame " + strArray[1];
+                                this.labelLog.Text = text2 + " " + text;
+                                double num = double.Parse(this.thisFrame);
+                                // Progress width is 80 × frame / numFrames; for example, frame 120 of
+                                // 1200 gives 80 / (1200 / 120) = 8. A zero frame divides to infinity,
+                                // and the cast and splitter errors are absorbed by the catch.
+                                double num2 = 80.0 / (this.numFrames / num);
+                                this.splitContainer1.SplitterDistance = (int)num2;
+                            }
+                            catch
+                            {
+                            }
+                        }));
                     }
                     catch
                     {

@@ -114,8 +114,8 @@ namespace V4
         {
             // Output written to the watch folder's "processed" subfolder is skipped, so converted
             // files are never queued again. Only the file's immediate parent is compared, so files
-            // in deeper subfolders still pass.
-            if (Path.GetDirectoryName(path) != (watchDir + "\\processed"))
+            // in deeper subfolders still pass; the separator is the one GetFiles puts in paths.
+            if (Path.GetDirectoryName(path) != (watchDir + "\\processed").Replace('\\', Path.DirectorySeparatorChar))
             {
                 // A path with no extension gives an empty string, which no listed extension
                 // matches. Lowercasing makes ".MOV" and ".mov" match alike.
