@@ -30,6 +30,11 @@ namespace V4
         private void buttonGo_Click(object sender, EventArgs e)
         {
             string file = textBoxFile.Text;
+            if (!File.Exists(file))
+            {
+                labelStatus.Text = "Failed";
+                return;
+            }
             string outFile = Path.GetDirectoryName(file) + "\\" + Path.GetFileNameWithoutExtension(file) + "_stab.mov";
             // The filter option takes the transforms file with forward slashes.
             string trf = (ToolRun.Main.tmpDirRoot + "\\transforms.trf").Replace("\\", "/");

@@ -27,6 +27,11 @@ namespace V4
         private void buttonGo_Click(object sender, EventArgs e)
         {
             string file = textBoxFile.Text;
+            if (!File.Exists(file))
+            {
+                labelStatus.Text = "Failed";
+                return;
+            }
             string outFile = Path.GetDirectoryName(file) + "\\" + Path.GetFileNameWithoutExtension(file) + "_fade.mov";
             string st = (ToolRun.duration(file) - 1).ToString(CultureInfo.InvariantCulture);
             bool ok = ToolRun.ffmpeg("-i \"" + file + "\" -vf fade=t=in:d=1,fade=t=out:st=" + st + ":d=1 -af afade=t=in:d=1,afade=t=out:st=" + st + ":d=1 -c:v libx264 -crf 18 -y \"" + outFile + "\"", out _);

@@ -27,6 +27,11 @@ namespace V4
         private void buttonGo_Click(object sender, EventArgs e)
         {
             string file = textBoxFile.Text;
+            if (!File.Exists(file))
+            {
+                labelStatus.Text = "Failed";
+                return;
+            }
             string outFile = Path.GetDirectoryName(file) + "\\" + Path.GetFileNameWithoutExtension(file) + "_thumbs.png";
             // 16 frames over the clip's length fill the 4x4 tile.
             string rate = (16 / ToolRun.duration(file)).ToString(CultureInfo.InvariantCulture);

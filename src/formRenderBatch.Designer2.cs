@@ -336,7 +336,7 @@ public partial class formRenderBatch : System.Windows.Forms.Form, IMessageFilter
 
             try
             {
-                pictureBoxThumb.Load(tmpDirRoot + @"\scopes.tif");
+                pictureBoxThumb.Load((tmpDirRoot + @"\scopes.tif").Replace('\\', Path.DirectorySeparatorChar));
                 pictureBoxThumb.Invalidate();
             }
             catch { }

@@ -33,12 +33,17 @@ namespace V4
             return ok;
         }
 
-        /// <summary>Seconds from the "Duration: hh:mm:ss.ss" line ffmpeg prints for the file.</summary>
+        /// <summary>Seconds from the "Duration: hh:mm:ss.ss" line ffmpeg prints for the file; 0 when
+        /// ffmpeg cannot read it, so the run that follows fails.</summary>
         public static double duration(string file)
         {
             string log;
             ffmpeg("-i \"" + file + "\"", out log);
             Match m = Regex.Match(log, @"Duration: (\d+):(\d+):([\d.]+)");
+            if (!m.Success)
+            {
+                return 0;
+            }
             return int.Parse(m.Groups[1].Value) * 3600 + int.Parse(m.Groups[2].Value) * 60 + double.Parse(m.Groups[3].Value, CultureInfo.InvariantCulture);
         }
 

@@ -26,6 +26,11 @@ namespace V4
 
         private void buttonGo_Click(object sender, EventArgs e)
         {
+            if (listBoxClips.Items.Count == 0)
+            {
+                labelStatus.Text = "Failed";
+                return;
+            }
             string first = (string)listBoxClips.Items[0];
             string outFile = Path.GetDirectoryName(first) + "\\" + Path.GetFileNameWithoutExtension(first) + "_merged" + Path.GetExtension(first);
             string list = ToolRun.Main.tmpDirRoot + "\\merge.txt";
