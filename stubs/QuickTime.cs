@@ -92,6 +92,12 @@ namespace AxQTOControlLib
             set { fileName = value; Movie = new QTOLibrary.QTMovie(value); Invalidate(); }
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            repaint.Dispose();
+            base.Dispose(disposing);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             shownTime = Movie.Time;

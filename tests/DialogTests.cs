@@ -54,7 +54,7 @@ namespace V4.Tests
         }
 
         [Fact]
-        public void PreferencesSavedAtCloseAreRestoredAtTheNextStart()
+        public void PreferencesSavedAtCloseAreRestoredAtTheNextStart() => UI.Run(() =>
         {
             Call(Settings(), "Reset");
             string logs = TempDir();
@@ -74,10 +74,10 @@ namespace V4.Tests
             Assert.Equal(logs, g.UIPrefs.textBoxLogDir.Text);
             Assert.False(Get<Tips>(g, "tips").Visible);
             g.Close();
-        }
+        });
 
         [Fact]
-        public void PreferencesClosedByTheUserAreHiddenForReuse()
+        public void PreferencesClosedByTheUserAreHiddenForReuse() => UI.Run(() =>
         {
             formRenderBatch f = Open();
             f.UIPrefs.Show(f);
@@ -87,10 +87,10 @@ namespace V4.Tests
             f.UIPrefs.Show(f);
             Assert.True(f.UIPrefs.Visible);
             f.Close();
-        }
+        });
 
         [Fact]
-        public void WizardSpeedChoiceReachesTheMainWindowAndItsFilter()
+        public void WizardSpeedChoiceReachesTheMainWindowAndItsFilter() => UI.Run(() =>
         {
             formRenderBatch f = Open();
             PTSWizard w = new PTSWizard();
@@ -104,10 +104,10 @@ namespace V4.Tests
             Assert.Contains("setpts=(1/10)*PTS", Get<string>(f, "filterString"));
             Assert.Equal("60", Get<string>(f, "fps"));
             f.Close();
-        }
+        });
 
         [Fact]
-        public void FolderPickedGoesToTheWatchFolderOrTheRenderFolder()
+        public void FolderPickedGoesToTheWatchFolderOrTheRenderFolder() => UI.Run(() =>
         {
             string watch = TempDir(), render = TempDir();
             formRenderBatch f = Open();
@@ -120,10 +120,10 @@ namespace V4.Tests
             Assert.Equal(render, f.textBoxRootDir.Text);
             Assert.Equal(watch, f.watchDir);
             f.Close();
-        }
+        });
 
         [Fact]
-        public void CancelledFolderPickLeavesTheWatchFolder()
+        public void CancelledFolderPickLeavesTheWatchFolder() => UI.Run(() =>
         {
             formRenderBatch f = Open();
             f.watchMode = 1;
@@ -131,10 +131,10 @@ namespace V4.Tests
             Assert.Equal(1, Pick(TempDir(), "buttonCancel").cancel);
             Assert.Equal("kept", f.watchDir);
             f.Close();
-        }
+        });
 
         [Fact]
-        public void TypedLicenceKeyIsStoredAndTheCheckStillRefusesIt()
+        public void TypedLicenceKeyIsStoredAndTheCheckStillRefusesIt() => UI.Run(() =>
         {
             formRenderBatch f = Open();
             License lic = new License();
@@ -147,10 +147,10 @@ namespace V4.Tests
             Call(f, "mediaBrowserToolStripMenuItem_Click", f, EventArgs.Empty);
             Assert.Equal("This feature not enabled in trial version", Get<Label>(f, "labelWarning").Text);
             f.Close();
-        }
+        });
 
         [Fact]
-        public void AboutShowsTheVersionTheMainWindowHolds()
+        public void AboutShowsTheVersionTheMainWindowHolds() => UI.Run(() =>
         {
             formRenderBatch f = Open();
             AboutBox1 ab = new AboutBox1();
@@ -158,6 +158,6 @@ namespace V4.Tests
             Assert.Equal("Version 4.5.11", Find<Label>(ab, "labelVersion").Text);
             ab.Close();
             f.Close();
-        }
+        });
     }
 }

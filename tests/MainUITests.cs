@@ -18,21 +18,24 @@ namespace V4.Tests
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         static readonly string Clips = Path.Combine(Path.GetTempPath(), "v4cut-" + Guid.NewGuid().ToString("N")), Dir = Path.Combine(Clips, "wrap");
-        readonly formRenderBatch main;
-        readonly mainUI ui;
+        formRenderBatch main;
+        mainUI ui;
 
-        public MainUITests()
+        public MainUITests() { Directory.CreateDirectory(Dir); }
+
+        public void Dispose() { Directory.Delete(Clips, true); }
+
+        // Runs the test on the UI thread with the main window shown and the cutting tool opened on it.
+        void Test(Action body) => UI.Run(() =>
         {
-            Directory.CreateDirectory(Dir);
-            main = (formRenderBatch)Application.OpenForms["formRenderBatch"];
-            if (main == null) { main = new formRenderBatch(); main.Show(); }
+            main = new formRenderBatch();
+            main.Show();
             main.wrapDir = Dir;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             ui = new mainUI { textBoxIP = { Text = "127.0.0.1" } };
             ui.Show();
-        }
-
-        public void Dispose() { ui.Dispose(); Directory.Delete(Clips, true); }
+            body();
+        });
 
         void Click(string name) { var c = Get<object>(ui, name); if (c is Button b) b.PerformClick(); else if (c is ToolStripItem m) m.PerformClick(); else Raise(c, "OnClick", EventArgs.Empty); }
         static void Raise(object c, string on, EventArgs e) => c.GetType().GetMethod(on, All, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
@@ -71,7 +74,7 @@ namespace V4.Tests
         void Scrub(int time) { ui.trackBar1.Value = time; Raise(ui.trackBar1, "OnScroll", EventArgs.Empty); }
 
         [Fact]
-        public void DroppedClipIsProbedConformedIntoWrapFolderAndLoaded()
+        public void DroppedClipIsProbedConformedIntoWrapFolderAndLoaded() => Test(() =>
         {
             string avi = Clip("a.avi", "-c:v mpeg4 -c:a pcm_s16le");
             Load(avi, Path.Combine(Clips, "notes.txt"));
@@ -83,10 +86,10 @@ namespace V4.Tests
                 new[] { "labelRez1", "labelFPS1", "labelDur", "labelNumFrames", "labelinCodec", "labelInAudio", "labelReady", "labelMarkOut" }.Select(Text));
             Assert.Equal(wrapped, ui.QT1.FileName);
             Assert.Equal(ui.QT1.Movie.Duration, ui.trackBar1.Maximum);
-        }
+        });
 
         [Fact]
-        public void TransportPlaysPausesReversesStepsAndScrubs()
+        public void TransportPlaysPausesReversesStepsAndScrubs() => Test(() =>
         {
             Load(Clip("b.mov"));
             Click("buttonPlay");
@@ -105,10 +108,10 @@ namespace V4.Tests
             Assert.Equal("00:00:01:01", string.Join(":", new[] { "textBoxHour", "textBoxMin", "textBoxSec", "textBoxFrames" }.Select(Text)));
             Click("button2");
             Assert.Equal(2500, ui.QT1.Movie.Time);
-        }
+        });
 
         [Fact]
-        public void LoopKeepsPlayingPastTheEndAndVolumeAndMuteSetThePlayer()
+        public void LoopKeepsPlayingPastTheEndAndVolumeAndMuteSetThePlayer() => Test(() =>
         {
             Load(Clip("b.mov"));
             ui.checkBoxMute.Checked = true;
@@ -124,10 +127,10 @@ namespace V4.Tests
             Click("buttonPlay");
             Pump(800);
             Assert.True(ui.QT1.Movie.Time < 4800 && ui.timerMPlay.Enabled);
-        }
+        });
 
         [Fact]
-        public void MarksGoToMarksAndCutsFillTheEdl()
+        public void MarksGoToMarksAndCutsFillTheEdl() => Test(() =>
         {
             string clip = Clip("b.mov");
             Load(clip);
@@ -145,10 +148,10 @@ namespace V4.Tests
             var edl = Get<FormEDL>(ui, "EDL").listView1.Items.Cast<ListViewItem>().ToList();
             Assert.Equal(2, edl.Count);
             Assert.Equal(new[] { clip, "0.5", "1.5", Text("labelInTC"), Text("labelOutTC"), "00:00:01:00" }, edl[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
-        }
+        });
 
         [Fact]
-        public void RewrapWritesEveryClipIntoTheWrapFolder()
+        public void RewrapWritesEveryClipIntoTheWrapFolder() => Test(() =>
         {
             string a = Clip("a.mp4"), b = Clip("b.mpg", "-c:v mpeg2video -c:a mp2");
             Load(a, b);
@@ -156,10 +159,10 @@ namespace V4.Tests
             Wait(() => !Get<System.ComponentModel.BackgroundWorker>(ui, "bwConvert").IsBusy);
             foreach (var f in new[] { a, b })
                 Assert.Equal(2, Seconds(Path.Combine(Dir, Path.GetFileNameWithoutExtension(f) + ".mov")), 1);
-        }
+        });
 
         [Fact]
-        public void PreviewRendersTheMarkedRangeAndLoadsIt()
+        public void PreviewRendersTheMarkedRangeAndLoadsIt() => Test(() =>
         {
             Load(Clip("b.mov"));
             Scrub(1250);
@@ -169,10 +172,10 @@ namespace V4.Tests
             Assert.Equal(1.5, Seconds(Path.Combine(Dir, "preview.mov")), 1);
             Assert.Equal(Math.Round(1.5 * 25), Get<double>(ui, "numFrames"));
             Assert.Equal("prores", Run("ffprobe", "-v error -show_entries stream=codec_name -of default=nw=1:nk=1 \"" + Path.Combine(Dir, "preview.mov") + "\""));
-        }
+        });
 
         [Fact]
-        public void SnapshotSavesTheFrameAsTiff()
+        public void SnapshotSavesTheFrameAsTiff() => Test(() =>
         {
             Load(Clip("b.mov"));
             string tif = Path.Combine(Dir, "snap.tif");
@@ -189,12 +192,12 @@ namespace V4.Tests
             };
             ui.buttonSnap.PerformClick();
             using (var img = Image.FromFile(tif)) Assert.Equal(new Size(1920, 1080), img.Size);
-        }
+        });
 
         static System.Collections.Generic.IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Descendants(k)));
 
         [Fact]
-        public void ScopesWriteTheStillThatTheColourPickerReads()
+        public void ScopesWriteTheStillThatTheColourPickerReads() => Test(() =>
         {
             Load(Clip("b.mov"));
             Click("toolStripMenuItem8");
@@ -208,20 +211,20 @@ namespace V4.Tests
                 Color c = bm.GetPixel(240, 135);
                 Assert.Equal("R : " + c.R + " G : " + c.G + " B : " + c.B, Text("textBoxHSL"));
             }
-        }
+        });
 
         [Fact]
-        public void AspectMasksResizeThePlayerAndDoubleClickTakesThemOff()
+        public void AspectMasksResizeThePlayerAndDoubleClickTakesThemOff() => Test(() =>
         {
             Click("toolStripMenuItem19");
             Assert.Equal(new Rectangle(397, 142, 1020, 434), ui.QT1.Bounds);
             Raise(Get<Label>(ui, "label7"), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
             Assert.Equal(new Rectangle(397, 2, 1020, 574), ui.QT1.Bounds);
             Assert.Equal("N/A", Text("labelAspect"));
-        }
+        });
 
         [Fact]
-        public void ClipInfoAndExifOpenWindowsWithTheToolsReports()
+        public void ClipInfoAndExifOpenWindowsWithTheToolsReports() => Test(() =>
         {
             Load(Clip("b.mov"));
             int open = Application.OpenForms.OfType<FormClipInfo>().Count();
@@ -230,14 +233,14 @@ namespace V4.Tests
             Click("eXIFDataToolStripMenuItem");
             Assert.Contains("File Name", Get<string>(ui, "error"));
             Assert.Equal(open + 2, Application.OpenForms.OfType<FormClipInfo>().Count());
-        }
+        });
 
         [Fact]
-        public void LensCorrectionGetsTheCurrentFrame()
+        public void LensCorrectionGetsTheCurrentFrame() => Test(() =>
         {
             Load(Clip("b.mov"));
             Click("toolStripMenuItem4");
             Assert.Equal(new Size(1920, 1080), Get<LensTool>(ui, "lensTool").pictureBoxOrig.Image.Size);
-        }
+        });
     }
 }

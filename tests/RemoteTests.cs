@@ -103,7 +103,7 @@ namespace V4.Tests
         }
 
         [Fact]
-        public void TimerTickSendsLabelsAndLedsToTheTablet()
+        public void TimerTickSendsLabelsAndLedsToTheTablet() => UI.Run(() =>
         {
             var ui = Open();
             try
@@ -125,12 +125,12 @@ namespace V4.Tests
                 }
             }
             finally { Close(ui); }
-        }
+        });
 
         // NAudio names note 12n+k after octave n: G1 = 19 plays/pauses, D1 = 14 steps a frame,
         // E1 = 16 marks in.
         [Fact]
-        public void MidiNotesPlayStepAndMarkIn()
+        public void MidiNotesPlayStepAndMarkIn() => UI.Run(() =>
         {
             var ui = Open();
             try
@@ -148,11 +148,11 @@ namespace V4.Tests
                 Wait(() => ui.labelMarkIn.Text == mark);
             }
             finally { Close(ui); }
-        }
+        });
 
         // B2 (35) sets the 1000-unit scroll step, whose LED the tick lights with the value 2.
         [Fact]
-        public void ScrollStepNoteLightsItsLed()
+        public void ScrollStepNoteLightsItsLed() => UI.Run(() =>
         {
             var ui = Open();
             try
@@ -168,6 +168,6 @@ namespace V4.Tests
                 }
             }
             finally { Close(ui); }
-        }
+        });
     }
 }

@@ -84,24 +84,66 @@ namespace V4.Tests
             Assert.Equal("Done!", Get<Label>(f, "labelLog").Text);
         }
 
+        // Pumps the window's messages, as Application.Run does, until done or the time is up.
+        static void Pump(Func<bool> done, int seconds)
+        {
+            var end = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(50); }
+        }
+
+        // Watch Folder: each clip copied into the watched folder is rendered as its own batch and
+        // moved into processed, and the window goes back to watching; the straggler pass that
+        // follows a batch leaves the processed clips alone.
+        [Fact]
+        public void WatchFolderRendersEachBatchAndKeepsWatching() => UI.Run(() =>
+        {
+            string watch = Path.Combine(dir, "watch"), outDir = Path.Combine(dir, "out");
+            Directory.CreateDirectory(watch);
+            Directory.CreateDirectory(outDir);
+            var f = new formRenderBatch();
+            f.Show();
+            f.textBoxRootDir.Text = f.rootDir = outDir;
+            f.watchDir = watch;
+            // A processed clip queued again is rendered again rather than asked about.
+            f.UIPrefs.checkBoxOverwrite.Checked = true;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            var log = Get<Label>(f, "labelLog");
+            Get<CheckBox>(f, "checkBoxWatch").Checked = true;
+            foreach (string name in new[] { "a", "b" })
+            {
+                string clip = Path.Combine(dir, name + ".mov");
+                Run("ffmpeg", "-v error -y -f lavfi -i testsrc=size=320x240:rate=25 -f lavfi -i sine -t 1 -c:v libx264 -pix_fmt yuv420p -c:a aac \"" + clip + "\"");
+                File.Copy(clip, Path.Combine(watch, name + ".mov"));
+                Pump(() => File.Exists(Path.Combine(watch, "processed", name + ".mov")) && log.Text == "Watching", 60);
+                Assert.Equal("Watching", log.Text);
+                Assert.Equal("h264,aac,1.0", Probe(Path.Combine(outDir, name + ".mp4")));
+            }
+            DateTime written = File.GetLastWriteTime(Path.Combine(outDir, "a.mp4"));
+            Pump(() => false, 8);
+            Pump(() => !Get<System.ComponentModel.BackgroundWorker>(f, "bwConvert").IsBusy, 60);
+            Assert.Equal(written, File.GetLastWriteTime(Path.Combine(outDir, "a.mp4")));
+            Assert.Equal("Watching", log.Text);
+            Assert.True(Get<CheckBox>(f, "checkBoxWatch").Checked);
+        });
+
         // One ffmpeg run per clip: a delivery codec, an intermediate, a wrap and audio only.
         [Theory]
         [InlineData("H.264", "clip.mp4", "h264,aac,1.0")]
         [InlineData("ProRes", "clip.mov", "prores,pcm_s16le,1.0")]
         [InlineData("MOV Wrap", "clip.mov", "h264,aac,1.0")]
         [InlineData("Audio Only|48k 24-bit", "clip.wav", ",pcm_s24le,1.0")]
-        public void EncodeRendersTheClip(string picks, string output, string expect)
+        public void EncodeRendersTheClip(string picks, string output, string expect) => UI.Run(() =>
         {
             var f = Open(dir, picks.Split('|'));
             Render(f);
             Assert.Equal(expect, Probe(Path.Combine(dir, "out", output)));
             f.Close();
-        }
+        });
 
         // PNG frames go to <root>\<prefix>\<clip>\, and a second ffmpeg run writes the chosen
         // 44.1 kHz audio beside them without waiting for it.
         [Fact]
-        public void ImageSequenceWritesEveryFrameAndTheAudio()
+        public void ImageSequenceWritesEveryFrameAndTheAudio() => UI.Run(() =>
         {
             var f = Open(dir, "PNG", "44k 16-bit");
             Render(f);
@@ -114,7 +156,7 @@ namespace V4.Tests
             Assert.Equal(",pcm_s16le,1.0", Probe(Path.Combine(seq, "audio.wav")));
             Assert.Equal("44100", Run("ffprobe", "-v error -show_entries stream=sample_rate -of default=nw=1:nk=1 \"" + Path.Combine(seq, "audio.wav") + "\"").Trim());
             f.Close();
-        }
+        });
 
         // MXF through the bmx stand-ins: MPEG MXF rewraps ffmpeg's tmp.mxf as OP1a with
         // bmxtranswrap; the OP Atom codecs encode raw essence and a wav, which raw2bmx wraps as
@@ -123,7 +165,7 @@ namespace V4.Tests
         [InlineData("MPEG MXF", "clip.mxf", "dnxhd,pcm_s16le,1.0")]
         [InlineData("OP Atom DNxHD", "clip_v1.mxf", "dnxhd,,1.0")]
         [InlineData("OP Atom XDCAM", "clip_v1.mxf", "mpeg2video,,1.0")]
-        public void MxfWrapsThroughBmx(string codec, string output, string expect)
+        public void MxfWrapsThroughBmx(string codec, string output, string expect) => UI.Run(() =>
         {
             var f = Open(dir, codec);
             Render(f);
@@ -136,12 +178,12 @@ namespace V4.Tests
             }
             else Assert.False(File.Exists(Path.Combine(outDir, "tmp.mxf")));
             f.Close();
-        }
+        });
 
         // The Blu-ray preset encodes the video, extracts the audio, writes bluray.meta and has
         // tsMuxeR mux both into the disc folder named after the clip.
         [Fact]
-        public void BluRayDiscMuxesVideoAndAudio()
+        public void BluRayDiscMuxesVideoAndAudio() => UI.Run(() =>
         {
             var f = Open(dir, "BluRay Disc");
             Call(f, "button4_Click");
@@ -149,6 +191,6 @@ namespace V4.Tests
             Render(f);
             Assert.Equal("h264,aac,1.0", Probe(Path.Combine(dir, "out", "clip", "BDMV", "STREAM", "00000.m2ts")));
             f.Close();
-        }
+        });
     }
 }

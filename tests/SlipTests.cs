@@ -33,7 +33,7 @@ namespace V4.Tests
 
         // Slider step 3 (4/5 speed) gives ffmpeg a setpts filter, not an empty one.
         [Fact]
-        public void FourFifthsSpeedStepBuildsItsFilter()
+        public void FourFifthsSpeedStepBuildsItsFilter() => UI.Run(() =>
         {
             var f = new formRenderBatch();
             f.trackBar1.Value = 3;
@@ -41,11 +41,11 @@ namespace V4.Tests
             Assert.Equal("4/5 Speed", f.labelFactor.Text);
             Call(f, "getPTS");
             Assert.Contains("setpts=(1/.8)*PTS", Get<string>(f, "filterString"));
-        }
+        });
 
         // The argument strings of getArgz: DCI crop, lens filters, reel metadata, and the LUT by its full path.
         [Fact]
-        public void GetArgzJoinsCropLensAndMetadata()
+        public void GetArgzJoinsCropLensAndMetadata() => UI.Run(() =>
         {
             var f = WithClip(Clip("a.mov"));
             Click(f, "dCI2KToHDToolStripMenuItem1");
@@ -66,33 +66,33 @@ namespace V4.Tests
             Assert.DoesNotContain("+ mode", filters);
             Assert.StartsWith(" -metadata:s:v:0 reel_name=", Get<string>(f, "metaData"));
             Assert.DoesNotContain("\"-metadata", argz);
-        }
+        });
 
         // The audio menu's "Copy" reaches the audio-only switch of getArgz.
         [Fact]
-        public void CopyAudioOfAnAudioOnlyClipIsAStreamCopy()
+        public void CopyAudioOfAnAudioOnlyClipIsAStreamCopy() => UI.Run(() =>
         {
             var f = WithClip(Clip("a.mov"));
             Click(f, "copySourceToolStripMenuItem");
             f.labelNumFrames.Text = "0";
             Call(f, "getArgz");
             Assert.Contains("-c:a copy", Get<string>(f, "acodec"));
-        }
+        });
 
         // The codec menus whose labels setOptions must recognise.
         [Theory]
         [InlineData("oPAtom4kToolStripMenuItem", "labelColorSpace", "YUV 4:2:2 8-bit")]
         [InlineData("srripAudioOnlyToolStripMenuItem", "labelColorSpace", "N/A")]
-        public void CodecMenuChoiceIsKnownToSetOptions(string item, string label, string expected)
+        public void CodecMenuChoiceIsKnownToSetOptions(string item, string label, string expected) => UI.Run(() =>
         {
             var f = new formRenderBatch();
             Click(f, item);
             Assert.Equal(expected, Get<Label>(f, label).Text);
-        }
+        });
 
         // Dropping two clips onto the queue lists both.
         [Fact]
-        public void DroppedClipsJoinTheQueue()
+        public void DroppedClipsJoinTheQueue() => UI.Run(() =>
         {
             string a = Clip("a.mov"), b = Clip("b.mp4");
             var f = new formRenderBatch { ffmpegVer = "ffmpeg" };
@@ -102,11 +102,11 @@ namespace V4.Tests
             Assert.Equal(2, f.listView1.Items.Count);
             Assert.Equal(b, f.listView1.Items[1].Text);
             Assert.Equal("00:00:02.00", f.listView1.Items[1].SubItems[1].Text);
-        }
+        });
 
         // A user-assigned start of 01:00:00:00 plus 1 h 1 min 40 s of clips before the second clip.
         [Fact]
-        public void StartTimecodeAddsHoursMinutesAndSeconds()
+        public void StartTimecodeAddsHoursMinutesAndSeconds() => UI.Run(() =>
         {
             string clip = Clip("a.mov");
             var f = new formRenderBatch { ffmpegVer = "ffmpeg", tmpDirRoot = Path.GetDirectoryName(clip) };
@@ -118,6 +118,6 @@ namespace V4.Tests
             f.textBoxHour.Text = "01"; f.textBoxMin.Text = "00"; f.textBoxSec.Text = "00"; f.textBoxFrames.Text = "00";
             Call(f, "adjustTC");
             Assert.Equal(new[] { 2, 1, 40, 0 }, new[] { f.textBoxHour, f.textBoxMin, f.textBoxSec, f.textBoxFrames }.Select(t => int.Parse(t.Text)).ToArray());
-        }
+        });
     }
 }

@@ -73,7 +73,7 @@ namespace V4.Tests
         }
 
         [Fact]
-        public void ConnectedBatchLogsOneRowWithItsSettings()
+        public void ConnectedBatchLogsOneRowWithItsSettings() => UI.Run(() =>
         {
             var f = new formRenderBatch();
             f.Show();
@@ -87,10 +87,10 @@ namespace V4.Tests
             Assert.Equal(((Label)Get(f, "labelCodec")).Text, vcodec);
             Assert.Equal(Path.GetFullPath(((TextBox)Get(f, "textBoxRootDir")).Text), outputdir);
             f.Close();
-        }
+        });
 
         [Fact]
-        public void WrongPasswordLeavesNoLoginAndTheBatchStillEnds()
+        public void WrongPasswordLeavesNoLoginAndTheBatchStillEnds() => UI.Run(() =>
         {
             var f = new formRenderBatch();
             f.Show();
@@ -103,12 +103,12 @@ namespace V4.Tests
             string vcodec, outputdir;
             Assert.Equal(0, Rows(tag, out vcodec, out outputdir));
             f.Close();
-        }
+        });
 
         // The batch window keeps one SQL window and shows it again from its menu, so closing
         // it must hide, not dispose.
         [Fact]
-        public void ClosedLoginWindowOpensAgainFromTheMenu()
+        public void ClosedLoginWindowOpensAgainFromTheMenu() => UI.Run(() =>
         {
             var f = new formRenderBatch();
             f.Show();
@@ -120,6 +120,6 @@ namespace V4.Tests
             Call(f, "mySQLLoginToolStripMenuItem_Click");
             Assert.True(sql.Visible);
             f.Close();
-        }
+        });
     }
 }

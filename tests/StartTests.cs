@@ -12,9 +12,10 @@ namespace V4.Tests
 
 
         // The main window as the program builds it: ProRes picked from the codec menu, a clip
-        // selected (getClipInfo reads it with ffmpeg), then the ffmpeg arguments of the batch.
+        // selected (getClipInfo reads it with ffmpeg and shows its frame), then the ffmpeg arguments
+        // of the batch.
         [Fact]
-        public void ProResFromCodecMenuReachesTheFfmpegArguments()
+        public void ProResFromCodecMenuReachesTheFfmpegArguments() => UI.Run(() =>
         {
             string dir = Path.Combine(Path.GetTempPath(), "v4start" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -22,14 +23,14 @@ namespace V4.Tests
             Process.Start(new ProcessStartInfo("ffmpeg", "-loglevel error -y -f lavfi -i testsrc=size=320x240:rate=25 -f lavfi -i sine -t 2 -c:v libx264 -pix_fmt yuv420p -c:a aac \"" + clip + "\"") { UseShellExecute = false }).WaitForExit();
 
             var f = new formRenderBatch();
-            f.ffmpegVer = "ffmpeg";
-            f.tmpDirRoot = Path.Combine(dir, "tmp"); // getClipInfo writes tmpDirRoot + "\\scopes.tif"
+            f.Show();
             Get<ToolStripMenuItem>(f, "toolStripMenuItem20").PerformClick();
             Assert.Equal("ProRes", f.labelCodec.Text);
             Assert.Equal("4:2:2 HQ", f.labelProfile.Text);
 
             f.origFile = clip;
             Call(f, "getClipInfo");
+            Assert.NotNull(Get<PictureBox>(f, "pictureBoxThumb").Image);
             Call(f, "getArgz");
             string argz = Get<string>(f, "argz");
             Assert.Contains("-i \"" + clip + "\"", argz);
@@ -39,6 +40,6 @@ namespace V4.Tests
             Assert.Contains("-c:a pcm_s16le -ar 48000", argz);
             Assert.EndsWith("clip.mov\"", argz);
             Directory.Delete(dir, true);
-        }
+        });
     }
 }

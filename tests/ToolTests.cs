@@ -50,7 +50,7 @@ namespace V4.Tests
         static void Go(Form tool, Button go) { tool.Show(); go.PerformClick(); }
 
         [Fact]
-        public void ScopesDrawWaveformParadeAndVectorscopeAndCloseOnlyHides()
+        public void ScopesDrawWaveformParadeAndVectorscopeAndCloseOnlyHides() => UI.Run(() =>
         {
             var main = Main();
             Run("ffmpeg", "-v error -y -f lavfi -i testsrc=size=1920x1080 -vf scale=w=480:h=270 -vframes 1 -pix_fmt rgb24 \"" + main.tmpDirRoot.Replace('\\', '/') + "/scopes.tif\"");
@@ -60,10 +60,10 @@ namespace V4.Tests
             Assert.Equal(new Size(480 + 480 + 256, 256), scopes.pictureBoxScopes.Image.Size);
             scopes.Close();
             Assert.False(scopes.IsDisposed || scopes.Visible);
-        }
+        });
 
         [Fact]
-        public void LensK1ReachesRenderAndCorrectsFrame()
+        public void LensK1ReachesRenderAndCorrectsFrame() => UI.Run(() =>
         {
             var main = Main();
             Run("ffmpeg", "-v error -y -f lavfi -i color=white:size=1920x1080 -vframes 1 \"" + main.tmpDirRoot.Replace('\\', '/') + "/relay.png\"");
@@ -74,10 +74,10 @@ namespace V4.Tests
             var view = (Bitmap)lens.pictureBoxView.Image;
             // Correcting a white frame with a positive K1 reaches past its edges: black corners.
             Assert.True(view.GetPixel(2, 2).GetBrightness() < 0.1 && view.GetPixel(240, 135).GetBrightness() > 0.9);
-        }
+        });
 
         [Fact]
-        public void EdlSavesClipInOutLinesForTheBatchImport()
+        public void EdlSavesClipInOutLinesForTheBatchImport() => UI.Run(() =>
         {
             var edl = new FormEDL();
             var item = edl.listView1.Items.Add("/media/a clip.mov");
@@ -86,20 +86,20 @@ namespace V4.Tests
             Directory.CreateDirectory(Dir);
             edl.saveEDL(file);
             Assert.Equal(new[] { "/media/a clip.mov,1.5,3.25" }, File.ReadAllLines(file));
-        }
+        });
 
         [Fact]
-        public void DeShakerWritesStabilisedClip()
+        public void DeShakerWritesStabilisedClip() => UI.Run(() =>
         {
             Main();
             string clip = Clip("shaky.mov", "-f lavfi -i testsrc=size=360x280:rate=25 -t 2 -vf crop=320:240:'20+15*sin(n)':'20+15*cos(n*2)' -pix_fmt yuv420p");
             var ds = new DeShaker(clip);
             Go(ds, ds.buttonGo);
             Assert.Equal(2, Seconds(Path.Combine(Dir, "shaky_stab.mov")), 1);
-        }
+        });
 
         [Fact]
-        public void SurroundJoinsSixMonoWavsIntoFivePointOne()
+        public void SurroundJoinsSixMonoWavsIntoFivePointOne() => UI.Run(() =>
         {
             Main();
             string folder = Path.Combine(Dir, "split");
@@ -110,10 +110,10 @@ namespace V4.Tests
             st.textBoxFile.Text = folder;
             Go(st, st.buttonGo);
             Assert.Equal("6\n5.1", Probe(Path.Combine(folder, "split_51.wav"), "stream=channels,channel_layout"));
-        }
+        });
 
         [Fact]
-        public void MergeJoinsClipsInOrder()
+        public void MergeJoinsClipsInOrder() => UI.Run(() =>
         {
             Main();
             var mt = new movieTool();
@@ -121,10 +121,10 @@ namespace V4.Tests
             mt.listBoxClips.Items.Add(Clip("m2.mov"));
             Go(mt, mt.buttonGo);
             Assert.Equal(4, Seconds(Path.Combine(Dir, "m1_merged.mov")), 1);
-        }
+        });
 
         [Fact]
-        public void FaderStartsAndEndsBlack()
+        public void FaderStartsAndEndsBlack() => UI.Run(() =>
         {
             Main();
             var fd = new Fader();
@@ -136,30 +136,49 @@ namespace V4.Tests
             string[] f = y.Split('\n');
             Func<string, double> v = s => double.Parse(s, CultureInfo.InvariantCulture);
             Assert.True(v(f[0]) < 20 && v(f[f.Length / 2]) > 60 && v(f[f.Length - 1]) < 30, y);
-        }
+        });
 
         [Fact]
-        public void ThumbsMakeFourByFourSheet()
+        public void ThumbsMakeFourByFourSheet() => UI.Run(() =>
         {
             Main();
             var th = new FormThumbs();
             th.textBoxFile.Text = Clip("t.mov");
             Go(th, th.buttonGo);
             Assert.Equal("1280\n960", Probe(Path.Combine(Dir, "t_thumbs.png"), "stream=width,height"));
-        }
+        });
+
+        // Go with no clip, or with a file ffmpeg cannot read, says so and leaves the window open.
+        [Fact]
+        public void ToolWithoutAClipSaysFailedAndStaysOpen() => UI.Run(() =>
+        {
+            Main();
+            string text = Path.Combine(Dir, "notes.txt");
+            File.WriteAllText(text, "not a clip");
+            var th = new FormThumbs();
+            var fd = new Fader { textBoxFile = { Text = text } };
+            var ds = new DeShaker("null");
+            var mt = new movieTool();
+            foreach (Form tool in new Form[] { th, fd, ds, mt })
+            {
+                Go(tool, Get<Button>(tool, "buttonGo"));
+                Assert.Equal("Failed", Get<Label>(tool, "labelStatus").Text);
+                Assert.True(tool.Visible);
+            }
+        });
 
         [Fact]
-        public void PerfMonShowsLiveFigures()
+        public void PerfMonShowsLiveFigures() => UI.Run(() =>
         {
             var pm = new perfMon();
             pm.Show();
             for (int i = 0; i < 30; i++) { Application.DoEvents(); Thread.Sleep(50); }
             Assert.Matches(@"^Processor \d+ %$", pm.labelCPU.Text);
             Assert.Matches(@"^Memory \d+ of [1-9]\d* MB$", pm.labelMem.Text);
-        }
+        });
 
         [Fact]
-        public void PreviewPlaysTheClip()
+        public void PreviewPlaysTheClip() => UI.Run(() =>
         {
             string clip = Clip("p.mov");
             var pv = new preview(clip);
@@ -168,7 +187,7 @@ namespace V4.Tests
             Assert.Equal(clip, pv.axQTControl1.FileName);
             Assert.True(pv.axQTControl1.Movie.Time > 0);
             pv.Close();
-        }
+        });
     
 
         // An S-EDL saved by FormEDL goes through the batch window's import and Render Batch!: each
@@ -177,7 +196,7 @@ namespace V4.Tests
         // the progress reads the EDL frame total from numFrames; the next cut's selection puts
         // that clip's own length back.
         [Fact]
-        public void EdlImportedByTheBatchRendersEachCut()
+        public void EdlImportedByTheBatchRendersEachCut() => UI.Run(() =>
         {
             string clip = Clip("edl.mov"), file = Path.Combine(Dir, "job.sedl"), outDir = Path.Combine(Dir, "edlout");
             Directory.CreateDirectory(outDir);
@@ -226,7 +245,7 @@ namespace V4.Tests
             Assert.Equal(1.2, Seconds(Path.Combine(outDir, "edl.mp4")), 1);
             Assert.Contains((0.4 + 1.2) * 25, seen);
             f.Close();
-        }
+        });
 
         static System.Collections.Generic.IEnumerable<Control> Descendants(Control c)
         {
