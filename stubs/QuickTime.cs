@@ -94,7 +94,7 @@ namespace AxQTOControlLib
 
         protected override void Dispose(bool disposing)
         {
-            repaint.Dispose();
+            if (disposing) repaint.Dispose();
             base.Dispose(disposing);
         }
 

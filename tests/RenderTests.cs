@@ -79,8 +79,7 @@ namespace V4.Tests
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Call(f, "buttonConvert_Click");
-            var end = DateTime.Now.AddMinutes(3);
-            while (Get<Label>(f, "labelLog").Text != "Done!" && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(50); }
+            Pump(() => Get<Label>(f, "labelLog").Text == "Done!", 180);
             Assert.Equal("Done!", Get<Label>(f, "labelLog").Text);
         }
 
