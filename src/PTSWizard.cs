@@ -177,7 +177,7 @@ namespace V4
                 while ((readLine = r.ReadLine()) != null)
                 {
                     this.textBox1.AppendText(readLine);
-                    this.textBox1.AppendText("\n");
+                    this.textBox1.AppendText(Environment.NewLine);
                 }
             }
         }

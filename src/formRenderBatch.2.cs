@@ -87,9 +87,9 @@ namespace V4
 			if (m.Msg == WM_NCHITTEST)
 			{
 				// LParam packs screen coordinates: the low 16 bits are X and the high bits are Y,
-				// which must be turned into client coordinates before they are compared with the
-				// form's size.
-				Point pos = new Point(m.LParam.ToInt32() & 0xffff, m.LParam.ToInt32() >> 16);
+				// both signed, which must be turned into client coordinates before they are
+				// compared with the form's size.
+				Point pos = new Point((short)(m.LParam.ToInt32() & 0xffff), m.LParam.ToInt32() >> 16);
 				pos = PointToClient(pos);
 
 				// Any point above cCaption is reported as a title bar, so Windows itself moves the

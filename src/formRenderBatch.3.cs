@@ -84,10 +84,10 @@ namespace V4
 
                             }
                         }
-                        // The rear pair is delayed by 20 ms on both channels (adelay=20|20)
-                        // against the front pair built in argz2. Left and right come from channels
+                        // The rear pair is delayed by 20 ms (adelay=20|20, given to each output
+                        // file) against the front pair built in argz2. Left and right come from channels
                         // 0 and 1 of the first audio stream.
-                        argz1 = "-threads 0 -i \"" + origFile + "\" -af adelay=20|20 -map_channel 0.0.0 -ab 448k -ar 48000 -ac 1 -acodec pcm_s16le \"" + dirExtract + "\\lr.wav\" -map_channel 0.0.1  -ab 448k -ar 48000 -ac 1 -acodec pcm_s16le -y \"" + dirExtract + "\\rr.wav\"";
+                        argz1 = "-threads 0 -i \"" + origFile + "\" -af adelay=20|20 -map_channel 0.0.0 -ab 448k -ar 48000 -ac 1 -acodec pcm_s16le \"" + dirExtract + "\\lr.wav\" -af adelay=20|20 -map_channel 0.0.1  -ab 448k -ar 48000 -ac 1 -acodec pcm_s16le -y \"" + dirExtract + "\\rr.wav\"";
                         argz2 = "-threads 0 -i \"" + origFile + "\" -map_channel 0.0.0 -ab 448k -ar 48000 -ac 1 -acodec pcm_s16le \"" + dirExtract + "\\lf.wav\" -map_channel 0.0.1 -ab 448k -ar 48000 -ac 1 -acodec pcm_s16le -y \"" + dirExtract + "\\rf.wav\"";
                         // LFE is derived by low-passing the whole mix at 240 Hz and then boosting
                         // the volume.
@@ -97,11 +97,15 @@ namespace V4
                         argz4 = "-threads 0 -i \"" + origFile + "\" -af bandpass=f=2200:width_type=q:w=1.1 -vol 512 -ab 448k -ar 48000 -ac 1 -acodec pcm_s16le -y \"" + dirExtract + "\\center.wav\"";
                         // The workers are started before p1 so the three background jobs run
                         // alongside the first extraction. Each worker must not already be busy, or
-                        // RunWorkerAsync throws.
-                        bw4.RunWorkerAsync();
-                        bw3.RunWorkerAsync();
-                        bw2.RunWorkerAsync();
-                        p1(); //extract 1st audio channel which includes sync chirp
+                        // RunWorkerAsync throws, so the split runs on the bwConvert worker only and
+                        // not when the clip's selection builds these arguments.
+                        if (InvokeRequired)
+                        {
+                            bw4.RunWorkerAsync();
+                            bw3.RunWorkerAsync();
+                            bw2.RunWorkerAsync();
+                            p1(); //extract 1st audio channel which includes sync chirp
+                        }
                         return;
                 }
                 // This check can only fail if control reaches here without going through the
@@ -110,10 +114,10 @@ namespace V4
                 {
                     string cright = textBoxCopyright.Text.Replace("\"", "\\\"");
                     argz = "-i \"" + origFile + "\"" + acodec + " -metadata copyright=\"" + cright + "\" -y \"" + renderDir + "\\" + shortFileName + movie + "\"";
-                    // The audio-only encode runs through the same doProcess path as video. The
-                    // method returns right after, so no video settings are built for audio-only
-                    // input.
-                    doProcess(ffmpegVer, 1);
+                    // The audio-only encode runs through the same doProcess path as video, on the
+                    // bwConvert worker only. The method returns right after, so no video settings
+                    // are built for audio-only input.
+                    if (InvokeRequired) doProcess(ffmpegVer, 1);
                 }
                 return;
             }
@@ -498,13 +502,17 @@ namespace V4
                 width = Double.Parse(textBoxWidth.Text, System.Globalization.CultureInfo.InvariantCulture);
                 height = Double.Parse(textBoxHeight.Text, System.Globalization.CultureInfo.InvariantCulture);
                 double ycrop = Math.Round((width / 2.35), 0);
+                double xcrop = width;
+                // 4x3 is narrower than the frame, so it keeps the full height and cuts the sides:
+                // 1920x1080 gives a 1440 wide crop, 240 in from the left.
                 if (labelCrop.Text == "4x3")
                 {
-                    ycrop = Math.Round((width / 0.75), 0);
-                    if (ycrop % 2 != 0)
+                    xcrop = Math.Round((height / 0.75), 0);
+                    if (xcrop % 2 != 0)
                     {
-                        ycrop += 1;
+                        xcrop += 1;
                     }
+                    ycrop = height;
                 }
                 if (labelCrop.Text == "16x9")
                 {
@@ -557,22 +565,21 @@ namespace V4
                 yo = (height - ycrop) / 2;
                 string[] profileTest = System.Text.RegularExpressions.Regex.Split(labelProfile.Text, " ");
                 // Fixed-size DNxHD and MPEG MXF letterbox by padding to 1920 wide instead of
-                // cropping. The ratio is read from the label minus its last two characters, so
-                // "2.39:1" gives 2.39. For example, floor(1920 / 2.39) = 803, so padx = 1080 - 803
-                // = 277, pady = 138.5, and the padded height = 1357.
+                // cropping. The ratio is the label's first number over its second, so "2.39:1"
+                // gives 2.39 and "16x9" 16/9. For example, floor(1920 / 2.39) = 803, so padx =
+                // 1080 - 803 = 277, pady = 138.5, and the padded height = 1357.
                 if ((labelCodec.Text == "DNxHD" && profileTest[0] != "DNxHR") || labelCodec.Text == "MPEG MXF")
                 {
-                    string outcrop = labelCrop.Text;
-                    outcrop = outcrop.Remove(outcrop.Length - 2);
-                    double padx = Math.Floor(1920 / Double.Parse(outcrop));
+                    string[] outcrop = labelCrop.Text.Split(':', 'x');
+                    double padx = Math.Floor(1920 / (Double.Parse(outcrop[0], System.Globalization.CultureInfo.InvariantCulture) / Double.Parse(outcrop[1], System.Globalization.CultureInfo.InvariantCulture)));
                     padx = 1080 - padx;
                     double pady = padx / 2;
                     padx += 1080;
-                    filterString += "pad=width=1920:height=" + padx + ":x=0:y=" + pady + ":color=black,setdar=dar='16:9/1'";
+                    filterString += "pad=width=1920:height=" + padx + ":x=0:y=" + pady.ToString(System.Globalization.CultureInfo.InvariantCulture) + ":color=black,setdar=dar='16:9/1'";
                 }
                 else
                 {
-                    filterString += "scale=w=" + width + ":h=" + height + ",crop=" + width + ":" + ycrop + ":0:" + yo;
+                    filterString += "scale=w=" + width + ":h=" + height + ",crop=" + xcrop + ":" + ycrop + ":" + (width - xcrop) / 2 + ":" + yo;
                 }
                 // DCI crop options rescale after the crop and then trim to UHD or HD height; the
                 // crop offsets of 128 and 64 are taken from the top.
@@ -753,7 +760,7 @@ namespace V4
 
             // Resampled audio above 30 fps is refused, and the method stops before any arguments
             // are built, so argz keeps its previous value.
-            if (checkBoxResample.Checked && Double.Parse(labelFPS1.Text) > 30)
+            if (checkBoxResample.Checked && Double.Parse(labelFPS1.Text, System.Globalization.CultureInfo.InvariantCulture) > 30)
             {
                 labelWarning.Text = "Please Use Dropframe With Audio \nFor Framerates Above 30fps";
                 panelWarning.Visible = true;
@@ -934,8 +941,8 @@ namespace V4
             }
 
             // GIF is made in two passes: a palette is generated first, synchronously, into the
-            // temp folder, and then paletteuse maps the clip to it. This runs only on the
-            // bwConvert worker.
+            // temp folder, and then paletteuse maps the clip to it. The chosen filters lead both
+            // chains. This runs only on the bwConvert worker.
             if (labelCodec.Text == "GIF" && bwConvert.IsBusy)
             {
                 filterString = Regex.Replace(filterString, " -vf ", "");
@@ -943,11 +950,11 @@ namespace V4
                 {
                     filterString += ",";
                 }
-                argz = "-threads " + threads + " -i \"" + origFile + "\" -vf fps=30,scale=1000:-1:flags=lanczos,palettegen -y \"" + tmpDirRoot + @"\palette.png""";
+                argz = "-threads " + threads + " -i \"" + origFile + "\" -vf " + filterString + "fps=30,scale=1000:-1:flags=lanczos,palettegen -y \"" + tmpDirRoot + @"\palette.png""";
                 labelLog.Text = "Generating GIF Palette";
                 doProcess(ffmpegVer, 1);
                 labelLog.Text = "|";
-                argz = "-threads " + threads + " -i \"" + origFile + "\" -i \"" + tmpDirRoot + @"\palette.png"" -filter_complex fps=30,scale=" + textBoxWidth.Text + ":-1:flags=lanczos[x];[x][1:v]paletteuse -y \"" + renderDir + "\\" + shortFileName + ".gif\"";
+                argz = "-threads " + threads + " -i \"" + origFile + "\" -i \"" + tmpDirRoot + @"\palette.png"" -filter_complex " + filterString + "fps=30,scale=" + textBoxWidth.Text + ":-1:flags=lanczos[x];[x][1:v]paletteuse -y \"" + renderDir + "\\" + shortFileName + ".gif\"";
             }
             if (labelCodec.Text == "MPEG MXF")
             {

@@ -74,9 +74,10 @@ namespace V4
                     // Audio tempo factor is target rate over source rate; for example, a 29.97
                     // source gives 23.976 / 29.97 ≈ 0.8, so the audio is slowed to the same length
                     // as the retimed video. labelFPS1 must hold a plain number or double.Parse
-                    // throws.
-                    num = 23.976 / double.Parse(this.labelFPS1.Text);
-                    this.filterString = " -filter_complex \"[0:v] " + this.filterString + "setpts=N/(23.976*TB)\"[v];[0:a]atempo=" + num + "[a] ";
+                    // throws. Both numbers are read and written with a decimal point whatever the
+                    // system locale, as ffmpeg's filter graph needs.
+                    num = 23.976 / double.Parse(this.labelFPS1.Text, System.Globalization.CultureInfo.InvariantCulture);
+                    this.filterString = " -filter_complex \"[0:v] " + this.filterString + "setpts=N/(23.976*TB)\"[v];[0:a]atempo=" + num.ToString(System.Globalization.CultureInfo.InvariantCulture) + "[a] ";
                     this.audioMap = " -map [v] -map [a] ";
                 }
             }
@@ -100,8 +101,8 @@ namespace V4
                 // 23.976 ≈ 1.043.
                 if (this.checkBoxResample.Checked)
                 {
-                    num = 25.0 / double.Parse(this.labelFPS1.Text);
-                    this.filterString = " -filter_complex \"[0:v]setpts=N/(25*TB)[v];[0:a]atempo=" + num + "[a] ";
+                    num = 25.0 / double.Parse(this.labelFPS1.Text, System.Globalization.CultureInfo.InvariantCulture);
+                    this.filterString = " -filter_complex \"[0:v]setpts=N/(25*TB)[v];[0:a]atempo=" + num.ToString(System.Globalization.CultureInfo.InvariantCulture) + "[a] ";
                     this.audioMap = " -map [v] -map [a] ";
                 }
             }
@@ -114,8 +115,8 @@ namespace V4
                 this.fps = "29.97";
                 if (this.checkBoxResample.Checked)
                 {
-                    num = 29.97 / double.Parse(this.labelFPS1.Text);
-                    this.filterString = " -r 29.97 -filter_complex \"[0:v]setpts=N/(29.97*TB)[v];[0:a]atempo=" + num + "[a] ";
+                    num = 29.97 / double.Parse(this.labelFPS1.Text, System.Globalization.CultureInfo.InvariantCulture);
+                    this.filterString = " -r 29.97 -filter_complex \"[0:v]setpts=N/(29.97*TB)[v];[0:a]atempo=" + num.ToString(System.Globalization.CultureInfo.InvariantCulture) + "[a] ";
                     this.audioMap = " -map [v] -map [a] ";
                 }
             }
@@ -214,8 +215,7 @@ namespace V4
         /// Runs the whole batch on the worker thread, one list item per pass. index is the shared
         /// cursor: it is pushed past lCount to stop early (trial limit, Clip Welder) and pulled
         /// back one in watch mode because the processed item is removed from the list. Any
-        /// exception ends the loop silently through the outer catch, after which RunWorkerCompleted
-        /// still runs.
+        /// exception ends the loop, and RunWorkerCompleted reports the batch as failed.
         /// </summary>
         private void bwConvert_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -570,6 +570,8 @@ namespace V4
             }
             catch
             {
+                // The error ends the batch and reaches bwConvert_RunWorkerCompleted as e.Error.
+                throw;
             }
         }
 
@@ -1065,8 +1067,8 @@ namespace V4
             else
             {
                 this.buttonConvert.Text = "Render Batch!";
-                this.labelLog.Text = "Done!";
-                this.notifyIcon1.ShowBalloonTip(0x2710, "V4 status update", "batch render complete", ToolTipIcon.Info);
+                this.labelLog.Text = (e.Error == null) ? "Done!" : "Failed: " + e.Error.Message;
+                this.notifyIcon1.ShowBalloonTip(0x2710, "V4 status update", (e.Error == null) ? "batch render complete" : "batch render failed", ToolTipIcon.Info);
             }
             this.labelPID.Text = "PID";
             // index above 2 means the trial limit cut the batch short, so the user is told why.

@@ -764,10 +764,9 @@ namespace V4
                         listView1.Items[i].SubItems.Add(col3);
                     }
                     catch { }
-                    // The counter advances even for skipped lines, so after a malformed line it no
-                    // longer matches the item count and later SubItems land on the wrong item or
-                    // throw.
-                    i++;
+                    // The counter follows the item count, so a skipped line does not shift the
+                    // rows that follow it.
+                    i = listView1.Items.Count;
                 }
                 file.Close();
                 label1NumClips.Text = listView1.Items.Count.ToString();

@@ -1009,7 +1009,7 @@ namespace V4
             // choices do not apply to it.
             if (labelCodec.Text == "OP1a in")
             {
-                argz = "-t avid -o " + " \"" + renderDir + "\\" + tempName + "\"" + " -y " + tc + " --project " + " \"" + getDir + "\"" + " --clip  \"" + tempName + "\"" + " --tape " + textBoxPrefix.Text + " " + " \"" + origFile + "\"";
+                argz = "-t avid -o " + " \"" + renderDir + "\\" + tempName + "\"" + " -y " + tc + " --project " + " \"" + getDir + "\"" + " --clip  \"" + tempName + "\"" + " --tape \"" + textBoxPrefix.Text + "\" " + " \"" + origFile + "\"";
                 try
                 {
                     StreamWriter ws = File.AppendText(logFileDir + "\\" + logFileName);
@@ -1078,7 +1078,7 @@ namespace V4
                 labelLog.Text = "wrapping video essence";
                 if (!File.Exists(renderDir + "\\" + tempName + ".wav"))
                 {
-                    argz = "-t avid --project " + " \"" + getDir + "\"" + " -f " + OPFrameRate + " -o " + " \"" + renderDir + "\\" + desthandle + "\"" + " --clip  \"" + tempName + "\"" + " -y " + tc + " --tape " + tp + essence + " \"" + renderDir + "\\" + tempName + ".dnx";
+                    argz = "-t avid --project " + " \"" + getDir + "\"" + " -f " + OPFrameRate + " -o " + " \"" + renderDir + "\\" + tempName + "\"" + " --clip  \"" + tempName + "\"" + " -y " + tc + " --tape \"" + tp + "\"" + essence + " \"" + renderDir + "\\" + tempName + ".dnx" + "\"";
                     try
                     {
                         StreamWriter ws = File.AppendText(logFileDir + "\\" + logFileName);
@@ -1090,7 +1090,7 @@ namespace V4
                 }
                 else
                 {
-                    argz = "-t avid --project " + " \"" + getDir + "\"" + " -f " + OPFrameRate + " -o " + " \"" + renderDir + "\\" + desthandle + "\"" + " --clip " + " \"" + tempName + "\"" + " -y " + tc + " --tape " + tp + essence + " \"" + renderDir + "\\" + tempName + ".dnx" + "\" --wave " + " \"" + renderDir + "\\" + tempName + ".wav" + "\"";
+                    argz = "-t avid --project " + " \"" + getDir + "\"" + " -f " + OPFrameRate + " -o " + " \"" + renderDir + "\\" + tempName + "\"" + " --clip " + " \"" + tempName + "\"" + " -y " + tc + " --tape \"" + tp + "\"" + essence + " \"" + renderDir + "\\" + tempName + ".dnx" + "\" --wave " + " \"" + renderDir + "\\" + tempName + ".wav" + "\"";
                     try
                     {
                         StreamWriter ws = File.AppendText(logFileDir + "\\" + logFileName);
@@ -1149,8 +1149,9 @@ namespace V4
                 process.StartInfo.RedirectStandardError = true;
                 process.Start();
                 // PID holds only the most recent process started here; each call overwrites it.
+                // The label is set on the UI thread, as most calls come from the batch worker.
                 PID = process.Id;
-                labelPID.Text = PID.ToString();
+                this.Invoke(new MethodInvoker(() => labelPID.Text = PID.ToString()));
                 process.BeginErrorReadLine();
                 if (wait4Exit == 1)
                     process.WaitForExit();

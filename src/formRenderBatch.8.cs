@@ -49,9 +49,9 @@ namespace V4
                 p.Start();
 
                 // PID is kept so checkBoxWatch_CheckedChanged can tell whether this encoder is
-                // still running.
+                // still running. The label is set on the UI thread.
                 PID = p.Id;
-                labelPID.Text = PID.ToString();
+                this.Invoke(new MethodInvoker(() => labelPID.Text = PID.ToString()));
 
                 // The async read has to start after Start(). Otherwise a full stderr pipe could
                 // stall the encoder while WaitForExit waits on it.
@@ -221,7 +221,7 @@ namespace V4
                 {
                     // If labelFPS1 is not a number, the parse throws. The check is then skipped
                     // and resampling goes ahead.
-                    if (double.Parse(labelFPS1.Text) > 30)
+                    if (double.Parse(labelFPS1.Text, System.Globalization.CultureInfo.InvariantCulture) > 30)
                     {
                         panelWarning.Visible = true;
                         return;
@@ -1072,7 +1072,7 @@ namespace V4
                 MessageBox.Show("please select valid output directory...");
                 buttonConvert.Text = "Render Batch!";
                 timerDelay.Enabled = false;
-
+                return;
             }
             startConvert();
             labelLog.Text = "Adding new media";
@@ -1137,6 +1137,7 @@ namespace V4
                     // An invalid watchDir makes setting Path throw. That unchecks the box, which
                     // runs the else branch and turns watching off.
                     checkBoxWatch.Checked = false;
+                    return;
                 }
 
                 // A "processed" subfolder is created under the watch directory. If creating it

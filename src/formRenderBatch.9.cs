@@ -29,15 +29,14 @@ namespace V4
                 if (checkBoxCorr.Checked == true)
                 {
                     lensTool.checkBoxExport.Checked = true;
-                    // The image is loaded by a relative path, so it resolves against the current
-                    // working directory.
-                    pictureBoxCorr.Load("lens.png");
+                    // The image is loaded from the program's folder, whatever the working directory.
+                    pictureBoxCorr.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "lens.png"));
                     pictureBoxCorr.Invalidate();
                 }
                 else
                 {
                     lensTool.checkBoxExport.Checked = false;
-                    pictureBoxCorr.Load("lensMono.png");
+                    pictureBoxCorr.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "lensMono.png"));
                     pictureBoxCorr.Invalidate();
                 }
             
@@ -76,15 +75,13 @@ namespace V4
         private void listView1_Resize_1(object sender, EventArgs e)
         {
             // Both column widths follow the form width against a base of 1000 pixels. For a
-            // 1200-pixel form, column 0 becomes 680 and column 1 grows by 170.
+            // 1200-pixel form, column 0 becomes 680 and column 1 becomes 100 + 170.
             int s = this.Width - 1000;
             int z = this.Width - 1030;
             try
             {
                 listView1.Columns[0].Width = 480 + s;
-                // Column 1 is widened relative to its current width, so each resize event adds to
-                // it again rather than setting a fixed size.
-                listView1.Columns[1].Width = listView1.Columns[1].Width + z;
+                listView1.Columns[1].Width = 100 + z;
             }
             catch { }
 

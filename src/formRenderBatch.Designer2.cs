@@ -289,7 +289,7 @@ public partial class formRenderBatch : System.Windows.Forms.Form, IMessageFilter
             {
                 LUT = "";
             }
-            if (labelLUT.Text != "N/A")
+            if (labelLUT.Text != "N/A" && File.Exists(lutName))
             {
                 // The drive prefix such as "C:" is dropped (nothing on a Unix root). Backslashes become slashes,
                 // because ffmpeg's filter syntax treats ':' and '\' specially inside the filter
@@ -298,7 +298,8 @@ public partial class formRenderBatch : System.Windows.Forms.Form, IMessageFilter
                 Xpose = Regex.Replace(Xpose, @"\\", "/");
                 LUT = "lut3d=file='" + Xpose + "'";
                 // LUT and curve are joined into one -vf chain: the first filter opens the quoted
-                // chain, each later one adds a comma, and line 272 closes the quote.
+                // chain, each later one adds a comma, and the line before argz closes the quote.
+                // argz puts the chain after the 480x270 scale in its one -vf option.
                 if (filterNum == 0) { filterString = " -vf \""; }
                 else { filterString += ","; }
                 filterNum++;
@@ -309,7 +310,7 @@ public partial class formRenderBatch : System.Windows.Forms.Form, IMessageFilter
             {
                 CURVE = "";
             }
-            if (labelCurve.Text != "N/A")
+            if (labelCurve.Text != "N/A" && File.Exists(curveName))
             {
                 Xpose = curveName.Remove(0, Path.GetPathRoot(curveName).Length - 1);
                 Xpose = Regex.Replace(Xpose, @"\\", "/");
@@ -321,7 +322,7 @@ public partial class formRenderBatch : System.Windows.Forms.Form, IMessageFilter
             }
             if (filterNum != 0) { filterString += "\""; }
             //frameRange
-            argz = "-threads 4 -ss 0 -i \"" + origFile + "\" " + "-vf scale=width=480:height=270:in_range=full:out_range=mpeg" + filterString + " -frames:v 1 -pix_fmt rgb24 -y \"" + tmpDirRoot + "\\scopes.tif\"";
+            argz = "-threads 4 -ss 0 -i \"" + origFile + "\" " + "-vf \"scale=width=480:height=270:in_range=full:out_range=mpeg" + (filterNum == 0 ? "\"" : filterString.Replace(" -vf \"", ",")) + " -frames:v 1 -pix_fmt rgb24 -y \"" + tmpDirRoot + "\\scopes.tif\"";
             Process p = new Process();
             p.StartInfo.FileName = ffmpegVer;
             p.StartInfo.Arguments = argz;

@@ -106,6 +106,34 @@ namespace V4.Tests
             f.Close();
         });
 
+        // Frame-rate conversion chosen after a speed choice: resampling and FPS on, PTS audio off,
+        // and the audio tempo written with a decimal point where the locale uses a comma.
+        [Fact]
+        public void WizardFrameRateConversionAfterASpeedChoiceResamplesTheAudio() => UI.Run(() =>
+        {
+            formRenderBatch f = Open();
+            f.labelFPS1.Text = "25";
+            PTSWizard w = new PTSWizard();
+            w.Show();
+            w.radioButton7.Checked = true;
+            Find<Button>(w, "button3").PerformClick();
+            w = new PTSWizard();
+            w.Show();
+            Call(w, "pictureBox3_Click", null, EventArgs.Empty);
+            w.radioButton3.Checked = true;
+            Find<Button>(w, "button3").PerformClick();
+
+            Assert.Equal("23.976 FPS", f.labelFactor.Text);
+            Assert.Equal(new[] { true, true, false }, new[] { f.checkBoxResample.Checked, f.checkBoxFPS.Checked, f.checkBoxPTSAudio.Checked });
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            Set(f, "filterString", "");
+            try { Call(f, "getPTS"); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.Contains("[0:a]atempo=0.95904[a]", Get<string>(f, "filterString"));
+            f.Close();
+        });
+
         [Fact]
         public void FolderPickedGoesToTheWatchFolderOrTheRenderFolder() => UI.Run(() =>
         {

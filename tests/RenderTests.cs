@@ -43,11 +43,14 @@ namespace V4.Tests
 
         // Opens the main window as a user would leave it: the output folder chosen (what the
         // folder picker leaves), a clip dropped on the queue, then the menu items in picks clicked.
-        static formRenderBatch Open(string dir, params string[] picks)
+        static formRenderBatch Open(string dir, params string[] picks) => Open(dir, "clip.mov", "-f lavfi -i testsrc=size=320x240:rate=25 -f lavfi -i sine -t 1 -c:v libx264 -pix_fmt yuv420p -c:a aac -ac 2", picks);
+
+        // The same with a clip of that name made by those ffmpeg arguments.
+        static formRenderBatch Open(string dir, string name, string make, string[] picks)
         {
-            string clip = Path.Combine(dir, "clip.mov"), outDir = Path.Combine(dir, "out");
+            string clip = Path.Combine(dir, name), outDir = Path.Combine(dir, "out");
             Directory.CreateDirectory(outDir);
-            Run("ffmpeg", "-v error -y -f lavfi -i testsrc=size=320x240:rate=25 -f lavfi -i sine -t 1 -c:v libx264 -pix_fmt yuv420p -c:a aac -ac 2 \"" + clip + "\"");
+            Run("ffmpeg", "-v error -y " + make + " \"" + clip + "\"");
             var f = new formRenderBatch();
             f.Show();
             f.textBoxRootDir.Text = outDir;
@@ -79,7 +82,7 @@ namespace V4.Tests
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Call(f, "buttonConvert_Click");
-            Pump(() => Get<Label>(f, "labelLog").Text == "Done!", 180);
+            Pump(() => Get<Label>(f, "labelLog").Text == "Done!" || Get<Label>(f, "labelLog").Text.StartsWith("Failed"), 180);
             Assert.Equal("Done!", Get<Label>(f, "labelLog").Text);
         }
 
@@ -125,6 +128,23 @@ namespace V4.Tests
             Assert.True(Get<CheckBox>(f, "checkBoxWatch").Checked);
         });
 
+        // The watcher's delayed start with no valid output folder says so and starts no batch.
+        [Fact]
+        public void WatchedClipsWaitForAValidOutputFolder() => UI.Run(() =>
+        {
+            var f = new formRenderBatch();
+            f.Show();
+            f.textBoxRootDir.Text = Path.Combine(dir, "missing");
+            var answer = new System.Windows.Forms.Timer { Interval = 300, Enabled = true };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form o in Application.OpenForms)
+                    if (o.Modal) { answer.Stop(); o.Close(); return; }
+            };
+            Call(f, "timerDelay_Tick");
+            Assert.False(Get<System.ComponentModel.BackgroundWorker>(f, "bwConvert").IsBusy);
+        });
+
         // One ffmpeg run per clip: a delivery codec, an intermediate, a wrap and audio only.
         [Theory]
         [InlineData("H.264", "clip.mp4", "h264,aac,1.0")]
@@ -154,6 +174,44 @@ namespace V4.Tests
             Thread.Sleep(1000);
             Assert.Equal(",pcm_s16le,1.0", Probe(Path.Combine(seq, "audio.wav")));
             Assert.Equal("44100", Run("ffprobe", "-v error -show_entries stream=sample_rate -of default=nw=1:nk=1 \"" + Path.Combine(seq, "audio.wav") + "\"").Trim());
+            f.Close();
+        });
+
+        // GIF keeps the chosen crop: 320x240 cut to 2.35:1 is 320x136.
+        [Fact]
+        public void GifKeepsTheChosenFilters() => UI.Run(() =>
+        {
+            var f = Open(dir, "GIF");
+            Get<ToolStripMenuItem>(f, "toolStripMenuItem48").PerformClick();
+            Render(f);
+            Assert.Equal("320,136", Run("ffprobe", "-v error -show_entries stream=width,height -of csv=p=0 \"" + Path.Combine(dir, "out", "clip.gif") + "\"").Trim());
+            f.Close();
+        });
+
+        // The six-channel split delays both rear channels by 20 ms against the front pair.
+        [Fact]
+        public void SixChannelSplitDelaysBothRearChannels() => UI.Run(() =>
+        {
+            var f = Open(dir, "clip.mov", "-f lavfi -i sine -t 1 -ac 2 -c:a pcm_s16le", new[] { "6 Channel" });
+            Render(f);
+            string split = Path.Combine(dir, "out", "clip");
+            Func<string, double> seconds = name => { double d; double.TryParse(Run("ffprobe", "-v error -show_entries format=duration -of default=nw=1:nk=1 \"" + Path.Combine(split, name) + "\""), NumberStyles.Float, CultureInfo.InvariantCulture, out d); return d; };
+            var end = DateTime.Now.AddSeconds(30);
+            while (seconds("rf.wav") == 0 && DateTime.Now < end) Thread.Sleep(200);
+            Thread.Sleep(1000);
+            Assert.Equal(seconds("lr.wav"), seconds("rr.wav"));
+            Assert.True(seconds("rr.wav") > seconds("rf.wav"));
+            f.Close();
+        });
+
+        // An OP1a source rewrapped as OP-Atom with the prefix box left at its placeholder, which
+        // becomes the tape name.
+        [Fact]
+        public void OP1aSourceRewrapsWithThePlaceholderTape() => UI.Run(() =>
+        {
+            var f = Open(dir, "clip.mxf", "-f lavfi -i testsrc=size=1920x1080:rate=25 -f lavfi -i sine=sample_rate=48000 -t 1 -c:v dnxhd -b:v 36M -pix_fmt yuv422p -c:a pcm_s16le", new[] { "OP1a in" });
+            Render(f);
+            Assert.Equal("dnxhd,,1.0", Probe(Path.Combine(dir, "out", "clip_v1.mxf")));
             f.Close();
         });
 

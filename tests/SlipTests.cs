@@ -1,7 +1,9 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using static V4.Tests.Reflect;
@@ -49,7 +51,11 @@ namespace V4.Tests
         {
             var f = WithClip(Clip("a.mov"));
             Click(f, "dCI2KToHDToolStripMenuItem1");
-            Get<CheckBox>(f, "checkBoxCorr").Checked = true;
+            // The lens mark is found in the program's folder when it is started from another one.
+            string start = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = f.tmpDirRoot;
+            try { Get<CheckBox>(f, "checkBoxCorr").Checked = true; }
+            finally { Environment.CurrentDirectory = start; }
             var lens = Get<Form>(f, "lensTool");
             ((RadioButton)lens.GetType().GetField("radioButton4").GetValue(lens)).Checked = true;
             ((CheckBox)lens.GetType().GetField("checkBoxVig").GetValue(lens)).Checked = true;
@@ -66,6 +72,32 @@ namespace V4.Tests
             Assert.DoesNotContain("+ mode", filters);
             Assert.StartsWith(" -metadata:s:v:0 reel_name=", Get<string>(f, "metaData"));
             Assert.DoesNotContain("\"-metadata", argz);
+        });
+
+        // A 4x3 crop cuts the sides of a 16:9 frame; the DNxHD letterbox reads "16x9" and "2.39:1"
+        // as ratios, also where the decimal separator is a comma.
+        [Fact]
+        public void CropAndLetterboxFitTheFrameInAnyLocale() => UI.Run(() =>
+        {
+            var f = WithClip(Clip("a.mov"));
+            Get<TextBox>(f, "textBoxWidth").Text = "1920";
+            Get<TextBox>(f, "textBoxHeight").Text = "1080";
+            Get<Label>(f, "labelCrop").Text = "4x3";
+            Call(f, "getArgz");
+            Assert.Contains("scale=w=1920:h=1080,crop=1440:1080:240:0", Get<string>(f, "filterString"));
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Click(f, "toolStripMenuItem35");
+                Click(f, "toolStripMenuItem27");
+                Call(f, "getArgz");
+                Assert.Contains("pad=width=1920:height=1080:x=0:y=0:", Get<string>(f, "filterString"));
+                Click(f, "toolStripMenuItem49");
+                Call(f, "getArgz");
+                Assert.Contains("pad=width=1920:height=1357:x=0:y=138.5:", Get<string>(f, "filterString"));
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
         });
 
         // The audio menu's "Copy" reaches the audio-only switch of getArgz.

@@ -9,7 +9,15 @@ namespace V4.Tests
 {
     public class StartTests
     {
-
+        // The queue's columns follow the window's width, however many resize events lead there.
+        [Fact]
+        public void QueueColumnsFollowTheWindowWidth() => UI.Run(() =>
+        {
+            var f = new formRenderBatch();
+            f.Show();
+            foreach (int width in new[] { 1200, 1250, 1200 }) { f.Width = width; Application.DoEvents(); }
+            Assert.Equal(new[] { 480 + 200, 100 + 170 }, new[] { f.listView1.Columns[0].Width, f.listView1.Columns[1].Width });
+        });
 
         // The main window as the program builds it: ProRes picked from the codec menu, a clip
         // selected (getClipInfo reads it with ffmpeg and shows its frame), then the ffmpeg arguments

@@ -194,7 +194,8 @@ namespace V4.Tests
         // cut renders its own span under the clip's name (so the last cut is what stays, and the
         // user has ticked overwrite, else the second cut asks), and while the first cut renders
         // the progress reads the EDL frame total from numFrames; the next cut's selection puts
-        // that clip's own length back.
+        // that clip's own length back. A line that is not a cut is skipped. OP Atom writes each cut
+        // under the clip's name and its index, and a mark that is not a number fails the batch.
         [Fact]
         public void EdlImportedByTheBatchRendersEachCut() => UI.Run(() =>
         {
@@ -207,44 +208,57 @@ namespace V4.Tests
                 item.SubItems.Add(cut[0]); item.SubItems.Add(cut[1]);
             }
             edl.saveEDL(file);
-            var f = new formRenderBatch();
-            f.Show();
-            f.textBoxRootDir.Text = f.rootDir = outDir;
-            f.UIPrefs.checkBoxOverwrite.Checked = true;
-            // Answers the open dialog as the user does: types the name and presses Open. It opens in
-            // the test's folder: Mono's dialog otherwise starts at ~/Desktop and, where there is
-            // none, stops on a message box.
-            Get<OpenFileDialog>(f, "openFiles").InitialDirectory = Dir;
-            var answer = new System.Windows.Forms.Timer { Interval = 300, Enabled = true };
-            answer.Tick += (s, e) =>
-            {
-                Form dialog = null;
-                foreach (Form o in Application.OpenForms) if (o.Modal) dialog = o;
-                if (dialog == null) return;
-                answer.Stop();
-                foreach (Control c in Descendants(dialog)) if (c is ComboBox box && box.DropDownStyle == ComboBoxStyle.DropDown) box.Text = file;
-                foreach (Control c in Descendants(dialog)) if (c is Button b && b.Text == "Open") { b.PerformClick(); break; }
-            };
+            File.WriteAllText(file, "cuts of edl.mov\n" + File.ReadAllText(file));
             const BindingFlags any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-            f.GetType().GetMethod("importSEDLToolStripMenuItem_Click", any).Invoke(f, new object[] { null, EventArgs.Empty });
-            Assert.Equal(2, f.listView1.Items.Count);
-            var items = new System.Collections.Generic.Stack<ToolStripItem>();
-            foreach (ToolStripItem i in Get<ContextMenuStrip>(f, "contextMenuStripCodec").Items) items.Push(i);
-            while (items.Count > 0)
-                if (items.Pop() is ToolStripMenuItem m)
-                {
-                    if (m.Text == "H.264" && !m.HasDropDownItems) { m.PerformClick(); break; }
-                    foreach (ToolStripItem c in m.DropDownItems) items.Push(c);
-                }
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            f.GetType().GetMethod("buttonConvert_Click", any).Invoke(f, new object[] { null, EventArgs.Empty });
-            var end = DateTime.Now.AddMinutes(3);
             var seen = new System.Collections.Generic.HashSet<double>();
-            while (Get<Label>(f, "labelLog").Text != "Done!" && DateTime.Now < end) { seen.Add(Get<double>(f, "numFrames")); Application.DoEvents(); Thread.Sleep(10); }
-            Assert.Equal("Done!", Get<Label>(f, "labelLog").Text);
+            // Each batch has a window of its own: the trial renders two clips a session.
+            Func<string, Action<formRenderBatch>, formRenderBatch> render = (codec, change) =>
+            {
+                var f = new formRenderBatch();
+                f.Show();
+                f.textBoxRootDir.Text = f.rootDir = outDir;
+                f.UIPrefs.checkBoxOverwrite.Checked = true;
+                // Answers the open dialog as the user does: types the name and presses Open. It opens
+                // in the test's folder: Mono's dialog otherwise starts at ~/Desktop and, where there is
+                // none, stops on a message box.
+                Get<OpenFileDialog>(f, "openFiles").InitialDirectory = Dir;
+                var answer = new System.Windows.Forms.Timer { Interval = 300, Enabled = true };
+                answer.Tick += (s, e) =>
+                {
+                    Form dialog = null;
+                    foreach (Form o in Application.OpenForms) if (o.Modal) dialog = o;
+                    if (dialog == null) return;
+                    answer.Stop();
+                    foreach (Control c in Descendants(dialog)) if (c is ComboBox box && box.DropDownStyle == ComboBoxStyle.DropDown) box.Text = file;
+                    foreach (Control c in Descendants(dialog)) if (c is Button b && b.Text == "Open") { b.PerformClick(); break; }
+                };
+                f.GetType().GetMethod("importSEDLToolStripMenuItem_Click", any).Invoke(f, new object[] { null, EventArgs.Empty });
+                Assert.Equal(2, f.listView1.Items.Count);
+                Assert.Equal("1.7", f.listView1.Items[1].SubItems[2].Text);
+                var items = new System.Collections.Generic.Stack<ToolStripItem>();
+                foreach (ToolStripItem i in Get<ContextMenuStrip>(f, "contextMenuStripCodec").Items) items.Push(i);
+                while (items.Count > 0)
+                    if (items.Pop() is ToolStripMenuItem m)
+                    {
+                        if (m.Text == codec && !m.HasDropDownItems) { m.PerformClick(); break; }
+                        foreach (ToolStripItem c in m.DropDownItems) items.Push(c);
+                    }
+                change?.Invoke(f);
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                f.GetType().GetMethod("buttonConvert_Click", any).Invoke(f, new object[] { null, EventArgs.Empty });
+                var end = DateTime.Now.AddMinutes(3);
+                while (Get<Label>(f, "labelLog").Text != "Done!" && !Get<Label>(f, "labelLog").Text.StartsWith("Failed") && DateTime.Now < end) { seen.Add(Get<double>(f, "numFrames")); Application.DoEvents(); Thread.Sleep(10); }
+                return f;
+            };
+            Assert.Equal("Done!", Get<Label>(render("H.264", null), "labelLog").Text);
             Assert.Equal(1.2, Seconds(Path.Combine(outDir, "edl.mp4")), 1);
             Assert.Contains((0.4 + 1.2) * 25, seen);
-            f.Close();
+
+            Assert.Equal("Done!", Get<Label>(render("OP Atom DNxHD", null), "labelLog").Text);
+            Assert.True(File.Exists(Path.Combine(outDir, "edl_0_v1.mxf")) && File.Exists(Path.Combine(outDir, "edl_1_v1.mxf")));
+            Assert.Empty(Directory.GetFiles(outDir, "*.dnx"));
+
+            Assert.StartsWith("Failed", Get<Label>(render("H.264", g => g.listView1.Items[0].SubItems[1].Text = "00:00:00.2"), "labelLog").Text);
         });
 
         static System.Collections.Generic.IEnumerable<Control> Descendants(Control c)
