@@ -117,7 +117,7 @@ namespace V4
 		{
 			if (m.Msg == WM_MOUSEWHEEL)
 			{
-				Point pos = new Point(m.LParam.ToInt32() & 0xffff, m.LParam.ToInt32() >> 16);
+				Point pos = new Point((short)(m.LParam.ToInt32() & 0xffff), m.LParam.ToInt32() >> 16);
 				// The wheel message goes to the focused window; looking up the window under the
 				// cursor lets the control being pointed at scroll instead.
 				IntPtr hWnd = WindowFromPoint(pos);
@@ -689,7 +689,8 @@ namespace V4
 			{
 			// Only the header text is painted, in dark grey at a fixed 6-pixel top offset; no
 			// header background is drawn.
-			e.Graphics.DrawString(e.Header.Text, new Font("Segoe UI" , 8), new SolidBrush(Color.DarkGray), e.Bounds.X+2, 6);
+			using (Font font = new Font("Segoe UI" , 8))
+			e.Graphics.DrawString(e.Header.Text, font, Brushes.DarkGray, e.Bounds.X+2, 6);
 			}
 
 		}

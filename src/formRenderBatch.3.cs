@@ -790,10 +790,10 @@ namespace V4
                 filterString = " -s 1920x1080 " + filterString;
             }
 
-            // 29.98 is normalised to 29.976 before it is written into -r.
+            // 29.98 is normalised to 29.97 before it is written into -r.
             if (fps == "29.98")
             {
-                fps = "29.976";
+                fps = "29.97";
             }
 
             string arz = " -r " + fps + " ";

@@ -492,7 +492,7 @@ namespace V4
                             text8 = " --vbr ";
                             if (UIPrefs.checkBoxCBR.Checked)
                             {
-                                text8 = " -cbr --bitrate=40000.000 ";
+                                text8 = " --cbr --bitrate=40000.000 ";
                             }
                             // The preference radio buttons override the fps chosen by getPTS for
                             // the disc stream; with none ticked, fps keeps whatever value it
@@ -885,8 +885,7 @@ namespace V4
         /// <summary>
         /// Shows details for the selected clip, or for the last origFile if nothing is selected.
         /// The prefix text "wrn_diags_info" switches from mediainfo on stdout to ffprobe stream
-        /// data on stderr. If the tool fails to start, the form still opens with the previous
-        /// contents of error.
+        /// data on stderr. If the tool fails to start, the form opens with the error message.
         /// </summary>
         private void viewClipInfoToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -925,8 +924,9 @@ namespace V4
                     }
                     process.WaitForExit();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    this.error = ex.Message;
                 }
                 new FormClipInfo(this.error, this.origFile).Show();
             }
@@ -934,7 +934,7 @@ namespace V4
 
         /// <summary>
         /// Runs exiftool on the selected clip and shows its stdout in the same info form; as above,
-        /// a start failure leaves the text from the previous call.
+        /// a start failure shows the error message.
         /// </summary>
         private void eXIFDataToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -958,8 +958,9 @@ namespace V4
                     this.error = process.StandardOutput.ReadToEnd();
                     process.WaitForExit();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    this.error = ex.Message;
                 }
                 new FormClipInfo(this.error, this.origFile).Show();
             }
@@ -1087,9 +1088,8 @@ namespace V4
             {
                 try
                 {
-                    // h is the 12-hour clock with no AM/PM marker and no zero padding, so the
-                    // session stamp is not unique across a day.
-                    string format = "yyyy-M-d-h-m-s";
+                    // H is the 24-hour clock, with no zero padding.
+                    string format = "yyyy-M-d-H-m-s";
                     DateTime now = DateTime.Now;
                     string str2 = now.ToString(format);
                     string text2 = "";

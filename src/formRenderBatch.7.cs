@@ -622,9 +622,9 @@ namespace V4
 
             int iFrames = Convert.ToInt32(F);
 
-            // The carry happens only when frames exceed fr, so a value equal to fr is not carried.
-            // It is applied once, so it covers at most one second of overflow.
-            if (iFrames > (Convert.ToInt32(fr)))
+            // The carry happens once frames reach fr. It is applied once, so it covers at most one
+            // second of overflow.
+            if (iFrames >= (Convert.ToInt32(fr)))
             {
                 iFrames = iFrames - Convert.ToInt32(fr);
                 Secs++;
@@ -921,9 +921,8 @@ namespace V4
                 LUT = ""; 
             }
 
-            // The LUT filter is added whenever the label is not "N/A", even when the file check
-            // above has cleared LUT.
-            if (labelLUT.Text != "N/A")
+            // The LUT filter is added only when a LUT is chosen and its file exists.
+            if (labelLUT.Text != "N/A" && File.Exists(lutName))
             {
                 // The drive prefix (the drive letter and colon of a path like "C:\x\y.cube"; nothing on a
                 // Unix root) is dropped, and the backslashes become
@@ -941,7 +940,7 @@ namespace V4
               CURVE = "";
             }
 
-            if (labelCurve.Text != "N/A")
+            if (labelCurve.Text != "N/A" && File.Exists(curveName))
             {
                 Xpose = curveName.Remove(0, Path.GetPathRoot(curveName).Length - 1);
                 Xpose = Regex.Replace(Xpose, @"\\", "/");
@@ -1153,7 +1152,10 @@ namespace V4
                 labelPID.Text = PID.ToString();
                 process.BeginErrorReadLine();
                 if (wait4Exit == 1)
+                {
                     process.WaitForExit();
+                    process.Close();
+                }
 
             }
             catch { }

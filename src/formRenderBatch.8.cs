@@ -343,13 +343,15 @@ namespace V4
 
         /// <summary>
         /// The hover images load by relative path, so they resolve against the working directory. A
-        /// missing file leaves the current image in place.
+        /// missing file leaves the current image in place; a replaced image is disposed.
         /// </summary>
         private void pictureBox7_MouseEnter(object sender, EventArgs e)
         {
             try
             {
+                Image old = pictureBox7.Image;
                 pictureBox7.Image = Image.FromFile("Blu-rayDiscOver.png");
+                if (old != null) old.Dispose();
             }
             catch { }
         }
@@ -358,7 +360,9 @@ namespace V4
         {
             try
             {
+                Image old = pictureBox7.Image;
                 pictureBox7.Image = Image.FromFile("Blu-rayDisc.png");
+                if (old != null) old.Dispose();
             }
             catch { }
 

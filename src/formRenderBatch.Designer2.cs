@@ -720,12 +720,11 @@ public partial class formRenderBatch : System.Windows.Forms.Form, IMessageFilter
         }
 
         /// <summary>
-        /// Only digit keys get through. Note that Backspace is also blocked, and pasted text is not
-        /// filtered.
+        /// Only digit keys and Backspace get through. Pasted text is not filtered.
         /// </summary>
         private void textBoxWidth_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Regex.IsMatch(e.KeyChar.ToString(), @"\d+") == false)
+            if (Regex.IsMatch(e.KeyChar.ToString(), @"\d+") == false && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
@@ -733,7 +732,7 @@ public partial class formRenderBatch : System.Windows.Forms.Form, IMessageFilter
 
         private void textBoxHeight_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Regex.IsMatch(e.KeyChar.ToString(), @"\d+") == false)
+            if (Regex.IsMatch(e.KeyChar.ToString(), @"\d+") == false && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
@@ -741,7 +740,7 @@ public partial class formRenderBatch : System.Windows.Forms.Form, IMessageFilter
 
         private void textBoxBitrate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Regex.IsMatch(e.KeyChar.ToString(), @"\d+") == false)
+            if (Regex.IsMatch(e.KeyChar.ToString(), @"\d+") == false && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
@@ -749,7 +748,7 @@ public partial class formRenderBatch : System.Windows.Forms.Form, IMessageFilter
 
         private void textBoxCRF_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Regex.IsMatch(e.KeyChar.ToString(), @"\d+") == false)
+            if (Regex.IsMatch(e.KeyChar.ToString(), @"\d+") == false && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
