@@ -721,12 +721,11 @@ public partial class formRenderBatch : System.Windows.Forms.Form, IMessageFilter
         }
 
         /// <summary>
-        /// Only digit keys get through. Note that Backspace is also blocked, and pasted text is not
-        /// filtered.
+        /// Only digit keys and Backspace get through. Pasted text is not filtered.
         /// </summary>
         private void textBoxWidth_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Regex.IsMatch(e.KeyChar.ToString(), @"\d+") == false)
+            if (Regex.IsMatch(e.KeyChar.ToString(), @"\d+") == false && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
@@ -734,7 +733,7 @@ public partial class formRenderBatch : System.Windows.Forms.Form, IMessageFilter
 
         private void textBoxHeight_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Regex.IsMatch(e.KeyChar.ToString(), @"\d+") == false)
+            if (Regex.IsMatch(e.KeyChar.ToString(), @"\d+") == false && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
@@ -742,7 +741,7 @@ public partial class formRenderBatch : System.Windows.Forms.Form, IMessageFilter
 
         private void textBoxBitrate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Regex.IsMatch(e.KeyChar.ToString(), @"\d+") == false)
+            if (Regex.IsMatch(e.KeyChar.ToString(), @"\d+") == false && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
@@ -750,7 +749,7 @@ public partial class formRenderBatch : System.Windows.Forms.Form, IMessageFilter
 
         private void textBoxCRF_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Regex.IsMatch(e.KeyChar.ToString(), @"\d+") == false)
+            if (Regex.IsMatch(e.KeyChar.ToString(), @"\d+") == false && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
