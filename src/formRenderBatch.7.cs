@@ -860,10 +860,12 @@ namespace V4
             string tempName = Path.GetFileNameWithoutExtension(origFile);
 
             // For EDL jobs the index is appended to the name, so several clips from one source get
-            // distinct output names.
+            // distinct output names, and each encode takes only the cut's span, as getArgz does.
+            string span = "";
             if (isEDL == 1)
             {
                 tempName = tempName + "_" + index.ToString();
+                span = " -ss " + listView1.Items[index].SubItems[1].Text + " -t " + (Double.Parse(listView1.Items[index].SubItems[2].Text) - Double.Parse(listView1.Items[index].SubItems[1].Text)).ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             string Frez = labelRez1.Text;
             if (labelCodec.Text == "OP Atom 4k")
@@ -1026,7 +1028,7 @@ namespace V4
 
                 // The wav is written first so its existence can decide below whether --wave is
                 // passed to the wrapper. A source with no audio produces no wav.
-                argz = "-threads " + threads + " -i" + " \"" + origFile + "\"" + " -r " + OPFPS + " -vn -acodec pcm_s16le -ar 48000 -ac 2 -y" + " \"" + renderDir + "\\" + tempName + ".wav" + "\"";
+                argz = "-threads " + threads + " -i" + " \"" + origFile + "\"" + span + " -r " + OPFPS + " -vn -acodec pcm_s16le -ar 48000 -ac 2 -y" + " \"" + renderDir + "\\" + tempName + ".wav" + "\"";
                 try
                 {
                     StreamWriter ws = File.AppendText(logFileDir + "\\" + logFileName);
@@ -1043,19 +1045,19 @@ namespace V4
 
                 if (labelCodec.Text == "OP Atom DNxHD")
                 {
-                    argz = "-threads " + threads + " -i" + " \"" + origFile + "\"" + " -r " + OPFPS + " -s " + Frez + interlaced + filterString + " -c:v dnxhd -b:v " + DNxBR + " -pix_fmt " + pix_fmt + " -f rawvideo -an -y" + " \"" + renderDir + "\\" + tempName + ".dnx" + "\"";
+                    argz = "-threads " + threads + " -i" + " \"" + origFile + "\"" + span + " -r " + OPFPS + " -s " + Frez + interlaced + filterString + " -c:v dnxhd -b:v " + DNxBR + " -pix_fmt " + pix_fmt + " -f rawvideo -an -y" + " \"" + renderDir + "\\" + tempName + ".dnx" + "\"";
                 }
                 if (labelCodec.Text == "OP Atom XDCAM")
                 {
-                    argz = "-threads " + threads + " -i" + " \"" + origFile + "\"" + " -r " + OPFPS + " -s " + Frez + filterString + " -c:v mpeg2video -b:v 50M -q:v 1 -qmin 1 -pix_fmt yuv422p -intra -f rawvideo -y" + " \"" + renderDir + "\\" + tempName + ".dnx" + "\"";
+                    argz = "-threads " + threads + " -i" + " \"" + origFile + "\"" + span + " -r " + OPFPS + " -s " + Frez + filterString + " -c:v mpeg2video -b:v 50M -q:v 1 -qmin 1 -pix_fmt yuv422p -intra -f rawvideo -y" + " \"" + renderDir + "\\" + tempName + ".dnx" + "\"";
                 }
                 if (labelCodec.Text == "OP Atom XDCAM35")
                 {
-                    argz = "-threads " + threads + " -i" + " \"" + origFile + "\"" + " -r " + OPFPS + " -s " + Frez + filterString + " -c:v mpeg2video -b:v 50M -q:v 1 -qmin 1 -pix_fmt yuv422p -intra -f rawvideo -y" + " \"" + renderDir + "\\" + tempName + ".dnx" + "\"";
+                    argz = "-threads " + threads + " -i" + " \"" + origFile + "\"" + span + " -r " + OPFPS + " -s " + Frez + filterString + " -c:v mpeg2video -b:v 50M -q:v 1 -qmin 1 -pix_fmt yuv422p -intra -f rawvideo -y" + " \"" + renderDir + "\\" + tempName + ".dnx" + "\"";
                 }
                 if (labelCodec.Text == "OP Atom 4k")
                 {
-                    argz = "-threads " + threads + " -i" + " \"" + origFile + "\"" + " -r " + OPFPS + filterString + " -c:v rawvideo -f rawvideo -pix_fmt uyvy422 -y" + " \"" + renderDir + "\\" + tempName + ".dnx" + "\"";
+                    argz = "-threads " + threads + " -i" + " \"" + origFile + "\"" + span + " -r " + OPFPS + filterString + " -c:v rawvideo -f rawvideo -pix_fmt uyvy422 -y" + " \"" + renderDir + "\\" + tempName + ".dnx" + "\"";
                 }
 
                 try

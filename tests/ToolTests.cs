@@ -255,7 +255,8 @@ namespace V4.Tests
             Assert.Contains((0.4 + 1.2) * 25, seen);
 
             Assert.Equal("Done!", Get<Label>(render("OP Atom DNxHD", null), "labelLog").Text);
-            Assert.True(File.Exists(Path.Combine(outDir, "edl_0_v1.mxf")) && File.Exists(Path.Combine(outDir, "edl_1_v1.mxf")));
+            Assert.Equal(0.4, Seconds(Path.Combine(outDir, "edl_0_v1.mxf")), 1);
+            Assert.Equal(1.2, Seconds(Path.Combine(outDir, "edl_1_v1.mxf")), 1);
             Assert.Empty(Directory.GetFiles(outDir, "*.dnx"));
 
             Assert.StartsWith("Failed", Get<Label>(render("H.264", g => g.listView1.Items[0].SubItems[1].Text = "00:00:00.2"), "labelLog").Text);
