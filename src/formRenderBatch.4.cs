@@ -338,7 +338,7 @@ namespace V4
                             process.PriorityClass = ProcessPriorityClass.BelowNormal;
                         }
                         this.PID = process.Id;
-                        this.labelPID.Text = this.PID.ToString();
+                        this.Invoke(new MethodInvoker(() => this.labelPID.Text = this.PID.ToString()));
                         // Blocks the worker until the encoder exits, which keeps clips strictly
                         // one at a time; PID is left for timerSeconds_Tick to look up.
                         process.WaitForExit();
