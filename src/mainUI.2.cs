@@ -353,10 +353,12 @@ namespace V4
 		private void listView1_DrawColumnHeader(object sender, DrawListViewColumnHeaderEventArgs e)
 		{
 			using (StringFormat strFormat = new StringFormat())
+			using (Font font = new Font("Segoe UI", 8))
+			using (SolidBrush brush = new SolidBrush(Color.White))
 			{
 				e.Graphics.DrawString(e.Header.Text,
-				new Font("Segoe UI", 8),
-				new SolidBrush(Color.White),
+				font,
+				brush,
 				e.Bounds.X + 2, 6);
 			}
 		}
@@ -812,7 +814,7 @@ namespace V4
 				}
 				// -ss before -i seeks on input. One frame is written at 480x270 as rgb24, the size
 				// of the scope bitmaps, and overwrites scopes.tif each time.
-				argz = "-threads 4 -ss " + fn + " -i \"" + labelFileName.Text + "\" -vf scale=w=480:h=270:in_range=pc:out_range=tv -vframes 1 -pix_fmt rgb24  -y \"" + tmpDirRoot + "\\scopes.tif\"";
+				argz = "-threads 4 -ss " + fn + " -i \"" + labelFileName.Text + "\" -vf scale=w=480:h=270" + meta + " -vframes 1 -pix_fmt rgb24  -y \"" + tmpDirRoot + "\\scopes.tif\"";
 				Process scopesi = new Process();
 				scopesi.StartInfo.FileName = ffmpegV;
 				scopesi.StartInfo.Arguments = argz;
@@ -916,15 +918,17 @@ namespace V4
 			{
 				double inTime = (double)QT1.Movie.Time / (double)QT1.Movie.TimeScale;
 				// An in mark past the current out mark resets the out mark to the clip end and
-				// moves its label back to X 1400.
+				// moves its label back to X 1400 plus the widened window's offset.
 				if (inTime > double.Parse(labelMarkOut.Text))
 				{
-					p.X = 1400;
+					p.X = 1400 + Xoffset;
 					p.Y = 586;
 					this.labelOut.Location = p;
 					labelMarkOut.Text = Math.Round(movieDuration, 3).ToString();
-					doTimecode("tbPos");
+					// The extent pass leaves the boxes at 0, so the playhead pass that the in timecode
+					// below reads comes after it.
 					doTimecode("extent");
+					doTimecode("tbPos");
 				}
 				labelMarkIn.Text = Math.Round(inTime, 3).ToString();
 				labelCurrTime.Text = labelMarkIn.Text;

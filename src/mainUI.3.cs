@@ -166,8 +166,8 @@ namespace V4
     }
 
     /// <summary>
-    /// Runs the encoder with argz on a worker thread. The cross-thread check is turned off because
-    /// the PID label and the stderr handler write to controls from other threads.
+    /// Runs the encoder with argz on a worker thread. The cross-thread check is turned off; the
+    /// PID label and the stderr handler's progress are set on the UI thread through BeginInvoke.
     /// </summary>
     private void backgroundWorkerWrapClip_DoWork(object sender, DoWorkEventArgs e)
     {
@@ -184,7 +184,7 @@ namespace V4
 
       // The PID is kept so that button4 can kill the encode.
       PID = p.Id;
-      labelPID.Text = PID.ToString();
+      this.BeginInvoke((MethodInvoker)delegate { labelPID.Text = PID.ToString(); });
 
       p.BeginErrorReadLine();
       p.WaitForExit();
@@ -224,10 +224,18 @@ namespace V4
             // gives 80 / 4 = 20. Frame 0 gives infinity, and the cast or setter then throws into
             // the catch.
             double percentComplete = 80 / (numFrames / thisFrameNum);
-            splitContainer2.SplitterDistance = (int)(percentComplete);
+            // The splitter and the log label are set on the UI thread, which paints them.
+            this.BeginInvoke((MethodInvoker)delegate
+            {
+              try
+              {
+                splitContainer2.SplitterDistance = (int)(percentComplete);
 
-            //print log result to label
-            labelLog.Text = purge + "    " + finalrate;
+                //print log result to label
+                labelLog.Text = purge + "    " + finalrate;
+              }
+              catch { }
+            });
 
 
           }
@@ -264,9 +272,10 @@ namespace V4
           double thisFrameNum = double.Parse(thisFrame);
           double percentComplete = 80 / (numFrames / thisFrameNum);
 
+          // The splitter is set on the UI thread, which paints it.
           try
           {
-            splitContainer1.SplitterDistance = (int)(percentComplete);
+            this.BeginInvoke((MethodInvoker)delegate { try { splitContainer1.SplitterDistance = (int)(percentComplete); } catch { } });
           }
           catch { };
 
@@ -383,9 +392,9 @@ namespace V4
           {
             double totalFrames = framesOut;
 
-            // Carries only one second's worth of frames. The check is strictly greater, so a count
-            // equal to frameRate is left as it is.
-            if (totalFrames > frameRate)
+            // Carries only one second's worth of frames. A count of frameRate or more is a whole
+            // second.
+            if (totalFrames >= frameRate)
             {
               secondsOut = secondsOut + 1;
               totalFrames = totalFrames - frameRate;
@@ -483,7 +492,7 @@ namespace V4
           // parse as a number.
           double totalFrames = double.Parse(frames) + framesOut;
 
-          if (totalFrames > frameRate)
+          if (totalFrames >= frameRate)
           {
             secondsOut = secondsOut + 1;
             totalFrames = totalFrames - frameRate;
@@ -643,7 +652,7 @@ namespace V4
         return;
       }
 
-      if (double.Parse(labelMarkIn.Text, System.Globalization.CultureInfo.InvariantCulture) < double.Parse(labelMarkOut.Text, System.Globalization.CultureInfo.InvariantCulture))
+      if (double.Parse(labelMarkIn.Text) < double.Parse(labelMarkOut.Text))
       {
         if (File.Exists(origFile) && listView1.SelectedItems.Count != 0)
         {
@@ -781,6 +790,7 @@ namespace V4
         p.Start();
         error = p.StandardOutput.ReadToEnd();
         p.WaitForExit();
+        p.Close();
       }
       catch { }
 
@@ -807,6 +817,7 @@ namespace V4
         p.Start();
         error = p.StandardOutput.ReadToEnd();
         p.WaitForExit();
+        p.Close();
       }
       catch { }
 
@@ -859,8 +870,8 @@ namespace V4
 
     private void textBoxWidth_KeyPress(object sender, KeyPressEventArgs e)
     {
-      // Blocks every key that is not a digit, including Backspace.
-      if (!Regex.IsMatch(e.KeyChar.ToString(), @"\d+"))
+      // Blocks every key that is not a digit or Backspace.
+      if (!Regex.IsMatch(e.KeyChar.ToString(), @"\d+") && e.KeyChar != '\b')
       {
         e.Handled = true;
       }
@@ -868,7 +879,7 @@ namespace V4
 
     private void textBoxHeight_KeyPress(object sender, KeyPressEventArgs e)
     {
-      if (!Regex.IsMatch(e.KeyChar.ToString(), @"\d+"))
+      if (!Regex.IsMatch(e.KeyChar.ToString(), @"\d+") && e.KeyChar != '\b')
       {
         e.Handled = true;
       }
@@ -876,7 +887,7 @@ namespace V4
 
     private void textBoxBitrate_KeyPress(object sender, KeyPressEventArgs e)
     {
-      if (!Regex.IsMatch(e.KeyChar.ToString(), @"\d+"))
+      if (!Regex.IsMatch(e.KeyChar.ToString(), @"\d+") && e.KeyChar != '\b')
       {
         e.Handled = true;
       }
@@ -884,7 +895,7 @@ namespace V4
 
     private void textBoxCRF_KeyPress(object sender, KeyPressEventArgs e)
     {
-      if (!Regex.IsMatch(e.KeyChar.ToString(), @"\d+"))
+      if (!Regex.IsMatch(e.KeyChar.ToString(), @"\d+") && e.KeyChar != '\b')
       {
         e.Handled = true;
       }
@@ -1099,11 +1110,11 @@ namespace V4
       
 
       
-      string inPt = labelMarkIn.Text + " ";
+      string inPt = double.Parse(labelMarkIn.Text).ToString(System.Globalization.CultureInfo.InvariantCulture) + " ";
       double start = double.Parse(labelMarkIn.Text);
       double end = double.Parse(labelMarkOut.Text);
       double duration = end - start;
-      numFrames = (Math.Round(duration * double.Parse(labelFPS1.Text), 0));
+      numFrames = (Math.Round(duration * double.Parse(labelFPS1.Text, System.Globalization.CultureInfo.InvariantCulture), 0));
       
      
       // Encodes from the in mark for (out - in) seconds to ProRes profile 0, 10-bit 4:2:2, with
@@ -1111,7 +1122,7 @@ namespace V4
       argz = "-threads " + threads
       + " -ss " + inPt
       + " -i \"" + origFile + "\" "
-      + "-t " + duration + " "
+      + "-t " + duration.ToString(System.Globalization.CultureInfo.InvariantCulture) + " "
       + "-c:v prores -profile:v 0 -pix_fmt yuv422p10le "
       + "-an -dn -y \"" + wrapDir + "\\preview.mov\"";
 

@@ -37,6 +37,11 @@ namespace V4
 
             if (result == System.Windows.Forms.DialogResult.OK)
             {
+                // An empty position is sent as 0 so the -ss argument stays valid.
+                if (string.IsNullOrEmpty(fn))
+                {
+                    fn = "0";
+                }
                 // -ss before -i seeks the input before decoding. The frame is scaled to 1920x1080
                 // RGB, and -y overwrites a file the dialog already confirmed.
                 argz = "-threads 4 -ss " + fn + " -i \"" + labelFileName.Text + "\" -vf scale=w=1920:h=1080 -vframes 1 -pix_fmt rgb24  -y \"" + savefile.FileName + "\"";
@@ -216,8 +221,9 @@ namespace V4
                 // The still is reread on every move so it follows the last written scope frame. A
                 // point outside the bitmap makes GetPixel throw, and the empty catch leaves the
                 // last shown colour in place.
-                Bitmap bm = new Bitmap((tmpDirRoot + "\\scopes.tif").Replace('\\', Path.DirectorySeparatorChar));
-                Color c = bm.GetPixel(unscaled_p.X, unscaled_p.Y);
+                Color c;
+                using (Bitmap bm = new Bitmap((tmpDirRoot + "\\scopes.tif").Replace('\\', Path.DirectorySeparatorChar)))
+                    c = bm.GetPixel(unscaled_p.X, unscaled_p.Y);
 
                 textBoxHSL.Text = "R : " + c.R + " G : " + c.G + " B : " + c.B;
 
@@ -344,7 +350,7 @@ namespace V4
                 return;
             }
             
-            if (fn == "")
+            if (string.IsNullOrEmpty(fn))
             {
                 fn = "0";
             }
@@ -377,6 +383,7 @@ namespace V4
             proc.Start();
             // The encoder must finish writing relay.png before it is loaded.
             proc.WaitForExit();
+            proc.Close();
             
             lensTool.pictureBoxOrig.Load((tmpDirRoot + "\\relay.png").Replace('\\', Path.DirectorySeparatorChar));
 
@@ -484,7 +491,7 @@ namespace V4
             // Double-click removes the mask and brings back the full 574 px player with the
             // movie's own aspect kept.
             QT1.Height = 574;
-            loc.X = 397;
+            loc.X = 397 + Xoffset;
             loc.Y = 2;
             QT1.Location = loc;
             QT1.Sizing = QTOControlLib.QTSizingModeEnum.qtMovieFitsControlMaintainAspectRatio;
@@ -509,6 +516,8 @@ namespace V4
        
         private void checkBoxLoop_CheckedChanged(object sender, EventArgs e)
         {
+            // The image being replaced is freed, with its handle and its file.
+            Image old = checkBoxLoop.BackgroundImage;
             if (checkBoxLoop.Checked == false)
             {
                 // Images load from the working directory, so these files must sit beside the
@@ -520,6 +529,7 @@ namespace V4
                 checkBoxLoop.BackgroundImage = Image.FromFile("loopsm1.png");
 
             }
+            if (old != null) old.Dispose();
         }
 
         private void toolStripMenuItem5_Click(object sender, EventArgs e)

@@ -410,8 +410,7 @@ namespace V4
                                     // catch then makes this note do nothing.
                                     int i = listView1.Items.IndexOf(listView1.SelectedItems[0]);
                                     // Moves the selection one row down and makes that clip
-                                    // current. The last row stays put, but the list is still
-                                    // shifted.
+                                    // current. On the last row nothing moves.
                                     if (i < listView1.Items.Count - 1)
                                     {
                                         listView1.Items[i].ForeColor = System.Drawing.Color.DarkGray;
@@ -421,14 +420,14 @@ namespace V4
                                         listView1.Items[i + 1].ForeColor = System.Drawing.Color.OrangeRed;
                                         origFile = listView1.Items[i + 1].Text;
                                         lastItem = (i + 1);
+                                        Point pos = new Point();
+                                        pos.X = 0;
+                                        // The list is shifted up by one 17-pixel row so the active
+                                        // clip keeps its place on screen. The row height is
+                                        // assumed to be 17.
+                                        pos.Y = listView1.Location.Y - 17;
+                                        listView1.Location = pos;
                                     }
-                                    Point pos = new Point();
-                                    pos.X = 0;
-                                    // The list is shifted up by one 17-pixel row so the active
-                                    // clip keeps its place on screen. The row height is assumed to
-                                    // be 17.
-                                    pos.Y = listView1.Location.Y - 17;
-                                    listView1.Location = pos;
                                 }
                                 catch
                                 {
@@ -450,14 +449,13 @@ namespace V4
 
                                         listView1.Items[i - 1].ForeColor = System.Drawing.Color.OrangeRed;
                                         origFile = listView1.Items[i - 1].Text;
-                                        // lastItem is set to i here, not i - 1, while the down-row
-                                        // branch stores the new index. Both are kept as they are.
-                                        lastItem = i;
+                                        // lastItem is the new row, as in the down-row branch.
+                                        lastItem = (i - 1);
+                                        Point pos = new Point();
+                                        pos.X = 0;
+                                        pos.Y = listView1.Location.Y + 17;
+                                        listView1.Location = pos;
                                     }
-                                    Point pos = new Point();
-                                    pos.X = 0;
-                                    pos.Y = listView1.Location.Y + 17;
-                                    listView1.Location = pos;
                                 }
                                 catch
                                 {
@@ -794,18 +792,17 @@ namespace V4
 
             foreach (var doc in docPath)
             {
-                origFile = doc;
-
                 String incExt;
                 // The extension is compared in upper case, so ".mp4" and ".MP4" both pass. Paths
-                // with no extension give an empty string and are skipped.
-                incExt = Path.GetExtension(origFile).ToUpper();
+                // with no extension give an empty string and are skipped. The loaded clip
+                // (origFile) stays as it is.
+                incExt = Path.GetExtension(doc).ToUpper();
                 if (incExt == ".MTS" || incExt == ".MOV" || incExt == ".M2V" || incExt == ".FLV" || incExt == ".WEBM" || incExt == ".MP4" || incExt == ".M2T" ||
                     incExt == ".M2TS" || incExt == ".MXF" || incExt == ".WMV" || incExt == ".MPG" || incExt == ".M4V" || incExt == ".AVI")
                 {
                     this.Invoke((MethodInvoker)delegate()
                     {
-                        listView1.Items.Add(origFile);
+                        listView1.Items.Add(doc);
                         // The second column takes the current value of the duration field, not a
                         // value read from the dropped file.
                         listView1.Items[numDirFiles].SubItems.Add(duration);

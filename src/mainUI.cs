@@ -284,6 +284,11 @@ namespace V4
             {
                 this.components.Dispose();
             }
+            // The wheel filter that the constructor added goes with the form.
+            if (disposing)
+            {
+                Application.RemoveMessageFilter(this);
+            }
             // This runs on both paths so the base Form can release its own resources.
             base.Dispose(disposing);
         }
