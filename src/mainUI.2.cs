@@ -395,12 +395,13 @@ namespace V4
 			{
 				origFile = listView1.Items[frameIndex].Text;
 			}
-			// A missing file is dropped from the list. lastItem still points at the last loaded
-			// row.
+			// A missing file is dropped from the list. lastItem moves up with the rows below it, so
+			// it stays a valid index.
 			if (!File.Exists(origFile))
 			{
 				MessageBox.Show("File not found - removing...");
 				listView1.Items[frameIndex].Remove();
+				if (frameIndex <= lastItem && lastItem > 0) lastItem--;
 				return;
 			}
 			// Turns the previously loaded row grey again. lastItem must be a valid index here.
@@ -438,8 +439,9 @@ namespace V4
 			this.labelOut.Location = p;
 
 			// getClipInfo must run first, because it fills labelInAudio, which the conform test
-			// below reads.
+			// below reads. The scope frame is taken from the file that labelFileName names.
 			this.getClipInfo();
+			labelFileName.Text = origFile;
 			this.getScopeImage();
 			paintPicture();
 			splitContainer1.Panel1.BackColor = Color.FromArgb(255, 255, 128, 0); ;
@@ -451,17 +453,17 @@ namespace V4
 				if (Path.GetExtension(origFile).ToUpper() != ".MOV")
 				{
 					labelReady.Text = "Conforming";
-					// The conformed copy is named after the source file name alone. Once it exists
-					// in wrapDir it is reused, and any source with the same base name maps to that
-					// one file.
-					if (!File.Exists(wrapDir + "\\" + Path.GetFileNameWithoutExtension(origFile) + ".mov"))
+					// The conformed copy is named after the source file and its folder (wrapFile).
+					// Once it exists in wrapDir it is reused. A failed conform leaves its message
+					// shown and opens no copy.
+					if (!File.Exists(wrapFile(origFile)))
 					{
-						doProcess();
-						QT1.FileName = wrapDir + "\\" + Path.GetFileNameWithoutExtension(origFile) + ".mov";
+						if (!doProcess()) return;
+						QT1.FileName = origFile;
 					}
 					else
 					{
-						QT1.FileName = wrapDir + "\\" + Path.GetFileNameWithoutExtension(origFile) + ".mov";
+						QT1.FileName = wrapFile(origFile);
 					}
 					QT1.Invalidate();
 					labelMarkIn.Text = "0.00";
@@ -492,19 +494,20 @@ namespace V4
 			timerPause.Enabled = true;
 		}
 
-		private void doProcess()
+		private bool doProcess()
 		{
 			if (Path.GetExtension(origFile).ToUpper() == ".MXF")
 			{
 				// MXF is re-encoded to DNxHD at 145 Mb/s with 16-bit 48 kHz PCM. Other containers
 				// are rewrapped by stream copy. -shortest ends at the shortest stream and -y
 				// overwrites an earlier output.
-				argz = "-threads 4 -i \"" + origFile + "\" -c:v dnxhd -b:v 145M -c:a pcm_s16le -ar 48000 -shortest -y \"" + wrapDir + "\\" + Path.GetFileNameWithoutExtension(origFile) + ".mov\"";
+				argz = "-threads 4 -i \"" + origFile + "\" -c:v dnxhd -b:v 145M -c:a pcm_s16le -ar 48000 -shortest -y \"" + wrapFile(origFile) + "\"";
 			}
 			else
 			{
-				argz = "-threads 4 -i \"" + origFile + "\" -c:v copy -c:a copy -shortest -y \"" + wrapDir + "\\" + Path.GetFileNameWithoutExtension(origFile) + ".mov\"";
+				argz = "-threads 4 -i \"" + origFile + "\" -c:v copy -c:a copy -shortest -y \"" + wrapFile(origFile) + "\"";
 			}
+			bool conformed = false;
 			try
 			{
 				Process wrapper = new Process();
@@ -522,18 +525,35 @@ namespace V4
 				// stall on a full pipe while WaitForExit blocks this thread.
 				wrapper.BeginErrorReadLine();
 				wrapper.WaitForExit();
+				conformed = wrapper.ExitCode == 0;
 				wrapper.Close();
-				// origFile is repointed to the .mov only when the run completes without an
-				// exception.
-				origFile = wrapDir + "\\" + Path.GetFileNameWithoutExtension(origFile) + ".mov";
+				// origFile is repointed to the .mov only when the converter ran and succeeded.
+				if (conformed) origFile = wrapFile(origFile);
 			}
 			catch
 			{
 
 			}
 			splitContainer1.Visible = false;
+			if (!conformed)
+			{
+				// A missing or failed converter leaves no copy to play. What it wrote is removed,
+				// so the next load conforms again rather than reusing it.
+				try { File.Delete(wrapFile(origFile)); } catch { }
+				labelReady.ForeColor = Color.OrangeRed;
+				labelReady.Text = "Conform failed";
+				return false;
+			}
 			labelReady.ForeColor = Color.LightSeaGreen;
 			labelReady.Text = "Ready to Play!";
+			return true;
+		}
+
+		// The conformed copy of a source in wrapDir: its base name and a key of its folder, so
+		// sources of one name in different folders each get a copy of their own.
+		private string wrapFile(string source)
+		{
+			return wrapDir + "\\" + Path.GetFileNameWithoutExtension(source) + "_" + Path.GetDirectoryName(source).GetHashCode().ToString("X8") + ".mov";
 		}
 
 		private void doStatus()
@@ -555,7 +575,7 @@ namespace V4
 			frameNum = 0;
 			textBoxFrameNum.Text = frameNum.ToString();
 			// When a conformed copy exists, the player is left as loadClip set it.
-			if (File.Exists(wrapDir + "\\" + Path.GetFileNameWithoutExtension(origFile) + ".mov")) return;
+			if (File.Exists(wrapFile(origFile))) return;
 			this.getScopeImage();
 			if (labelInAudio.Text != "aac" && labelInAudio.Text != "alac" && Path.GetExtension(origFile).ToUpper() != ".MOV")
 			{
@@ -616,6 +636,10 @@ namespace V4
 			string[] ffOut = Regex.Split(error, @"\s+");
 			int i = 0;
 			XAVC = 0;
+			// What the report may not name (timecode, interlace, audio) starts unset for each clip.
+			hasTimecode = 0;
+			labelI.Visible = false;
+			labelInAudio.Text = "-";
 			while (i < ffOut.Length)
 			{
 				ffOut[i] = Regex.Replace(ffOut[i], ",", "");
@@ -763,10 +787,12 @@ namespace V4
 
 
 		// P L A Y  quicktime movie
+		// Loop is set before the movie starts, so a start just before the end loops too.
 		public void Play()
 		{
 			try
 			{
+				QT1.Movie.Loop = checkBoxLoop.Checked;
 				QT1.Movie.Play(1);
 			}
 			catch

@@ -26,8 +26,9 @@ namespace V4
     {
       try
       {
-        // At the last position without looping, the movie stops and the poll timer turns off.
-        // Before that point Loop is kept on so that playback continues.
+        // At the last position without looping, the movie stops, the poll timer turns off and the
+        // play button plays again. Before that point Loop follows the loop box, so a movie
+        // without it stops at its end rather than starting over.
         if (trackBar1.Value == trackBar1.Maximum)
         {
           if (!checkBoxLoop.Checked)
@@ -35,11 +36,12 @@ namespace V4
             QT1.Movie.Loop = false;
             QT1.Movie.Stop();
             timerMPlay.Enabled = false;
+            playStatus = 0;
           }
         }
         else
         {
-          QT1.Movie.Loop = true;
+          QT1.Movie.Loop = checkBoxLoop.Checked;
         }
       }
       catch { }
@@ -378,8 +380,8 @@ namespace V4
           {
             framesOut = framesInSeconds * frameRate;
             secondsOut = framesOut / frameRate;
-            minutesOut = Math.Truncate(secondsOut / 60);
-            hoursOut = Math.Truncate(minutesOut / 60);
+            minutesOut = Math.Truncate(secondsOut / 60) % 60;
+            hoursOut = Math.Truncate(secondsOut / 3600);
             secondsOut = Math.Truncate(secondsOut - ((hoursOut * 60 * 60) + (minutesOut * 60)));
             // Leftover frames are found by taking whole hours, minutes and seconds off the frame
             // count. Example at 25 fps and 75.48 s: 1 minute and 15 seconds, then floor(1887 -
@@ -480,8 +482,8 @@ namespace V4
         {
           framesOut = timeInSeconds * frameRate;
           secondsOut = framesOut / frameRate;
-          minutesOut = Math.Truncate(secondsOut / 60);
-          hoursOut = Math.Truncate(minutesOut / 60);
+          minutesOut = Math.Truncate(secondsOut / 60) % 60;
+          hoursOut = Math.Truncate(secondsOut / 3600);
           secondsOut = Math.Truncate(secondsOut - ((hoursOut * 60 * 60) + (minutesOut * 60)));
           framesOut = Math.Floor(framesOut - ((hoursOut * 60 * 60) + (minutesOut * 60) + (secondsOut)) * frameRate);
         }
@@ -597,8 +599,8 @@ namespace V4
 
       
       
-      // Hours are set only above 3600 s, so exactly 3600 s shows 00:00:00.
-      if (secondsOut > 3600) hoursOut = secondsOut / 3600;
+      // Hours are set from 3600 s on.
+      if (secondsOut >= 3600) hoursOut = secondsOut / 3600;
       if (secondsOut > 59)
       {
         minutesOut = (secondsOut / 60) % 60;
@@ -729,6 +731,7 @@ namespace V4
     private void clearListToolStripMenuItem_Click(object sender, EventArgs e)
     {
       listView1.Items.Clear();
+      lastItem = 0;
       this.Invoke(new MethodInvoker(() =>
       {
         QT1.FileName = Application.StartupPath + "\\black.png";

@@ -76,8 +76,8 @@ namespace V4
             double frmNo = (numFrames) / frameRate;
             double lfm = (numFrames);
 
-            double minit = Math.Truncate(frmNo / 60);
-            double hrs = Math.Truncate(minit / 60);
+            double minit = Math.Truncate(frmNo / 60) % 60;
+            double hrs = Math.Truncate(frmNo / 3600);
             double secs = Math.Truncate(frmNo - ((hrs * 60 * 60) + (minit * 60)));
 
            // lfm keeps only the frames left over after whole seconds. Ceiling rounds fractional
@@ -550,13 +550,13 @@ namespace V4
         }
 
         /// <summary>
-        /// Rewraps every queued clip into wrapDir as MOV with the same base name, overwriting with
-        /// -y. Cancellation is checked only after a clip finishes.
+        /// Rewraps every queued clip into wrapDir as the MOV that loadClip reuses (wrapFile),
+        /// overwriting with -y. Cancellation is checked only after a clip finishes.
         /// </summary>
         private void bwConvert_DoWork(object sender, DoWorkEventArgs e)
         {
-            // The worker thread moves, selects and labels UI controls directly, so the
-            // cross-thread check is turned off.
+            // The worker thread reads the list's count directly, so the cross-thread check is
+            // turned off; moving, selecting and labelling controls run on the UI thread.
             Control.CheckForIllegalCrossThreadCalls = false;
             int i = 0;
         
@@ -569,27 +569,32 @@ namespace V4
             {
                 while (i < listView1.Items.Count)
                 {
-                    Point p = new Point();
-                    p.X = 0;
-                    // The list scrolls up 17 px per clip so the current item stays in view.
-                    // RunWorkerCompleted puts it back at 0,0.
-                    p.Y = listView1.Location.Y - 17;
-                    listView1.Location = p;
-                    listView1.Focus();
-                    listView1.SelectedIndices.Clear();
-                    listView1.Items[i].Selected = true;
-                    origFile = listView1.Items[i].Text;
+                    this.Invoke((MethodInvoker)delegate
+                    {
+                        Point p = new Point();
+                        p.X = 0;
+                        // The list scrolls up 17 px per clip so the current item stays in view.
+                        // RunWorkerCompleted puts it back at 0,0.
+                        p.Y = listView1.Location.Y - 17;
+                        listView1.Location = p;
+                        listView1.Focus();
+                        listView1.SelectedIndices.Clear();
+                        listView1.Items[i].Selected = true;
+                        origFile = listView1.Items[i].Text;
+                    });
+                    // The copy is named here, as the user may load another clip while it is written.
+                    string copy = wrapFile(origFile);
 
                    if (Path.GetExtension(origFile).ToUpper() == ".MXF")
                     {
                         // MXF sources are re-encoded to DNxHD at 145 Mb/s with 16-bit 48 kHz PCM
                         // audio. Other sources keep their streams as they are and only change
                         // container.
-                        argz = "-threads 4 -i \"" + origFile + "\" -c:v dnxhd -b:v 145M -c:a pcm_s16le -ar 48000 -shortest -y \"" + wrapDir + "\\" + Path.GetFileNameWithoutExtension(origFile) + ".mov\"";
+                        argz = "-threads 4 -i \"" + origFile + "\" -c:v dnxhd -b:v 145M -c:a pcm_s16le -ar 48000 -shortest -y \"" + copy + "\"";
                     }
                     else
                 {
-                        argz = "-threads 4 -i \"" + origFile + "\" -c:v copy -c:a copy -shortest -y \"" + wrapDir + "\\" + Path.GetFileNameWithoutExtension(origFile) + ".mov\"";
+                        argz = "-threads 4 -i \"" + origFile + "\" -c:v copy -c:a copy -shortest -y \"" + copy + "\"";
                     }
                     Process proc = new Process();
                         proc.StartInfo.FileName = ffmpegV;
@@ -610,9 +615,12 @@ namespace V4
                         // The stored PID lets label44 kill this encoder.
                         PID = proc.Id;
 
-                        labelPID.Text = PID.ToString();
+                        this.Invoke((MethodInvoker)delegate { labelPID.Text = PID.ToString(); });
 
                         proc.WaitForExit();
+                        // A failed rewrap leaves no copy behind, so loadClip conforms the clip
+                        // itself and shows the failure rather than opening a broken copy.
+                        if (proc.ExitCode != 0) File.Delete(copy);
                         proc.Close();
 
                         if (bwConvert.CancellationPending)
@@ -624,9 +632,10 @@ namespace V4
                         i++;
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    // A failure ends the batch; the user is told where and why.
+                    this.Invoke((MethodInvoker)delegate { MessageBox.Show("Rewrap stopped at " + origFile + ": " + ex.Message); });
                 }
 
         }

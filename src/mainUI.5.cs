@@ -88,8 +88,7 @@ namespace V4
 
         /// <summary>
         /// MIDI callback that maps controller messages to player actions. It arrives off the UI
-        /// thread. Most branches marshal through Invoke, but the pitch-wheel and control-change
-        /// branches touch controls directly, after cross-thread checks are turned off.
+        /// thread, so every branch marshals its control writes through Invoke.
         /// </summary>
         public void midiIn_MessageReceived(object sender, MidiInMessageEventArgs e)
         {
@@ -124,101 +123,107 @@ namespace V4
                     return;
                 }
                 // This turns off the WinForms cross-thread exception for the whole process, not
-                // just this handler, so the direct label and slider writes below do not throw.
+                // just this handler. The label and slider writes below run on the UI thread.
                 Control.CheckForIllegalCrossThreadCalls = false;
-                PitchWheelChangeEvent ewchg = (PitchWheelChangeEvent)e.MidiEvent;
-                label24.Text = ewchg.Pitch.ToString();
-                // If the new slider value falls outside the TrackBar range, the setter throws and
-                // the outer catch skips the rest of this block, including the volume changes.
-                try
+                this.Invoke((MethodInvoker)delegate()
                 {
-                    if (ewchg.Pitch == 10)
-                    {
-                        // A pitch value of 10 steps forward and 5 steps back by scrollVal units,
-                        // so the step size follows whatever A2, B2 or C3 last set (10, 100 or
-                        // 1000).
-                        trackBar1.Value += scrollVal;
-                    }
-                    if (ewchg.Pitch == 5)
-                    {
-                        trackBar1.Value -= scrollVal;
-                    }
-                    timerMPlay.Enabled = false;
+                    PitchWheelChangeEvent ewchg = (PitchWheelChangeEvent)e.MidiEvent;
+                    label24.Text = ewchg.Pitch.ToString();
+                    // If the new slider value falls outside the TrackBar range, the setter throws and
+                    // the outer catch skips the rest of this block, including the volume changes.
                     try
                     {
-                        // Slider units are movie time units, so seconds are slider value divided
-                        // by TimeScale, rounded to two places. Example: value 1500 at TimeScale
-                        // 600 gives 2.5 s, and at a frameRate of 24 that is frame 60.
-                        Double currTimeValue = Math.Round((Double)trackBar1.Value / QT1.Movie.TimeScale, 2);
-                        QT1.Movie.Time = trackBar1.Value;
-                        labelCurrTime.Text = currTimeValue.ToString();
-                        // Math.Abs keeps the frame number non-negative even if the computed time
-                        // comes out below zero.
-                        frameNum = (int)Math.Abs(currTimeValue * frameRate);
-                        textBoxFrameNum.Text = frameNum.ToString();
+                        if (ewchg.Pitch == 10)
+                        {
+                            // A pitch value of 10 steps forward and 5 steps back by scrollVal units,
+                            // so the step size follows whatever A2, B2 or C3 last set (10, 100 or
+                            // 1000).
+                            trackBar1.Value += scrollVal;
+                        }
+                        if (ewchg.Pitch == 5)
+                        {
+                            trackBar1.Value -= scrollVal;
+                        }
+                        timerMPlay.Enabled = false;
+                        try
+                        {
+                            // Slider units are movie time units, so seconds are slider value divided
+                            // by TimeScale, rounded to two places. Example: value 1500 at TimeScale
+                            // 600 gives 2.5 s, and at a frameRate of 24 that is frame 60.
+                            Double currTimeValue = Math.Round((Double)trackBar1.Value / QT1.Movie.TimeScale, 2);
+                            QT1.Movie.Time = trackBar1.Value;
+                            labelCurrTime.Text = currTimeValue.ToString();
+                            // Math.Abs keeps the frame number non-negative even if the computed time
+                            // comes out below zero.
+                            frameNum = (int)Math.Abs(currTimeValue * frameRate);
+                            textBoxFrameNum.Text = frameNum.ToString();
+                        }
+                        catch
+                        {
+                        }
+                        // volVal is 1 only while this block runs, so timerOSC_Tick skips sending the
+                        // volume rotary in that window. It returns to 0 at the end of the block.
+                        volVal = 1;
+                        if (ewchg.Pitch == 30)
+                        {
+                            try
+                            {
+                                // VolLev is capped at 11 on this path. The up button caps on the
+                                // movie's AudioVolume instead, at below 10.
+                                if (VolLev < 11)
+                                {
+                                    QT1.Movie.AudioVolume += 1;
+                                    VolLev++;
+                                    labelVolLevel.Text = VolLev.ToString();
+                                }
+                            }
+                            catch
+                            {
+                            }
+                        }
+                        // The VolLev > 0 check keeps the counter from going negative when the pitch
+                        // wheel turns the volume down.
+                        if (ewchg.Pitch == 20 && VolLev > 0)
+                        {
+                            try
+                            {
+                                QT1.Movie.AudioVolume -= 1;
+                                VolLev--;
+                                labelVolLevel.Text = VolLev.ToString();
+                            }
+                            catch
+                            {
+                            }
+                        }
                     }
                     catch
                     {
                     }
-                    // volVal is 1 only while this block runs, so timerOSC_Tick skips sending the
-                    // volume rotary in that window. It returns to 0 at the end of the block.
-                    volVal = 1;
-                    if (ewchg.Pitch == 30)
-                    {
-                        try
-                        {
-                            // VolLev is capped at 11 on this path. The up button caps on the
-                            // movie's AudioVolume instead, at below 10.
-                            if (VolLev < 11)
-                            {
-                                QT1.Movie.AudioVolume += 1;
-                                VolLev++;
-                                labelVolLevel.Text = VolLev.ToString();
-                            }
-                        }
-                        catch
-                        {
-                        }
-                    }
-                    // The VolLev > 0 check keeps the counter from going negative when the pitch
-                    // wheel turns the volume down.
-                    if (ewchg.Pitch == 20 && VolLev > 0)
-                    {
-                        try
-                        {
-                            QT1.Movie.AudioVolume -= 1;
-                            VolLev--;
-                            labelVolLevel.Text = VolLev.ToString();
-                        }
-                        catch
-                        {
-                        }
-                    }
-                }
-                catch
-                {
-                }
-                label24.Text = "MIDI";
-                volVal = 0;
+                    label24.Text = "MIDI";
+                    volVal = 0;
+                });
 
             } // End PitchWheelChange
             if (e.MidiEvent.CommandCode == MidiCommandCode.ControlChange)
             {
                 Control.CheckForIllegalCrossThreadCalls = false;
                 
-                ControlChangeEvent cchg = (ControlChangeEvent)e.MidiEvent;
-                if (cchg.Channel == 1)
+                this.Invoke((MethodInvoker)delegate()
                 {
-                    label24.Text = cchg.ControllerValue.ToString();
-                }
-                if (cchg.Channel == 2)
-                {
-                    label24.Text = cchg.ControllerValue.ToString();
-                }
-                if (cchg.Channel == 3)
-                {
-                    label24.Text = cchg.ControllerValue.ToString();
-                }
+                    ControlChangeEvent cchg = (ControlChangeEvent)e.MidiEvent;
+                    if (cchg.Channel == 1)
+                    {
+                        label24.Text = cchg.ControllerValue.ToString();
+                    }
+                    if (cchg.Channel == 2)
+                    {
+                        label24.Text = cchg.ControllerValue.ToString();
+                    }
+                    if (cchg.Channel == 3)
+                    {
+                        label24.Text = cchg.ControllerValue.ToString();
+                    }
+                });
                 
             } // End ControlChange
 
@@ -240,7 +245,7 @@ namespace V4
                 try
                 {
                     NoteOnEvent nevent = (NoteOnEvent)e.MidiEvent;
-                    label24.Text = nevent.NoteName;
+                    this.Invoke((MethodInvoker)delegate() { label24.Text = nevent.NoteName; });
                     {
                         // G1 toggles forward play and pause. playStatus holds the toggle state, 0
                         // for stopped and 1 for playing.
@@ -546,7 +551,7 @@ namespace V4
             }
             // This runs for every non-null, non-sysex message once the file check passes, whether
             // or not the message type was handled.
-            doTimecode("tbPos");
+            this.Invoke((MethodInvoker)delegate() { doTimecode("tbPos"); });
         }
 
         private void checkBoxMidi_CheckedChanged(object sender, EventArgs e)

@@ -73,19 +73,87 @@ namespace V4.Tests
 
         void Scrub(int time) { ui.trackBar1.Value = time; Raise(ui.trackBar1, "OnScroll", EventArgs.Empty); }
 
+        // Selects one row alone, as a click does; its clip loads at once.
+        void Pick(int row) { ui.listView1.SelectedItems.Clear(); ui.listView1.Items[row].Selected = true; }
+
+        // The conformed copy that the tool names for a source clip.
+        string Copy(string clip) => (string)Call(ui, "wrapFile", clip);
+
+        // Answers the next message box with OK.
+        static void Dismiss()
+        {
+            var t = new System.Windows.Forms.Timer { Interval = 200, Enabled = true };
+            t.Tick += (s, e) => { var d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal); if (d != null) { t.Dispose(); d.Close(); } };
+        }
+
+        static string Dims(string file) => Run("ffprobe", "-v error -select_streams v:0 -show_entries stream=width,height -of csv=s=x:p=0 \"" + file.Replace('\\', '/') + "\"");
+
         [Fact]
         public void DroppedClipIsProbedConformedIntoWrapFolderAndLoaded() => Test(() =>
         {
             string avi = Clip("a.avi", "-c:v mpeg4 -c:a pcm_s16le");
             Load(avi, Path.Combine(Clips, "notes.txt"));
             Assert.Single(ui.listView1.Items);
-            string wrapped = Dir + "\\" + Path.GetFileNameWithoutExtension(avi) + ".mov";
+            string wrapped = Copy(avi);
+            Assert.StartsWith(Dir + "\\" + Path.GetFileNameWithoutExtension(avi), wrapped);
             Assert.True(File.Exists(wrapped));
             Assert.Equal(wrapped, Text("labelFileName"));
             Assert.Equal(new[] { "320x180", "25", "00:00:02.00", "50", "mpeg4", "pcm_s16le", "Ready to Play!", "2" },
                 new[] { "labelRez1", "labelFPS1", "labelDur", "labelNumFrames", "labelinCodec", "labelInAudio", "labelReady", "labelMarkOut" }.Select(Text));
             Assert.Equal(wrapped, ui.QT1.FileName);
             Assert.Equal(ui.QT1.Movie.Duration, ui.trackBar1.Maximum);
+            // A clip of the same name from another folder plays its own copy.
+            string other = Path.Combine(Directory.CreateDirectory(Path.Combine(Clips, "other")).FullName, Path.GetFileName(avi));
+            File.Move(Clip("s.avi", "-s 160x90 -c:v mpeg4 -c:a pcm_s16le"), other);
+            Load(other);
+            Pick(1);
+            Assert.Equal("160x90", Dims(ui.QT1.FileName));
+        });
+
+        [Fact]
+        public void EachClipLoadedAfterAnotherShowsOnlyItsOwnTimecodeAudioAndScopeFrame() => Test(() =>
+        {
+            string tc = Clip("t.mov", "-timecode 01:00:00:00 -c:v libx264 -pix_fmt yuv420p -c:a aac"), blue = Clip("u.mp4", "-vf drawbox=c=blue:t=fill -an -c:v libx264 -pix_fmt yuv420p");
+            Load(tc, blue);
+            Assert.Equal("01", Text("textBoxHour"));
+            Pick(1);
+            Assert.Equal("00", Text("textBoxHour"));
+            Assert.Equal(Copy(blue), ui.QT1.FileName);
+            using (var bm = new Bitmap(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "V4", "scopes.tif")))
+                Assert.All(new[] { bm.GetPixel(10, 10), bm.GetPixel(240, 135), bm.GetPixel(470, 260) }, c => Assert.True(c.B > 150 && c.R < 100 && c.G < 100));
+        });
+
+        [Fact]
+        public void FailedConformIsShownAndAMissingFileLeavesTheListUsable() => Test(() =>
+        {
+            string a = Clip("a.mov"), b = Clip("b.mov"), webm = Clip("w.webm", "-c:v libvpx -c:a libvorbis");
+            Load(a, b, webm);
+            Pick(2);
+            Assert.Equal("Conform failed", Text("labelReady"));
+            Assert.False(File.Exists(Copy(webm)));
+            Assert.NotEqual(Copy(webm), ui.QT1.FileName);
+            // A missing clip above the loaded one is removed; the rows below stay selectable.
+            File.Delete(a);
+            Dismiss();
+            Pick(0);
+            Assert.Equal(2, ui.listView1.Items.Count);
+            Pick(0);
+            Assert.Equal(b, Text("labelFileName"));
+        });
+
+        [Fact]
+        public void HourLongClipTimecodesCarryMinutesIntoHours() => Test(() =>
+        {
+            string clip = Path.Combine(Clips, "long.mov");
+            Run("ffmpeg", "-v error -f lavfi -i color=s=32x18:r=25 -t 3725 -c:v libx264 -preset ultrafast \"" + clip + "\"");
+            Load(clip);
+            Assert.StartsWith("01:02:05:", Text("labelOutTC"));
+            Scrub(10 * 2500);
+            ui.buttonOut.PerformClick();
+            // An in mark past the out mark puts the out mark back at the end.
+            Scrub(3700 * 2500);
+            ui.buttonIn.PerformClick();
+            Assert.Equal(new[] { "01:02:05:00", "01:01:40:00" }, new[] { Text("labelOutTC"), Text("labelInTC") });
         });
 
         [Fact]
@@ -122,6 +190,11 @@ namespace V4.Tests
             Click("labelDown");
             Assert.Equal("2", Text("labelVolLevel"));
             Assert.Equal(2, ui.QT1.Movie.AudioVolume);
+            // Without the loop box the movie stops at its end.
+            Scrub(4000);
+            Click("buttonPlay");
+            Pump(800);
+            Assert.True(ui.QT1.Movie.Time == 5000 && !ui.timerMPlay.Enabled);
             ui.checkBoxLoop.Checked = true;
             Scrub(4800);
             Click("buttonPlay");
@@ -158,7 +231,7 @@ namespace V4.Tests
             ui.button10.PerformClick();
             Wait(() => !Get<System.ComponentModel.BackgroundWorker>(ui, "bwConvert").IsBusy);
             foreach (var f in new[] { a, b })
-                Assert.Equal(2, Seconds(Path.Combine(Dir, Path.GetFileNameWithoutExtension(f) + ".mov")), 1);
+                Assert.Equal(2, Seconds(Copy(f).Replace('\\', '/')), 1);
         });
 
         [Fact]
