@@ -37,6 +37,11 @@ namespace V4
 
             if (result == System.Windows.Forms.DialogResult.OK)
             {
+                // An empty position is sent as 0 so the -ss argument stays valid.
+                if (string.IsNullOrEmpty(fn))
+                {
+                    fn = "0";
+                }
                 // -ss before -i seeks the input before decoding. The frame is scaled to 1920x1080
                 // RGB, and -y overwrites a file the dialog already confirmed.
                 argz = "-threads 4 -ss " + fn + " -i \"" + labelFileName.Text + "\" -vf scale=w=1920:h=1080 -vframes 1 -pix_fmt rgb24  -y \"" + savefile.FileName + "\"";
@@ -71,8 +76,8 @@ namespace V4
             double frmNo = (numFrames) / frameRate;
             double lfm = (numFrames);
 
-            double minit = Math.Truncate(frmNo / 60);
-            double hrs = Math.Truncate(minit / 60);
+            double minit = Math.Truncate(frmNo / 60) % 60;
+            double hrs = Math.Truncate(frmNo / 3600);
             double secs = Math.Truncate(frmNo - ((hrs * 60 * 60) + (minit * 60)));
 
            // lfm keeps only the frames left over after whole seconds. Ceiling rounds fractional
@@ -216,8 +221,9 @@ namespace V4
                 // The still is reread on every move so it follows the last written scope frame. A
                 // point outside the bitmap makes GetPixel throw, and the empty catch leaves the
                 // last shown colour in place.
-                Bitmap bm = new Bitmap((tmpDirRoot + "\\scopes.tif").Replace('\\', Path.DirectorySeparatorChar));
-                Color c = bm.GetPixel(unscaled_p.X, unscaled_p.Y);
+                Color c;
+                using (Bitmap bm = new Bitmap((tmpDirRoot + "\\scopes.tif").Replace('\\', Path.DirectorySeparatorChar)))
+                    c = bm.GetPixel(unscaled_p.X, unscaled_p.Y);
 
                 textBoxHSL.Text = "R : " + c.R + " G : " + c.G + " B : " + c.B;
 
@@ -344,7 +350,7 @@ namespace V4
                 return;
             }
             
-            if (fn == "")
+            if (string.IsNullOrEmpty(fn))
             {
                 fn = "0";
             }
@@ -377,6 +383,7 @@ namespace V4
             proc.Start();
             // The encoder must finish writing relay.png before it is loaded.
             proc.WaitForExit();
+            proc.Close();
             
             lensTool.pictureBoxOrig.Load((tmpDirRoot + "\\relay.png").Replace('\\', Path.DirectorySeparatorChar));
 
@@ -484,7 +491,7 @@ namespace V4
             // Double-click removes the mask and brings back the full 574 px player with the
             // movie's own aspect kept.
             QT1.Height = 574;
-            loc.X = 397;
+            loc.X = 397 + Xoffset;
             loc.Y = 2;
             QT1.Location = loc;
             QT1.Sizing = QTOControlLib.QTSizingModeEnum.qtMovieFitsControlMaintainAspectRatio;
@@ -509,6 +516,8 @@ namespace V4
        
         private void checkBoxLoop_CheckedChanged(object sender, EventArgs e)
         {
+            // The image being replaced is freed, with its handle and its file.
+            Image old = checkBoxLoop.BackgroundImage;
             if (checkBoxLoop.Checked == false)
             {
                 // Images load from the working directory, so these files must sit beside the
@@ -520,6 +529,7 @@ namespace V4
                 checkBoxLoop.BackgroundImage = Image.FromFile("loopsm1.png");
 
             }
+            if (old != null) old.Dispose();
         }
 
         private void toolStripMenuItem5_Click(object sender, EventArgs e)
@@ -540,13 +550,13 @@ namespace V4
         }
 
         /// <summary>
-        /// Rewraps every queued clip into wrapDir as MOV with the same base name, overwriting with
-        /// -y. Cancellation is checked only after a clip finishes.
+        /// Rewraps every queued clip into wrapDir as the MOV that loadClip reuses (wrapFile),
+        /// overwriting with -y. Cancellation is checked only after a clip finishes.
         /// </summary>
         private void bwConvert_DoWork(object sender, DoWorkEventArgs e)
         {
-            // The worker thread moves, selects and labels UI controls directly, so the
-            // cross-thread check is turned off.
+            // The worker thread reads the list's count directly, so the cross-thread check is
+            // turned off; moving, selecting and labelling controls run on the UI thread.
             Control.CheckForIllegalCrossThreadCalls = false;
             int i = 0;
         
@@ -559,27 +569,32 @@ namespace V4
             {
                 while (i < listView1.Items.Count)
                 {
-                    Point p = new Point();
-                    p.X = 0;
-                    // The list scrolls up 17 px per clip so the current item stays in view.
-                    // RunWorkerCompleted puts it back at 0,0.
-                    p.Y = listView1.Location.Y - 17;
-                    listView1.Location = p;
-                    listView1.Focus();
-                    listView1.SelectedIndices.Clear();
-                    listView1.Items[i].Selected = true;
-                    origFile = listView1.Items[i].Text;
+                    this.Invoke((MethodInvoker)delegate
+                    {
+                        Point p = new Point();
+                        p.X = 0;
+                        // The list scrolls up 17 px per clip so the current item stays in view.
+                        // RunWorkerCompleted puts it back at 0,0.
+                        p.Y = listView1.Location.Y - 17;
+                        listView1.Location = p;
+                        listView1.Focus();
+                        listView1.SelectedIndices.Clear();
+                        listView1.Items[i].Selected = true;
+                        origFile = listView1.Items[i].Text;
+                    });
+                    // The copy is named here, as the user may load another clip while it is written.
+                    string copy = wrapFile(origFile);
 
                    if (Path.GetExtension(origFile).ToUpper() == ".MXF")
                     {
                         // MXF sources are re-encoded to DNxHD at 145 Mb/s with 16-bit 48 kHz PCM
                         // audio. Other sources keep their streams as they are and only change
                         // container.
-                        argz = "-threads 4 -i \"" + origFile + "\" -c:v dnxhd -b:v 145M -c:a pcm_s16le -ar 48000 -shortest -y \"" + wrapDir + "\\" + Path.GetFileNameWithoutExtension(origFile) + ".mov\"";
+                        argz = "-threads 4 -i \"" + origFile + "\" -c:v dnxhd -b:v 145M -c:a pcm_s16le -ar 48000 -shortest -y \"" + copy + "\"";
                     }
                     else
                 {
-                        argz = "-threads 4 -i \"" + origFile + "\" -c:v copy -c:a copy -shortest -y \"" + wrapDir + "\\" + Path.GetFileNameWithoutExtension(origFile) + ".mov\"";
+                        argz = "-threads 4 -i \"" + origFile + "\" -c:v copy -c:a copy -shortest -y \"" + copy + "\"";
                     }
                     Process proc = new Process();
                         proc.StartInfo.FileName = ffmpegV;
@@ -600,9 +615,12 @@ namespace V4
                         // The stored PID lets label44 kill this encoder.
                         PID = proc.Id;
 
-                        labelPID.Text = PID.ToString();
+                        this.Invoke((MethodInvoker)delegate { labelPID.Text = PID.ToString(); });
 
                         proc.WaitForExit();
+                        // A failed rewrap leaves no copy behind, so loadClip conforms the clip
+                        // itself and shows the failure rather than opening a broken copy.
+                        if (proc.ExitCode != 0) File.Delete(copy);
                         proc.Close();
 
                         if (bwConvert.CancellationPending)
@@ -614,9 +632,10 @@ namespace V4
                         i++;
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    // A failure ends the batch; the user is told where and why.
+                    this.Invoke((MethodInvoker)delegate { MessageBox.Show("Rewrap stopped at " + origFile + ": " + ex.Message); });
                 }
 
         }
