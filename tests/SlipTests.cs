@@ -72,6 +72,9 @@ namespace V4.Tests
             Assert.DoesNotContain("+ mode", filters);
             Assert.StartsWith(" -metadata:s:v:0 reel_name=", Get<string>(f, "metaData"));
             Assert.DoesNotContain("\"-metadata", argz);
+            // The preview frame takes the LUT after its 480x270 scale, in the one -vf option.
+            Call(f, "getClipInfo");
+            Assert.Contains("out_range=mpeg,lut3d=file='" + f.lutName + "'\" -frames:v 1", Get<string>(f, "argz"));
         });
 
         // A 4x3 crop cuts the sides of a 16:9 frame; the DNxHD letterbox reads "16x9" and "2.39:1"
