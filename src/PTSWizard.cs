@@ -222,41 +222,41 @@ namespace V4
         {
             // Stays 0 only if no button in the visible panel is checked. Each panel starts with
             // one button checked, and buttons sharing a panel uncheck each other.
-            int j = 0;
+            int trackPosition = 0;
             if (this.panel3.Visible)
             {
 
                 if (this.radioButton4.Checked)
                 {
-                    j = 1;
+                    trackPosition = 1;
                     ((formRenderBatch)Application.OpenForms["formRenderBatch"]).checkBoxFPS.Checked = true;
                     ((formRenderBatch)Application.OpenForms["formRenderBatch"]).checkBoxResample.Checked = false;
                     ((formRenderBatch)Application.OpenForms["formRenderBatch"]).checkBoxPTSAudio.Checked = false;
                 }
                 if (this.radioButton5.Checked)
                 {
-                    j = 2;
+                    trackPosition = 2;
                     ((formRenderBatch)Application.OpenForms["formRenderBatch"]).checkBoxFPS.Checked = true;
                     ((formRenderBatch)Application.OpenForms["formRenderBatch"]).checkBoxResample.Checked = false;
                     ((formRenderBatch)Application.OpenForms["formRenderBatch"]).checkBoxPTSAudio.Checked = false;
                 }
                 if (this.radioButton6.Checked)
                 {
-                    j = 5;
+                    trackPosition = 5;
                     ((formRenderBatch)Application.OpenForms["formRenderBatch"]).checkBoxFPS.Checked = true;
                     ((formRenderBatch)Application.OpenForms["formRenderBatch"]).checkBoxResample.Checked = false;
                     ((formRenderBatch)Application.OpenForms["formRenderBatch"]).checkBoxPTSAudio.Checked = false;
                 }
                 if (this.radioButton7.Checked)
                 {
-                    j = 6;
+                    trackPosition = 6;
                     ((formRenderBatch)Application.OpenForms["formRenderBatch"]).checkBoxFPS.Checked = false;
                     ((formRenderBatch)Application.OpenForms["formRenderBatch"]).checkBoxResample.Checked = false;
                     ((formRenderBatch)Application.OpenForms["formRenderBatch"]).checkBoxPTSAudio.Checked = false;
                 }
                 if (this.radioButton8.Checked)
                 {
-                    j = 7;
+                    trackPosition = 7;
                     ((formRenderBatch)Application.OpenForms["formRenderBatch"]).checkBoxFPS.Checked = false;
                     ((formRenderBatch)Application.OpenForms["formRenderBatch"]).checkBoxResample.Checked = false;
                     ((formRenderBatch)Application.OpenForms["formRenderBatch"]).checkBoxPTSAudio.Checked = false;
@@ -276,22 +276,22 @@ namespace V4
             {
                 if (this.radioButton3.Checked)
                 {
-                    j = 1;
+                    trackPosition = 1;
                     ((formRenderBatch)Application.OpenForms["formRenderBatch"]).checkBoxResample.Checked = true;
                 }
                 if (this.radioButton2.Checked)
                 {
-                    j = 2;
+                    trackPosition = 2;
                     ((formRenderBatch)Application.OpenForms["formRenderBatch"]).checkBoxResample.Checked = true;
                 }
                 if (this.radioButton1.Checked)
                 {
-                    j = 3;
+                    trackPosition = 3;
                     ((formRenderBatch)Application.OpenForms["formRenderBatch"]).checkBoxResample.Checked = true;
                 }
             }
             this.calcSpecs();
-            ((formRenderBatch)Application.OpenForms["formRenderBatch"]).trackBar1.Value = j;
+            ((formRenderBatch)Application.OpenForms["formRenderBatch"]).trackBar1.Value = trackPosition;
             ((formRenderBatch)Application.OpenForms["formRenderBatch"]).getTbVal();
             base.Close();
         }
