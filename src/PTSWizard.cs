@@ -458,16 +458,15 @@ namespace V4
         /// <summary>
         /// The form has no border, so a left press is turned into a title-bar press to let Windows
         /// drag the window. ReleaseCapture drops the capture the control took on mouse down;
-        /// otherwise the system move does not start. 0xa1 and 2 are WM_NCLBUTTONDOWN and
-        /// HT_CAPTION. The panel and title label handlers repeat this because they cover the form
-        /// and receive the press instead.
+        /// otherwise the system move does not start. The panel and title label handlers repeat this
+        /// because they cover the form and receive the press instead.
         /// </summary>
         private void PTSWizard_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
                 ReleaseCapture();
-                SendMessage(base.Handle, 0xa1, 2, 0);
+                SendMessage(base.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 
@@ -476,7 +475,7 @@ namespace V4
             if (e.Button == MouseButtons.Left)
             {
                 ReleaseCapture();
-                SendMessage(base.Handle, 0xa1, 2, 0);
+                SendMessage(base.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 
@@ -485,7 +484,7 @@ namespace V4
             if (e.Button == MouseButtons.Left)
             {
                 ReleaseCapture();
-                SendMessage(base.Handle, 0xa1, 2, 0);
+                SendMessage(base.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 
@@ -494,7 +493,7 @@ namespace V4
             if (e.Button == MouseButtons.Left)
             {
                 ReleaseCapture();
-                SendMessage(base.Handle, 0xa1, 2, 0);
+                SendMessage(base.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 
