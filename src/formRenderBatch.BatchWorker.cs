@@ -248,14 +248,14 @@ namespace V4
             {
                 while (this.index < this.lCount)
                 {
-                    this.rd = 0x100;
+                    this.rd = 256;
                     this.blu = 0;
                     // Moves the list up 17 pixels for each clip so the current one scrolls toward
                     // the top; in watch mode the list keeps its place because items are removed
                     // instead.
                     point = new Point {
                         X = 0,
-                        Y = this.listView1.Location.Y - 0x11
+                        Y = this.listView1.Location.Y - 17
                     };
                     if (!this.checkBoxWatch.Checked)
                     {
@@ -695,7 +695,7 @@ namespace V4
             }
             else
             {
-                this.splitContainer1.Panel1.BackColor = Color.FromArgb(0xff, 0xff, 0x80, 0);
+                this.splitContainer1.Panel1.BackColor = Color.FromArgb(255, 255, 128, 0);
             }
         }
 
@@ -780,8 +780,8 @@ namespace V4
             {
                 this.pictureBoxThumb.Width = 160;
                 this.pictureBoxThumb.Height = 90;
-                point.X = 0xcb;
-                point.Y = 0x30;
+                point.X = 203;
+                point.Y = 48;
                 this.pictureBoxThumb.Location = point;
             }));
             // The scopes window is lowered while the dialog is open and raised again only if its
@@ -852,7 +852,7 @@ namespace V4
             if (e.Button == MouseButtons.Left)
             {
                 ReleaseCapture();
-                SendMessage(base.Handle, WM_NCLBUTTONDOWN, 2, 0);
+                SendMessage(base.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 
@@ -861,7 +861,7 @@ namespace V4
             if (e.Button == MouseButtons.Left)
             {
                 ReleaseCapture();
-                SendMessage(base.Handle, WM_NCLBUTTONDOWN, 2, 0);
+                SendMessage(base.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 
@@ -870,7 +870,7 @@ namespace V4
             if (e.Button == MouseButtons.Left)
             {
                 ReleaseCapture();
-                SendMessage(base.Handle, WM_NCLBUTTONDOWN, 2, 0);
+                SendMessage(base.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 
@@ -1069,7 +1069,7 @@ namespace V4
             {
                 this.buttonConvert.Text = "Render Batch!";
                 this.labelLog.Text = (e.Error == null) ? "Done!" : "Failed: " + e.Error.Message;
-                this.notifyIcon1.ShowBalloonTip(0x2710, "V4 status update", (e.Error == null) ? "batch render complete" : "batch render failed", ToolTipIcon.Info);
+                this.notifyIcon1.ShowBalloonTip(10000, "V4 status update", (e.Error == null) ? "batch render complete" : "batch render failed", ToolTipIcon.Info);
             }
             this.labelPID.Text = "PID";
             // index above 2 means the trial limit cut the batch short, so the user is told why.
@@ -1180,7 +1180,7 @@ namespace V4
                         // Integer division by 2^30 happens in long arithmetic before the
                         // conversion, so the value is whole gibibytes with the remainder dropped;
                         // for example, 53,687,091,200 bytes gives 50.
-                        double num2 = drive.TotalFreeSpace / 0x40000000L;
+                        double num2 = drive.TotalFreeSpace / 1073741824L;
                         this.labelSpace.Text = num2.ToString() + "G Free";
                     }
                 }

@@ -220,7 +220,7 @@ namespace V4
                 // Releasing capture and sending a non-client left-button-down with hit-test 2
                 // (caption) lets Windows move the form as if its title bar were dragged.
                 ReleaseCapture();
-                SendMessage(this.Handle, WM_NCLBUTTONDOWN, 2, 0);
+                SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
         private void panelMods_MouseDown(object sender, MouseEventArgs e)
@@ -228,7 +228,7 @@ namespace V4
             if (e.Button == MouseButtons.Left)
             {
                 ReleaseCapture();
-                SendMessage(this.Handle, WM_NCLBUTTONDOWN, 2, 0);
+                SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
         private void labelPkill_Click(object sender, EventArgs e)

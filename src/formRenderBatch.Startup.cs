@@ -145,7 +145,7 @@ namespace V4
 				// Releasing capture and then sending a non-client button-down with hit code 2
 				// (caption) makes Windows start a window drag from the panel.
 				ReleaseCapture();
-				SendMessage(Handle, WM_NCLBUTTONDOWN, 2, 0);
+				SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
 			}
 		}
 		private void label19_Click(object sender, EventArgs e)
