@@ -220,23 +220,18 @@ namespace V4
         private void bwConvert_DoWork(object sender, DoWorkEventArgs e)
         {
             Point point;
-            string str;
-            int num2;
-            double num3;
-            double num4;
-            double num5;
-            double num6;
-            string str2;
+            string outputBase;
+            int row;
+            double edlSeconds;
+            double inPoint;
+            double outPoint;
             Process process;
-            string str3;
-            string str4;
-            string str5;
-            string str6;
-            string text8;
-            TextWriter text;
-            string str8;
-            string str9;
-            MethodInvoker method = null;
+            string m2tsFile;
+            string aacFile;
+            string discMode;
+            string chapterOption;
+            string bitrateMode;
+            TextWriter metaWriter;
             // Turns off the cross-thread check so this worker can read and set form controls
             // directly; the steps that paint or show a window marshal through Invoke.
             Control.CheckForIllegalCrossThreadCalls = false;
@@ -273,10 +268,10 @@ namespace V4
                     this.Invoke(new MethodInvoker(() => this.listView1.Items[this.index].Selected = true));
                     this.origFile = this.listView1.Items[this.index].Text;
                     this.shortFileName = Path.GetFileNameWithoutExtension(this.origFile);
-                    str = this.renderDir + @"\" + this.shortFileName;
+                    outputBase = this.renderDir + @"\" + this.shortFileName;
                     this.setRootDir();
-                    num2 = 0;
-                    num3 = 0.0;
+                    row = 0;
+                    edlSeconds = 0.0;
                     // For an EDL list, on the first pass only, the frame total is the sum of (out
                     // − in) over all rows times frameRate; for example, rows 0–10 and 5–20 at 25
                     // fps give 25 s × 25 = 625 frames. Both sub-items must parse as numbers.
@@ -284,23 +279,21 @@ namespace V4
                     {
                         foreach (ListViewItem item in this.listView1.Items)
                         {
-                            if (this.listView1.Items[num2].SubItems[1].Text != null)
+                            if (this.listView1.Items[row].SubItems[1].Text != null)
                             {
-                                num4 = double.Parse(this.listView1.Items[num2].SubItems[1].Text);
-                                num5 = double.Parse(this.listView1.Items[num2].SubItems[2].Text);
-                                num6 = num5 - num4;
-                                num3 += num6;
-                                num2++;
+                                inPoint = double.Parse(this.listView1.Items[row].SubItems[1].Text);
+                                outPoint = double.Parse(this.listView1.Items[row].SubItems[2].Text);
+                                edlSeconds += outPoint - inPoint;
+                                row++;
                             }
                         }
-                        this.numFrames = Math.Round(num3 * this.frameRate, 0);
-                        str2 = this.numFrames.ToString();
-                        this.labelNumFrames.Text = str2.ToString();
+                        this.numFrames = Math.Round(edlSeconds * this.frameRate, 0);
+                        this.labelNumFrames.Text = this.numFrames.ToString();
                     }
                     // An existing output under any of the four container extensions triggers the
                     // prompt unless overwrite is preset; answering No stops the entire batch, not
                     // just this clip. The prompt is shown on the UI thread.
-                    if (File.Exists(str + ".mov") || (File.Exists(str + ".mxf") || (File.Exists(str + ".AVI") || File.Exists(str + ".mp4"))))
+                    if (File.Exists(outputBase + ".mov") || (File.Exists(outputBase + ".mxf") || (File.Exists(outputBase + ".AVI") || File.Exists(outputBase + ".mp4"))))
                     {
                         if (!UIPrefs.checkBoxOverwrite.Checked && ((DialogResult)this.Invoke(new Func<DialogResult>(() => MessageBox.Show("File exists in target directory - overwrite?", "Confirm Overwrite", MessageBoxButtons.YesNo, MessageBoxIcon.Question))) == DialogResult.No))
                         {
@@ -463,36 +456,36 @@ namespace V4
                             // below.
                             this.argz = string.Concat(new object[] { "-threads ", this.threads, " -i \"", this.origFile, "\" -vn ", this.acodec, " -y \"", this.renderDir, @"\", this.shortFileName, ".aac\"" });
                             this.doProcess(this.ffmpegVer, 1);
-                            str3 = this.renderDir + @"\" + this.shortFileName + ".m2ts";
-                            str4 = this.renderDir + @"\" + this.shortFileName + ".aac";
-                            str5 = "--blu-ray";
+                            m2tsFile = this.renderDir + @"\" + this.shortFileName + ".m2ts";
+                            aacFile = this.renderDir + @"\" + this.shortFileName + ".aac";
+                            discMode = "--blu-ray";
                             if (this.labelCodec.Text == "AVCHD Disc")
                             {
-                                str5 = "--avchd";
+                                discMode = "--avchd";
                             }
                             // Chapter options: the auto-chapter interval is read from
                             // UIPrefs.textBoxCRF; a ticked chapter list overrides it, and if that
                             // list file is missing, no chapter option is passed at all.
-                            str6 = "";
+                            chapterOption = "";
                             if (UIPrefs.checkBoxChptMin.Checked)
                             {
-                                str6 = " --auto-chapters=" + UIPrefs.textBoxCRF.Text;
+                                chapterOption = " --auto-chapters=" + UIPrefs.textBoxCRF.Text;
                             }
                             if (UIPrefs.checkBoxChptList.Checked)
                             {
                                 if (!File.Exists(UIPrefs.textBoxChapterList.Text))
                                 {
-                                    str6 = "";
+                                    chapterOption = "";
                                 }
                                 else
                                 {
-                                    str6 = " --custom-chapters=\"" + UIPrefs.textBoxChapterList.Text + "\"";
+                                    chapterOption = " --custom-chapters=\"" + UIPrefs.textBoxChapterList.Text + "\"";
                                 }
                             }
-                            text8 = " --vbr ";
+                            bitrateMode = " --vbr ";
                             if (UIPrefs.checkBoxCBR.Checked)
                             {
-                                text8 = " --cbr --bitrate=40000.000 ";
+                                bitrateMode = " --cbr --bitrate=40000.000 ";
                             }
                             // The preference radio buttons override the fps chosen by getPTS for
                             // the disc stream; with none ticked, fps keeps whatever value it
@@ -522,10 +515,9 @@ namespace V4
                                 // Writes the tsMuxeR meta file, with one MUXOPT line, one H.264
                                 // video track and one AAC track. A write failure is swallowed, and
                                 // tsMuxeR then runs against whatever meta file is on disk.
-                                text = new StreamWriter(this.renderDir + @"\bluray.meta");
-                                str8 = "MUXOPT --no-pcr-on-video-pid --new-audio-pes " + str5 + text8 + str6 + " --vbv-len=500 \nV_MPEG4/ISO/AVC, \"" + str3 + "\", fps=" + this.fps + ", insertSEI, contSPS, track=256 \nA_AAC, \"" + str4 + "\"\n";
-                                text.WriteLine(str8);
-                                text.Close();
+                                metaWriter = new StreamWriter(this.renderDir + @"\bluray.meta");
+                                metaWriter.WriteLine("MUXOPT --no-pcr-on-video-pid --new-audio-pes " + discMode + bitrateMode + chapterOption + " --vbv-len=500 \nV_MPEG4/ISO/AVC, \"" + m2tsFile + "\", fps=" + this.fps + ", insertSEI, contSPS, track=256 \nA_AAC, \"" + aacFile + "\"\n");
+                                metaWriter.Close();
                             }
                             catch
                             {
@@ -541,15 +533,11 @@ namespace V4
                         if ((this.license != this.z) && (this.checkBoxWatch.Checked && (this.listView1.Items.Count == (this.lCount - 2))))
                         {
                             this.index = this.lCount + 1;
-                            if (method == null)
+                            this.Invoke(new MethodInvoker(() =>
                             {
-                                method = () =>
-                                {
-                                    this.checkBoxWatch.Checked = false;
-                                    this.timerStragglers.Enabled = false;
-                                };
-                            }
-                            this.Invoke(method);
+                                this.checkBoxWatch.Checked = false;
+                                this.timerStragglers.Enabled = false;
+                            }));
                         }
                         // In watch mode the finished item is removed and index is decremented to
                         // cancel the increment above, so the next pass reads the new first item.
@@ -561,9 +549,8 @@ namespace V4
                         {
                             this.Invoke(new MethodInvoker(this.removeSelected));
                             this.index--;
-                            str9 = this.origFile;
                             string destFileName = this.watchDir + @"\processed\" + Path.GetFileName(this.origFile);
-                            File.Move(str9, destFileName);
+                            File.Move(this.origFile, destFileName);
                         }
                     }
                 }
