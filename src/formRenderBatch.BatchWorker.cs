@@ -36,7 +36,7 @@ namespace V4
         /// </summary>
         private void getPTS()
         {
-            double num = 0.0;
+            double audioTempo = 0.0;
             // Opens a new -vf chain when no filter exists yet (filterNum 0), otherwise adds a
             // comma separator; skipped when audio PTS or resample is on, because those paths build
             // their own graph.
@@ -76,8 +76,8 @@ namespace V4
                     // as the retimed video. labelFPS1 must hold a plain number or double.Parse
                     // throws. Both numbers are read and written with a decimal point whatever the
                     // system locale, as ffmpeg's filter graph needs.
-                    num = 23.976 / double.Parse(this.labelFPS1.Text, System.Globalization.CultureInfo.InvariantCulture);
-                    this.filterString = " -filter_complex \"[0:v] " + this.filterString + "setpts=N/(23.976*TB)\"[v];[0:a]atempo=" + num.ToString(System.Globalization.CultureInfo.InvariantCulture) + "[a] ";
+                    audioTempo = 23.976 / double.Parse(this.labelFPS1.Text, System.Globalization.CultureInfo.InvariantCulture);
+                    this.filterString = " -filter_complex \"[0:v] " + this.filterString + "setpts=N/(23.976*TB)\"[v];[0:a]atempo=" + audioTempo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "[a] ";
                     this.audioMap = " -map [v] -map [a] ";
                 }
             }
@@ -101,8 +101,8 @@ namespace V4
                 // 23.976 ≈ 1.043.
                 if (this.checkBoxResample.Checked)
                 {
-                    num = 25.0 / double.Parse(this.labelFPS1.Text, System.Globalization.CultureInfo.InvariantCulture);
-                    this.filterString = " -filter_complex \"[0:v]setpts=N/(25*TB)[v];[0:a]atempo=" + num.ToString(System.Globalization.CultureInfo.InvariantCulture) + "[a] ";
+                    audioTempo = 25.0 / double.Parse(this.labelFPS1.Text, System.Globalization.CultureInfo.InvariantCulture);
+                    this.filterString = " -filter_complex \"[0:v]setpts=N/(25*TB)[v];[0:a]atempo=" + audioTempo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "[a] ";
                     this.audioMap = " -map [v] -map [a] ";
                 }
             }
@@ -115,8 +115,8 @@ namespace V4
                 this.fps = "29.97";
                 if (this.checkBoxResample.Checked)
                 {
-                    num = 29.97 / double.Parse(this.labelFPS1.Text, System.Globalization.CultureInfo.InvariantCulture);
-                    this.filterString = " -r 29.97 -filter_complex \"[0:v]setpts=N/(29.97*TB)[v];[0:a]atempo=" + num.ToString(System.Globalization.CultureInfo.InvariantCulture) + "[a] ";
+                    audioTempo = 29.97 / double.Parse(this.labelFPS1.Text, System.Globalization.CultureInfo.InvariantCulture);
+                    this.filterString = " -r 29.97 -filter_complex \"[0:v]setpts=N/(29.97*TB)[v];[0:a]atempo=" + audioTempo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "[a] ";
                     this.audioMap = " -map [v] -map [a] ";
                 }
             }
@@ -575,7 +575,7 @@ namespace V4
                 try
                 {
                     StreamWriter writer = File.AppendText(this.logFileDir + @"\" + this.logFileName);
-                    writer.WriteLine(outLine.Data.ToString() + "\n");
+                    writer.WriteLine(outLine.Data + "\n");
                     writer.Close();
                 }
                 catch
@@ -584,12 +584,12 @@ namespace V4
                 // Replacing '=' with spaces evens out "frame=  120" and "frame=120", so a
                 // whitespace split puts the frame count at index 1 and the fps value at index 3,
                 // for example "frame 120 fps 30 q …".
-                string input = Regex.Replace(outLine.Data.ToString(), "=", " ");
-                if (Regex.IsMatch(outLine.Data.ToString(), @"(^|\s)fps=(\s|$)") || Regex.IsMatch(input, @"(^|\s)fps(\s|$)"))
+                string input = Regex.Replace(outLine.Data, "=", " ");
+                if (Regex.IsMatch(outLine.Data, @"(^|\s)fps=(\s|$)") || Regex.IsMatch(input, @"(^|\s)fps(\s|$)"))
                 {
-                    string[] strArray = Regex.Split(input, @"\s+");
-                    string text = Regex.Replace(strArray[3], "=", "");
-                    text = "fps " + text;
+                    string[] fields = Regex.Split(input, @"\s+");
+                    string fpsText = Regex.Replace(fields[3], "=", "");
+                    fpsText = "fps " + fpsText;
                     // The label and the progress splitter are set on the UI thread, which paints
                     // them; once the window is gone, BeginInvoke throws and the line is dropped.
                     try
@@ -598,16 +598,16 @@ namespace V4
                         {
                             try
                             {
-                                string text2 = Regex.Replace(strArray[0], "=", "");
-                                this.thisFrame = strArray[1];
-                                text2 = "Frame " + strArray[1];
-                                this.labelLog.Text = text2 + " " + text;
-                                double num = double.Parse(this.thisFrame);
+                                string frameText = Regex.Replace(fields[0], "=", "");
+                                this.thisFrame = fields[1];
+                                frameText = "Frame " + fields[1];
+                                this.labelLog.Text = frameText + " " + fpsText;
+                                double frame = double.Parse(this.thisFrame);
                                 // Progress width is 80 × frame / numFrames; for example, frame 120 of
                                 // 1200 gives 80 / (1200 / 120) = 8. A zero frame divides to infinity,
                                 // and the cast and splitter errors are absorbed by the catch.
-                                double num2 = 80.0 / (this.numFrames / num);
-                                this.splitContainer1.SplitterDistance = (int)num2;
+                                double progress = 80.0 / (this.numFrames / frame);
+                                this.splitContainer1.SplitterDistance = (int)progress;
                             }
                             catch
                             {
@@ -802,11 +802,11 @@ namespace V4
                 this.listView1.Location = point;
                 // origFile must be set before listViewInfo runs, because that helper reads it and
                 // leaves the result in duration, which is then stored in the row's second column.
-                foreach (string str in this.openFiles.FileNames)
+                foreach (string fileName in this.openFiles.FileNames)
                 {
-                    this.origFile = str;
+                    this.origFile = fileName;
                     this.listViewInfo();
-                    this.listView1.Items.Add(str, 0);
+                    this.listView1.Items.Add(fileName, 0);
                     this.listView1.Items[index].SubItems.Add(this.duration);
                     // The list grows 50 pixels per clip; bwConvert_DoWork later shifts it upward
                     // as clips are processed.
@@ -968,22 +968,22 @@ namespace V4
 
         /// <summary>
         /// Removes every item whose text is OrangeRed, which is the marking this method relies on
-        /// for removal. num tracks the position in the shrinking list and is stepped back after
+        /// for removal. row tracks the position in the shrinking list and is stepped back after
         /// each removal, so it lines up with the next item.
         /// </summary>
         private void removeSelected()
         {
-            int num = 0;
+            int row = 0;
             foreach (ListViewItem item in this.listView1.Items)
             {
-                if (this.listView1.Items[num].ForeColor == Color.OrangeRed)
+                if (this.listView1.Items[row].ForeColor == Color.OrangeRed)
                 {
                     this.listView1.Items.Remove(item);
                     this.pictureBoxThumb.Image = null;
                     this.pictureBoxThumb.Invalidate();
-                    num--;
+                    row--;
                 }
-                num++;
+                row++;
             }
             this.clearInfo();
             this.label1NumClips.Text = this.listView1.Items.Count.ToString();
@@ -1079,40 +1079,39 @@ namespace V4
                 {
                     // H is the 24-hour clock, with no zero padding.
                     string format = "yyyy-M-d-H-m-s";
-                    DateTime now = DateTime.Now;
-                    string str2 = now.ToString(format);
-                    string text2 = "";
+                    string sessionDate = DateTime.Now.ToString(format);
+                    string burnFont = "";
                     if (this.checkBoxBurn.Checked)
                     {
-                        text2 = this.labelFont.Text;
+                        burnFont = this.labelFont.Text;
                     }
-                    string text3 = this.textBoxHour.Text + ":" + this.textBoxMin.Text + ":" + this.textBoxSec.Text + ":" + this.textBoxFrames.Text;
+                    string startTimecode = this.textBoxHour.Text + ":" + this.textBoxMin.Text + ":" + this.textBoxSec.Text + ":" + this.textBoxFrames.Text;
                     // GetFullPath throws on an empty or invalid path, which lands in the catch and
                     // shows the SQL error message.
-                    string text4 = Path.GetFullPath(this.textBoxRootDir.Text);
-                    string text5 = Path.GetFullPath(UIPrefs.textBoxLogDir.Text);
+                    string outputDir = Path.GetFullPath(this.textBoxRootDir.Text);
+                    string logDir = Path.GetFullPath(UIPrefs.textBoxLogDir.Text);
                     MySqlCommand command = this.sql.connect.CreateCommand();
                     this.sndString = "INSERT INTO xcodes (sessiondate, vcodec, acodec, vprofile, vquality, vburn, 3dlut, pscurve, tcmode, timecode, aspect, crop, deinterlace, rescale, copyright, reelname, outputdir, logfile, logdir) VALUES(@sessiondate, @vcodec, @acodec, @vprofile, @vquality, @vburn, @lut3d, @pscurve, @tcmode, @timecode, @aspect, @crop, @deinterlace, @rescale, @copyright, @reelname, @outputdir, @logfile, @logdir)";
                     command.CommandText = this.sndString;
-                    command.Parameters.AddWithValue("@sessiondate", str2);
+                    command.Parameters.AddWithValue("@sessiondate", sessionDate);
                     command.Parameters.AddWithValue("@vcodec", this.labelCodec.Text);
                     command.Parameters.AddWithValue("@acodec", this.labelAcodec.Text);
                     command.Parameters.AddWithValue("@vprofile", this.labelProfile.Text);
                     command.Parameters.AddWithValue("@vquality", this.textBoxCRF.Text);
-                    command.Parameters.AddWithValue("@vburn", text2);
+                    command.Parameters.AddWithValue("@vburn", burnFont);
                     command.Parameters.AddWithValue("@lut3d", this.labelLUT.Text);
                     command.Parameters.AddWithValue("@pscurve", this.labelCurve.Text);
                     command.Parameters.AddWithValue("@tcmode", this.labelTC.Text);
-                    command.Parameters.AddWithValue("@timecode", text3);
+                    command.Parameters.AddWithValue("@timecode", startTimecode);
                     command.Parameters.AddWithValue("@aspect", this.labelAspect.Text);
                     command.Parameters.AddWithValue("@crop", this.labelCrop.Text);
                     command.Parameters.AddWithValue("@deinterlace", this.labelDeinterlace.Text);
                     command.Parameters.AddWithValue("@rescale", this.labelScale.Text);
                     command.Parameters.AddWithValue("@copyright", this.textBoxCopyright.Text);
                     command.Parameters.AddWithValue("@reelname", this.textBoxPrefix.Text);
-                    command.Parameters.AddWithValue("@outputdir", text4);
+                    command.Parameters.AddWithValue("@outputdir", outputDir);
                     command.Parameters.AddWithValue("@logfile", this.logFileName);
-                    command.Parameters.AddWithValue("@logdir", text5);
+                    command.Parameters.AddWithValue("@logdir", logDir);
                     command.ExecuteNonQuery();
                 }
                 catch
@@ -1144,9 +1143,8 @@ namespace V4
             {
                 if (process.Id == this.PID)
                 {
-                    TimeSpan span = (TimeSpan) (DateTime.Now - this.startTime);
-                    string str = span.Hours + "h " + span.Minutes + "m " + span.Seconds + "s";
-                    this.labelTime.Text = str;
+                    TimeSpan span = DateTime.Now - this.startTime;
+                    this.labelTime.Text = span.Hours + "h " + span.Minutes + "m " + span.Seconds + "s";
                 }
             }
             if (this.listView1.Items.Count == 0)
@@ -1167,8 +1165,8 @@ namespace V4
                         // Integer division by 2^30 happens in long arithmetic before the
                         // conversion, so the value is whole gibibytes with the remainder dropped;
                         // for example, 53,687,091,200 bytes gives 50.
-                        double num2 = drive.TotalFreeSpace / 1073741824L;
-                        this.labelSpace.Text = num2.ToString() + "G Free";
+                        double freeGiB = drive.TotalFreeSpace / 1073741824L;
+                        this.labelSpace.Text = freeGiB.ToString() + "G Free";
                     }
                 }
             }
