@@ -107,7 +107,7 @@ namespace V4
         {
         }
 
-        private void bo(string path)
+        private void queueWatchedFile(string path)
         {
             // Output written to the watch folder's "processed" subfolder is skipped, so converted
             // files are never queued again. Only the file's immediate parent is compared, so files

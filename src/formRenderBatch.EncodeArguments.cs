@@ -95,7 +95,7 @@ namespace V4
                         // Centre is derived with a band-pass around 2.2 kHz (Q 1.1), which keeps
                         // mostly the dialogue range.
                         argz4 = "-threads 0 -i \"" + origFile + "\" -af bandpass=f=2200:width_type=q:w=1.1 -vol 512 -ab 448k -ar 48000 -ac 1 -acodec pcm_s16le -y \"" + dirExtract + "\\center.wav\"";
-                        // The workers are started before p1 so the three background jobs run
+                        // The workers are started before encodeArgz1 so the three background jobs run
                         // alongside the first extraction. Each worker must not already be busy, or
                         // RunWorkerAsync throws, so the split runs on the bwConvert worker only and
                         // not when the clip's selection builds these arguments.
@@ -104,7 +104,7 @@ namespace V4
                             bw4.RunWorkerAsync();
                             bw3.RunWorkerAsync();
                             bw2.RunWorkerAsync();
-                            p1(); //extract 1st audio channel which includes sync chirp
+                            encodeArgz1(); //extract 1st audio channel which includes sync chirp
                         }
                         return;
                 }

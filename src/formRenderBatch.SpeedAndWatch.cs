@@ -28,7 +28,7 @@ namespace V4
         /// Runs the encoder on argz1 and blocks until it exits. It must only be called off the UI
         /// thread, or the form freezes for the whole encode.
         /// </summary>
-        private void p1()
+        private void encodeArgz1()
         {
 
             try
@@ -1176,7 +1176,7 @@ namespace V4
         }
 
         /// <summary>
-        /// A one-shot pass that runs bo on every file under watchDir, including subfolders, so
+        /// A one-shot pass that runs queueWatchedFile on every file under watchDir, including subfolders, so
         /// files that raised no watcher event are still picked up.
         /// </summary>
         private void timerStragglers_Tick(object sender, EventArgs e)
@@ -1185,7 +1185,7 @@ namespace V4
             {
 
                 // A missing or unreadable watchDir ends the pass with nothing processed.
-                Array.ForEach(Directory.GetFiles(watchDir, "*.*", SearchOption.AllDirectories), bo);
+                Array.ForEach(Directory.GetFiles(watchDir, "*.*", SearchOption.AllDirectories), queueWatchedFile);
             }
             catch { }
             timerStragglers.Enabled = false;
