@@ -76,12 +76,12 @@ namespace V4
         {
             // Both column widths follow the form width against a base of 1000 pixels. For a
             // 1200-pixel form, column 0 becomes 680 and column 1 becomes 100 + 170.
-            int s = this.Width - 1000;
-            int z = this.Width - 1030;
+            int clipsExtra = this.Width - 1000;
+            int durationExtra = this.Width - 1030;
             try
             {
-                listView1.Columns[0].Width = 480 + s;
-                listView1.Columns[1].Width = 100 + z;
+                listView1.Columns[0].Width = 480 + clipsExtra;
+                listView1.Columns[1].Width = 100 + durationExtra;
             }
             catch { }
 
