@@ -56,7 +56,7 @@ namespace V4
                         acodec = " -c:a pcm_s16le -ar 48000 ";
                         break;
                     case "44k 24-bit":
-                        movie = movie = ".wav";
+                        movie = ".wav";
                         acodec = " -c:a pcm_s24le -ar 44100 ";
                         break;
                     case "44k 16-bit":
@@ -803,7 +803,7 @@ namespace V4
                 fps = "29.97";
             }
 
-            string arz = " -r " + fps + " ";
+            string rateOption = " -r " + fps + " ";
 
             // For video inputs, the audio choice overrides the per-codec acodec set above. The
             // -strict 1 here differs from the experimental flag used on the audio-only path.
@@ -850,7 +850,7 @@ namespace V4
                 vcodec = " -vn ";
                 pix_fmt = "";
                 filterString = "";
-                arz = "";
+                rateOption = "";
                 timecode = "";
                 if (labelAcodec.Text == "44k 16-bit")
                 {
@@ -916,7 +916,7 @@ namespace V4
                     }
                     // The output is named after the first clip and the last clip in the list, e.g.
                     // "a-c.mov".
-                    string serHelp = Path.GetFileNameWithoutExtension(listView1.Items[listView1.Items.Count - 1].Text);
+                    string lastClipName = Path.GetFileNameWithoutExtension(listView1.Items[listView1.Items.Count - 1].Text);
                     // spans.txt is the concat demuxer list with one file line per queued item.
                     // -safe 0 is needed because the entries are absolute paths.
                     using (TextWriter tw = new StreamWriter(tmpDirRoot + @"\spans.txt"))
@@ -931,11 +931,11 @@ namespace V4
                     // containers copy both streams.
                     if (Path.GetExtension(origFile).ToUpper() == ".MP4")
                     {
-                        argz = "-threads " + threads + " -safe 0 -f concat -i \"" + tmpDirRoot + @"\spans.txt"" " + timecode + " -c:v copy -c:a aac -b:a 192k -ar 48000 -strict experimental  -y \"" + renderDir + @"\" + shortFileName + "-" + serHelp + movie + "\"";
+                        argz = "-threads " + threads + " -safe 0 -f concat -i \"" + tmpDirRoot + @"\spans.txt"" " + timecode + " -c:v copy -c:a aac -b:a 192k -ar 48000 -strict experimental  -y \"" + renderDir + @"\" + shortFileName + "-" + lastClipName + movie + "\"";
                     }
                     if (Path.GetExtension(origFile).ToUpper() != ".MP4")
                     {
-                        argz = "-threads " + threads + " -safe 0 -f concat -i \"" + tmpDirRoot + @"\spans.txt"" " + timecode + " -c:v copy -c:a copy -strict -1  -y \"" + renderDir + @"\" + shortFileName + "-" + serHelp + movie + "\"";
+                        argz = "-threads " + threads + " -safe 0 -f concat -i \"" + tmpDirRoot + @"\spans.txt"" " + timecode + " -c:v copy -c:a copy -strict -1  -y \"" + renderDir + @"\" + shortFileName + "-" + lastClipName + movie + "\"";
                     }
                 }
             }
@@ -960,22 +960,22 @@ namespace V4
             {
                 // MPEG MXF renders to a fixed tmp.mxf name, so a following step can pick it up and
                 // rename it.
-                argz = "-threads " + threads + " -i \"" + origFile + "\"" + arz + timecode + metaData + filterString + vcodec + pix_fmt + audioMap + acodec + " -y \"" + renderDir + @"\tmp.mxf" + "\"";
+                argz = "-threads " + threads + " -i \"" + origFile + "\"" + rateOption + timecode + metaData + filterString + vcodec + pix_fmt + audioMap + acodec + " -y \"" + renderDir + @"\tmp.mxf" + "\"";
             }
             // This is the generic template. Its order is: input, rate, timecode, metadata,
             // filters, codecs, audio map, audio codec, then output.
             if (labelCodec.Text != "4K-HD" && labelCodec.Text != "GIF" && labelCodec.Text != "MPEG MXF" && labelCodec.Text != "Clip Welder")
             {
-                argz = "-threads " + threads + " -i \"" + origFile + "\"" + arz + timecode + metaData + filterString + vcodec + pix_fmt + audioMap + acodec + " -y \"" + renderDir + "\\" + shortFileName + movie + "\"";
+                argz = "-threads " + threads + " -i \"" + origFile + "\"" + rateOption + timecode + metaData + filterString + vcodec + pix_fmt + audioMap + acodec + " -y \"" + renderDir + "\\" + shortFileName + movie + "\"";
             }
             // The 4K-HD path splits the planes and upsamples chroma to full size with neighbour
             // scaling, then merges them to 4:4:4 10-bit and halves the size. The result is a 4:4:4
             // half-resolution image written as ProRes 4444.
             if (labelCodec.Text == "4K-HD")
             {
-                int ocleft = (int.Parse(textBoxWidth.Text) / 2);
-                int ocdown = (int.Parse(textBoxHeight.Text) / 2);
-                string cw = "scale=w=" + ocleft.ToString() + ":h=" + ocdown.ToString();
+                int halfWidth = (int.Parse(textBoxWidth.Text) / 2);
+                int halfHeight = (int.Parse(textBoxHeight.Text) / 2);
+                string cw = "scale=w=" + halfWidth.ToString() + ":h=" + halfHeight.ToString();
                 movie = ".mov";
                 // The existing -vf chain is turned into a tail for filter_complex. The -vf prefix,
                 // all spaces and the closing quote are removed and a leading comma is added; the
@@ -995,7 +995,7 @@ namespace V4
                 }
                 string cpix = "";
                 string ccod = "prores_ks -profile:v 4444 ";
-                argz = "-threads " + threads + " -i \"" + origFile + "\"" + arz + timecode + metaData + " -filter_complex \"extractplanes=y+u+v[y][u][v]; [u] scale=w=" + int.Parse(textBoxWidth.Text) + ":h=" + int.Parse(textBoxHeight.Text) + ":flags=print_info+neighbor+bitexact" + cpix + " [us]; [v] scale=w=" + int.Parse(textBoxWidth.Text) + ":h=" + int.Parse(textBoxHeight.Text) + ":flags=print_info+neighbor+bitexact" + cpix + " [vs]; [y][us][vs]mergeplanes=0x001020:yuv444p,format=pix_fmts=yuv444p10le," + cw + ":flags=print_info+bicubic+full_chroma_inp+full_chroma_int" + filterString + "\" -sws_dither none -q 0 -quant_mat hq -c:v " + ccod + audioMap + " -c:a alac -dn -y \"" + renderDir + "\\" + shortFileName + ".mov\"";
+                argz = "-threads " + threads + " -i \"" + origFile + "\"" + rateOption + timecode + metaData + " -filter_complex \"extractplanes=y+u+v[y][u][v]; [u] scale=w=" + int.Parse(textBoxWidth.Text) + ":h=" + int.Parse(textBoxHeight.Text) + ":flags=print_info+neighbor+bitexact" + cpix + " [us]; [v] scale=w=" + int.Parse(textBoxWidth.Text) + ":h=" + int.Parse(textBoxHeight.Text) + ":flags=print_info+neighbor+bitexact" + cpix + " [vs]; [y][us][vs]mergeplanes=0x001020:yuv444p,format=pix_fmts=yuv444p10le," + cw + ":flags=print_info+bicubic+full_chroma_inp+full_chroma_int" + filterString + "\" -sws_dither none -q 0 -quant_mat hq -c:v " + ccod + audioMap + " -c:a alac -dn -y \"" + renderDir + "\\" + shortFileName + ".mov\"";
             }
 
             // In EDL mode each listed span is rendered on its own: -ss comes after -i (accurate
@@ -1011,7 +1011,7 @@ namespace V4
                     double dur = outTC - inTC;
                     if (labelCodec.Text != "GIF" && labelCodec.Text != "Clip Welder")
                     {
-                        argz = "-threads " + threads + " -i \"" + origFile + "\" -ss " + prefInPointA + " -t " + dur + arz + timecode + metaData + filterString + vcodec + pix_fmt + audioMap + acodec + " -y \"" + renderDir + "\\" + shortFileName + movie + "\"";
+                        argz = "-threads " + threads + " -i \"" + origFile + "\" -ss " + prefInPointA + " -t " + dur + rateOption + timecode + metaData + filterString + vcodec + pix_fmt + audioMap + acodec + " -y \"" + renderDir + "\\" + shortFileName + movie + "\"";
                     }
                     if (labelCodec.Text == "Clip Welder")
                     {
