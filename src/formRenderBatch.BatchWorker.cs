@@ -243,8 +243,8 @@ namespace V4
             {
                 while (this.index < this.lCount)
                 {
-                    this.rd = 256;
-                    this.blu = 0;
+                    this.red = 256;
+                    this.blue = 0;
                     // Moves the list up 17 pixels for each clip so the current one scrolls toward
                     // the top; in watch mode the list keeps its place because items are removed
                     // instead.

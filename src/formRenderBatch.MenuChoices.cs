@@ -111,16 +111,16 @@ namespace V4
         {
             // Fades the panel from red toward blue in steps of four. The timer stops itself once
             // blue reaches 255 or red drops to 4 or below.
-            if (blu < 255 && rd > 4)
+            if (blue < 255 && red > 4)
             {
-                blu++;
-                blu++;
-                blu++;
-                blu++;
+                blue++;
+                blue++;
+                blue++;
+                blue++;
                 // Red is kept as the complement of blue, so the two channels always sum to 255
                 // during the fade.
-                rd = 255 - blu;
-                splitContainer1.Panel1.BackColor = Color.FromArgb(255, rd, 128, blu);
+                red = 255 - blue;
+                splitContainer1.Panel1.BackColor = Color.FromArgb(255, red, 128, blue);
             }
             else
             {

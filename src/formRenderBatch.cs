@@ -594,8 +594,8 @@ namespace V4
         private int PID;
         private int lastItem;
         private int filterNum;
-        private int rd;
-        private int blu;
+        private int red;
+        private int blue;
         private int interlaced;
         private int index;
         private int isEDL;
