@@ -57,14 +57,14 @@ namespace V4
 
                 // The font file is looked up from the registry under the family name plus "
                 // (TrueType)". A font with no such entry leaves the current font unchanged.
-                if (GetFontFile(string.Format("{0}", selectedFont.Name) + " (TrueType)") == "")
+                if (GetFontFile(selectedFont.Name + " (TrueType)") == "")
                 {
                     return;
                 }
                 // The path is drive-relative with forward slashes, the form used when it is passed
                 // on as a filter argument.
-                dispFont = "/Windows/Fonts/" + GetFontFile(string.Format("{0}", selectedFont.Name) + " (TrueType)");
-                labelFont.Text = GetFontFile(string.Format("{0}", selectedFont.Name) + " (TrueType)") + " " + selectedFont.Size + "pt";
+                dispFont = "/Windows/Fonts/" + GetFontFile(selectedFont.Name + " (TrueType)");
+                labelFont.Text = GetFontFile(selectedFont.Name + " (TrueType)") + " " + selectedFont.Size + "pt";
             }
         }
 
@@ -558,9 +558,8 @@ namespace V4
             if (duration != null)
             {
                 string[] t;
-                string fr, sec, min, hour, Tf;
+                string sec, min, hour;
                 double frames, seconds, minutes, hours;
-                double F;
 
 
                 t = Regex.Split(duration, ":");
@@ -590,8 +589,8 @@ namespace V4
         /// </summary>
         private void adjustTC()
         {
-            double FF, DF, Hrs, Mins, Secs, Framez, F, fr;
-            int iFramerate, iSecs, iMins, iHrs;
+            double FF, Hrs, Mins, Secs, Framez, F, fr;
+            int iSecs, iMins, iHrs;
 
             // fr is the nominal integer rate used for the frame carry. For example, 29.97 rounds
             // to 30.
@@ -606,9 +605,6 @@ namespace V4
             Framez = totalFramesAdded - ((iHrs * 60 * 60 * frameRate) + (iMins * 60 * frameRate) + (iSecs * frameRate));
             if (Framez < 0)
                 Framez = 0;
-
-            string doh = iHrs.ToString() + " hours " + iMins.ToString() + " minutes " + iSecs.ToString() + " seconds "
-              + Framez.ToString() + " frames";
 
             Hrs = Double.Parse(textBoxHour.Text);
             Mins = Double.Parse(textBoxMin.Text);
@@ -990,9 +986,6 @@ namespace V4
             }
 
             setRootDir();
-
-            string orig = Path.GetFileName(origFile);
-            string desthandle = Path.GetFileNameWithoutExtension(origFile);
 
             string getDir = Path.GetDirectoryName(origFile);
             DirectoryInfo dir;
