@@ -293,7 +293,7 @@ namespace V4
                     // An existing output under any of the four container extensions triggers the
                     // prompt unless overwrite is preset; answering No stops the entire batch, not
                     // just this clip. The prompt is shown on the UI thread.
-                    if (File.Exists(outputBase + ".mov") || (File.Exists(outputBase + ".mxf") || (File.Exists(outputBase + ".AVI") || File.Exists(outputBase + ".mp4"))))
+                    if (File.Exists(outputBase + ".mov") || File.Exists(outputBase + ".mxf") || File.Exists(outputBase + ".AVI") || File.Exists(outputBase + ".mp4"))
                     {
                         if (!UIPrefs.checkBoxOverwrite.Checked && ((DialogResult)this.Invoke(new Func<DialogResult>(() => MessageBox.Show("File exists in target directory - overwrite?", "Confirm Overwrite", MessageBoxButtons.YesNo, MessageBoxIcon.Question))) == DialogResult.No))
                         {
@@ -305,7 +305,7 @@ namespace V4
                     this.getArgz();
                     // Codecs in the OP Atom family, OP1a in and Apollo skip this generic encoder
                     // run and are handled by doAtom or doApollo below.
-                    if ((((this.labelCodec.Text != "OP Atom DNxHD") && ((this.labelCodec.Text != "OP Atom 4k") && ((this.labelCodec.Text != "OP Atom XDCAM") && ((this.labelCodec.Text != "OP Atom Intra") && (this.labelCodec.Text != "OP1a in"))))) && (this.labelCodec.Text != "Apollo")))
+                    if (this.labelCodec.Text != "OP Atom DNxHD" && this.labelCodec.Text != "OP Atom 4k" && this.labelCodec.Text != "OP Atom XDCAM" && this.labelCodec.Text != "OP Atom Intra" && this.labelCodec.Text != "OP1a in" && this.labelCodec.Text != "Apollo")
                     {
                         process = new Process();
                         process.StartInfo.FileName = this.ffmpegVer;
@@ -337,7 +337,7 @@ namespace V4
                         process.WaitForExit();
                         process.Close();
                     }
-                    if ((this.labelCodec.Text == "OP Atom DNxHD") || ((this.labelCodec.Text == "OP Atom 4k") || ((this.labelCodec.Text == "OP Atom XDCAM") || ((this.labelCodec.Text == "OP Atom Intra") || (this.labelCodec.Text == "OP1a in")))))
+                    if (this.labelCodec.Text == "OP Atom DNxHD" || this.labelCodec.Text == "OP Atom 4k" || this.labelCodec.Text == "OP Atom XDCAM" || this.labelCodec.Text == "OP Atom Intra" || this.labelCodec.Text == "OP1a in")
                     {
                         this.doAtom();
                     }
@@ -377,7 +377,7 @@ namespace V4
                     // for example ".wav" for the PCM options.
                     if (this.labelAcodec.Text != "No Audio")
                     {
-                        if ((this.labelCodec.Text == "PNG") || ((this.labelCodec.Text == "DPX") || (this.labelCodec.Text == "TIFF")))
+                        if (this.labelCodec.Text == "PNG" || this.labelCodec.Text == "DPX" || this.labelCodec.Text == "TIFF")
                         {
                             if (this.labelAcodec.Text == "44k 16-bit")
                             {
@@ -454,7 +454,7 @@ namespace V4
                             // Disc authoring first extracts the clip's audio to shortFileName.aac
                             // with the selected audio codec, next to the .m2ts whose name is built
                             // below.
-                            this.argz = string.Concat(new object[] { "-threads ", this.threads, " -i \"", this.origFile, "\" -vn ", this.acodec, " -y \"", this.renderDir, @"\", this.shortFileName, ".aac\"" });
+                            this.argz = "-threads " + this.threads + " -i \"" + this.origFile + "\" -vn " + this.acodec + " -y \"" + this.renderDir + @"\" + this.shortFileName + ".aac\"";
                             this.doProcess(this.ffmpegVer, 1);
                             m2tsFile = this.renderDir + @"\" + this.shortFileName + ".m2ts";
                             aacFile = this.renderDir + @"\" + this.shortFileName + ".aac";
