@@ -91,7 +91,7 @@ public partial class formRenderBatch : System.Windows.Forms.Form, IMessageFilter
 
                 if (Regex.IsMatch(words[i], @"(^|\s)Duration:(\s|$)"))//Duration
                 {
-                    duration = Regex.Replace(words[i + 1], ",", ""); ;
+                    duration = Regex.Replace(words[i + 1], ",", "");
                     labelDur.Text = duration;
                 }
                 // The default is limited range 16-235. A "pc" token anywhere flips it to full

@@ -554,16 +554,16 @@ namespace V4
                 // ends, so the list cannot receive its own items, and drops are re-enabled
                 // afterwards.
                 listView1.AllowDrop = false;
-                List<string> a = new List<string>();
+                List<string> paths = new List<string>();
                 if (e.Button == MouseButtons.Left)
                 {
                     for (int m = 0; m <= listView1.SelectedItems.Count - 1; m++)
                     {
                         // Item text is used as the file path. This works because Watcher_Changed
                         // adds full paths as item text.
-                        a.Add(listView1.SelectedItems[m].Text);
+                        paths.Add(listView1.SelectedItems[m].Text);
                     }
-                    listView1.DoDragDrop(new DataObject(DataFormats.FileDrop, a.ToArray()), DragDropEffects.Copy);
+                    listView1.DoDragDrop(new DataObject(DataFormats.FileDrop, paths.ToArray()), DragDropEffects.Copy);
                 }
 
                 listView1.AllowDrop = true;
@@ -1118,8 +1118,8 @@ namespace V4
                 listView1.Items.Clear();
                 listView1.Columns.Clear();
                 // Width -2 makes the second column fill the rest of the list's width.
-                listView1.Columns.Add("Media Clips", (530));
-                listView1.Columns.Add("", -(2));
+                listView1.Columns.Add("Media Clips", 530);
+                listView1.Columns.Add("", -2);
                 setRootDir();
                 if (!Directory.Exists(watchDir))
                 {
