@@ -1176,8 +1176,8 @@ namespace V4
         }
 
         /// <summary>
-        /// A one-shot pass that runs queueWatchedFile on every file under watchDir, including subfolders, so
-        /// files that raised no watcher event are still picked up.
+        /// A one-shot pass that runs queueWatchedFile on every file under watchDir, including
+        /// subfolders, so files that raised no watcher event are still picked up.
         /// </summary>
         private void timerStragglers_Tick(object sender, EventArgs e)
         {
