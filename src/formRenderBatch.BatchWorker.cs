@@ -36,7 +36,7 @@ namespace V4
         /// </summary>
         private void getPTS()
         {
-            double num = 0.0;
+            double audioTempo = 0.0;
             // Opens a new -vf chain when no filter exists yet (filterNum 0), otherwise adds a
             // comma separator; skipped when audio PTS or resample is on, because those paths build
             // their own graph.
@@ -76,8 +76,8 @@ namespace V4
                     // as the retimed video. labelFPS1 must hold a plain number or double.Parse
                     // throws. Both numbers are read and written with a decimal point whatever the
                     // system locale, as ffmpeg's filter graph needs.
-                    num = 23.976 / double.Parse(this.labelFPS1.Text, System.Globalization.CultureInfo.InvariantCulture);
-                    this.filterString = " -filter_complex \"[0:v] " + this.filterString + "setpts=N/(23.976*TB)\"[v];[0:a]atempo=" + num.ToString(System.Globalization.CultureInfo.InvariantCulture) + "[a] ";
+                    audioTempo = 23.976 / double.Parse(this.labelFPS1.Text, System.Globalization.CultureInfo.InvariantCulture);
+                    this.filterString = " -filter_complex \"[0:v] " + this.filterString + "setpts=N/(23.976*TB)\"[v];[0:a]atempo=" + audioTempo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "[a] ";
                     this.audioMap = " -map [v] -map [a] ";
                 }
             }
@@ -101,8 +101,8 @@ namespace V4
                 // 23.976 ≈ 1.043.
                 if (this.checkBoxResample.Checked)
                 {
-                    num = 25.0 / double.Parse(this.labelFPS1.Text, System.Globalization.CultureInfo.InvariantCulture);
-                    this.filterString = " -filter_complex \"[0:v]setpts=N/(25*TB)[v];[0:a]atempo=" + num.ToString(System.Globalization.CultureInfo.InvariantCulture) + "[a] ";
+                    audioTempo = 25.0 / double.Parse(this.labelFPS1.Text, System.Globalization.CultureInfo.InvariantCulture);
+                    this.filterString = " -filter_complex \"[0:v]setpts=N/(25*TB)[v];[0:a]atempo=" + audioTempo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "[a] ";
                     this.audioMap = " -map [v] -map [a] ";
                 }
             }
@@ -115,8 +115,8 @@ namespace V4
                 this.fps = "29.97";
                 if (this.checkBoxResample.Checked)
                 {
-                    num = 29.97 / double.Parse(this.labelFPS1.Text, System.Globalization.CultureInfo.InvariantCulture);
-                    this.filterString = " -r 29.97 -filter_complex \"[0:v]setpts=N/(29.97*TB)[v];[0:a]atempo=" + num.ToString(System.Globalization.CultureInfo.InvariantCulture) + "[a] ";
+                    audioTempo = 29.97 / double.Parse(this.labelFPS1.Text, System.Globalization.CultureInfo.InvariantCulture);
+                    this.filterString = " -r 29.97 -filter_complex \"[0:v]setpts=N/(29.97*TB)[v];[0:a]atempo=" + audioTempo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "[a] ";
                     this.audioMap = " -map [v] -map [a] ";
                 }
             }
@@ -220,23 +220,18 @@ namespace V4
         private void bwConvert_DoWork(object sender, DoWorkEventArgs e)
         {
             Point point;
-            string str;
-            int num2;
-            double num3;
-            double num4;
-            double num5;
-            double num6;
-            string str2;
+            string outputBase;
+            int row;
+            double edlSeconds;
+            double inPoint;
+            double outPoint;
             Process process;
-            string str3;
-            string str4;
-            string str5;
-            string str6;
-            string text8;
-            TextWriter text;
-            string str8;
-            string str9;
-            MethodInvoker method = null;
+            string m2tsFile;
+            string aacFile;
+            string discMode;
+            string chapterOption;
+            string bitrateMode;
+            TextWriter metaWriter;
             // Turns off the cross-thread check so this worker can read and set form controls
             // directly; the steps that paint or show a window marshal through Invoke.
             Control.CheckForIllegalCrossThreadCalls = false;
@@ -248,14 +243,14 @@ namespace V4
             {
                 while (this.index < this.lCount)
                 {
-                    this.rd = 0x100;
-                    this.blu = 0;
+                    this.red = 256;
+                    this.blue = 0;
                     // Moves the list up 17 pixels for each clip so the current one scrolls toward
                     // the top; in watch mode the list keeps its place because items are removed
                     // instead.
                     point = new Point {
                         X = 0,
-                        Y = this.listView1.Location.Y - 0x11
+                        Y = this.listView1.Location.Y - 17
                     };
                     if (!this.checkBoxWatch.Checked)
                     {
@@ -273,10 +268,10 @@ namespace V4
                     this.Invoke(new MethodInvoker(() => this.listView1.Items[this.index].Selected = true));
                     this.origFile = this.listView1.Items[this.index].Text;
                     this.shortFileName = Path.GetFileNameWithoutExtension(this.origFile);
-                    str = this.renderDir + @"\" + this.shortFileName;
+                    outputBase = this.renderDir + @"\" + this.shortFileName;
                     this.setRootDir();
-                    num2 = 0;
-                    num3 = 0.0;
+                    row = 0;
+                    edlSeconds = 0.0;
                     // For an EDL list, on the first pass only, the frame total is the sum of (out
                     // − in) over all rows times frameRate; for example, rows 0–10 and 5–20 at 25
                     // fps give 25 s × 25 = 625 frames. Both sub-items must parse as numbers.
@@ -284,23 +279,21 @@ namespace V4
                     {
                         foreach (ListViewItem item in this.listView1.Items)
                         {
-                            if (this.listView1.Items[num2].SubItems[1].Text != null)
+                            if (this.listView1.Items[row].SubItems[1].Text != null)
                             {
-                                num4 = double.Parse(this.listView1.Items[num2].SubItems[1].Text);
-                                num5 = double.Parse(this.listView1.Items[num2].SubItems[2].Text);
-                                num6 = num5 - num4;
-                                num3 += num6;
-                                num2++;
+                                inPoint = double.Parse(this.listView1.Items[row].SubItems[1].Text);
+                                outPoint = double.Parse(this.listView1.Items[row].SubItems[2].Text);
+                                edlSeconds += outPoint - inPoint;
+                                row++;
                             }
                         }
-                        this.numFrames = Math.Round(num3 * this.frameRate, 0);
-                        str2 = this.numFrames.ToString();
-                        this.labelNumFrames.Text = str2.ToString();
+                        this.numFrames = Math.Round(edlSeconds * this.frameRate, 0);
+                        this.labelNumFrames.Text = this.numFrames.ToString();
                     }
                     // An existing output under any of the four container extensions triggers the
                     // prompt unless overwrite is preset; answering No stops the entire batch, not
                     // just this clip. The prompt is shown on the UI thread.
-                    if (File.Exists(str + ".mov") || (File.Exists(str + ".mxf") || (File.Exists(str + ".AVI") || File.Exists(str + ".mp4"))))
+                    if (File.Exists(outputBase + ".mov") || File.Exists(outputBase + ".mxf") || File.Exists(outputBase + ".AVI") || File.Exists(outputBase + ".mp4"))
                     {
                         if (!UIPrefs.checkBoxOverwrite.Checked && ((DialogResult)this.Invoke(new Func<DialogResult>(() => MessageBox.Show("File exists in target directory - overwrite?", "Confirm Overwrite", MessageBoxButtons.YesNo, MessageBoxIcon.Question))) == DialogResult.No))
                         {
@@ -312,7 +305,7 @@ namespace V4
                     this.getArgz();
                     // Codecs in the OP Atom family, OP1a in and Apollo skip this generic encoder
                     // run and are handled by doAtom or doApollo below.
-                    if ((((this.labelCodec.Text != "OP Atom DNxHD") && ((this.labelCodec.Text != "OP Atom 4k") && ((this.labelCodec.Text != "OP Atom XDCAM") && ((this.labelCodec.Text != "OP Atom Intra") && (this.labelCodec.Text != "OP1a in"))))) && (this.labelCodec.Text != "Apollo")))
+                    if (this.labelCodec.Text != "OP Atom DNxHD" && this.labelCodec.Text != "OP Atom 4k" && this.labelCodec.Text != "OP Atom XDCAM" && this.labelCodec.Text != "OP Atom Intra" && this.labelCodec.Text != "OP1a in" && this.labelCodec.Text != "Apollo")
                     {
                         process = new Process();
                         process.StartInfo.FileName = this.ffmpegVer;
@@ -344,7 +337,7 @@ namespace V4
                         process.WaitForExit();
                         process.Close();
                     }
-                    if ((this.labelCodec.Text == "OP Atom DNxHD") || ((this.labelCodec.Text == "OP Atom 4k") || ((this.labelCodec.Text == "OP Atom XDCAM") || ((this.labelCodec.Text == "OP Atom Intra") || (this.labelCodec.Text == "OP1a in")))))
+                    if (this.labelCodec.Text == "OP Atom DNxHD" || this.labelCodec.Text == "OP Atom 4k" || this.labelCodec.Text == "OP Atom XDCAM" || this.labelCodec.Text == "OP Atom Intra" || this.labelCodec.Text == "OP1a in")
                     {
                         this.doAtom();
                     }
@@ -384,7 +377,7 @@ namespace V4
                     // for example ".wav" for the PCM options.
                     if (this.labelAcodec.Text != "No Audio")
                     {
-                        if ((this.labelCodec.Text == "PNG") || ((this.labelCodec.Text == "DPX") || (this.labelCodec.Text == "TIFF")))
+                        if (this.labelCodec.Text == "PNG" || this.labelCodec.Text == "DPX" || this.labelCodec.Text == "TIFF")
                         {
                             if (this.labelAcodec.Text == "44k 16-bit")
                             {
@@ -461,38 +454,38 @@ namespace V4
                             // Disc authoring first extracts the clip's audio to shortFileName.aac
                             // with the selected audio codec, next to the .m2ts whose name is built
                             // below.
-                            this.argz = string.Concat(new object[] { "-threads ", this.threads, " -i \"", this.origFile, "\" -vn ", this.acodec, " -y \"", this.renderDir, @"\", this.shortFileName, ".aac\"" });
+                            this.argz = "-threads " + this.threads + " -i \"" + this.origFile + "\" -vn " + this.acodec + " -y \"" + this.renderDir + @"\" + this.shortFileName + ".aac\"";
                             this.doProcess(this.ffmpegVer, 1);
-                            str3 = this.renderDir + @"\" + this.shortFileName + ".m2ts";
-                            str4 = this.renderDir + @"\" + this.shortFileName + ".aac";
-                            str5 = "--blu-ray";
+                            m2tsFile = this.renderDir + @"\" + this.shortFileName + ".m2ts";
+                            aacFile = this.renderDir + @"\" + this.shortFileName + ".aac";
+                            discMode = "--blu-ray";
                             if (this.labelCodec.Text == "AVCHD Disc")
                             {
-                                str5 = "--avchd";
+                                discMode = "--avchd";
                             }
                             // Chapter options: the auto-chapter interval is read from
                             // UIPrefs.textBoxCRF; a ticked chapter list overrides it, and if that
                             // list file is missing, no chapter option is passed at all.
-                            str6 = "";
+                            chapterOption = "";
                             if (UIPrefs.checkBoxChptMin.Checked)
                             {
-                                str6 = " --auto-chapters=" + UIPrefs.textBoxCRF.Text;
+                                chapterOption = " --auto-chapters=" + UIPrefs.textBoxCRF.Text;
                             }
                             if (UIPrefs.checkBoxChptList.Checked)
                             {
                                 if (!File.Exists(UIPrefs.textBoxChapterList.Text))
                                 {
-                                    str6 = "";
+                                    chapterOption = "";
                                 }
                                 else
                                 {
-                                    str6 = " --custom-chapters=\"" + UIPrefs.textBoxChapterList.Text + "\"";
+                                    chapterOption = " --custom-chapters=\"" + UIPrefs.textBoxChapterList.Text + "\"";
                                 }
                             }
-                            text8 = " --vbr ";
+                            bitrateMode = " --vbr ";
                             if (UIPrefs.checkBoxCBR.Checked)
                             {
-                                text8 = " --cbr --bitrate=40000.000 ";
+                                bitrateMode = " --cbr --bitrate=40000.000 ";
                             }
                             // The preference radio buttons override the fps chosen by getPTS for
                             // the disc stream; with none ticked, fps keeps whatever value it
@@ -522,10 +515,9 @@ namespace V4
                                 // Writes the tsMuxeR meta file, with one MUXOPT line, one H.264
                                 // video track and one AAC track. A write failure is swallowed, and
                                 // tsMuxeR then runs against whatever meta file is on disk.
-                                text = new StreamWriter(this.renderDir + @"\bluray.meta");
-                                str8 = "MUXOPT --no-pcr-on-video-pid --new-audio-pes " + str5 + text8 + str6 + " --vbv-len=500 \nV_MPEG4/ISO/AVC, \"" + str3 + "\", fps=" + this.fps + ", insertSEI, contSPS, track=256 \nA_AAC, \"" + str4 + "\"\n";
-                                text.WriteLine(str8);
-                                text.Close();
+                                metaWriter = new StreamWriter(this.renderDir + @"\bluray.meta");
+                                metaWriter.WriteLine("MUXOPT --no-pcr-on-video-pid --new-audio-pes " + discMode + bitrateMode + chapterOption + " --vbv-len=500 \nV_MPEG4/ISO/AVC, \"" + m2tsFile + "\", fps=" + this.fps + ", insertSEI, contSPS, track=256 \nA_AAC, \"" + aacFile + "\"\n");
+                                metaWriter.Close();
                             }
                             catch
                             {
@@ -541,15 +533,11 @@ namespace V4
                         if ((this.license != this.z) && (this.checkBoxWatch.Checked && (this.listView1.Items.Count == (this.lCount - 2))))
                         {
                             this.index = this.lCount + 1;
-                            if (method == null)
+                            this.Invoke(new MethodInvoker(() =>
                             {
-                                method = () =>
-                                {
-                                    this.checkBoxWatch.Checked = false;
-                                    this.timerStragglers.Enabled = false;
-                                };
-                            }
-                            this.Invoke(method);
+                                this.checkBoxWatch.Checked = false;
+                                this.timerStragglers.Enabled = false;
+                            }));
                         }
                         // In watch mode the finished item is removed and index is decremented to
                         // cancel the increment above, so the next pass reads the new first item.
@@ -561,9 +549,8 @@ namespace V4
                         {
                             this.Invoke(new MethodInvoker(this.removeSelected));
                             this.index--;
-                            str9 = this.origFile;
                             string destFileName = this.watchDir + @"\processed\" + Path.GetFileName(this.origFile);
-                            File.Move(str9, destFileName);
+                            File.Move(this.origFile, destFileName);
                         }
                     }
                 }
@@ -588,7 +575,7 @@ namespace V4
                 try
                 {
                     StreamWriter writer = File.AppendText(this.logFileDir + @"\" + this.logFileName);
-                    writer.WriteLine(outLine.Data.ToString() + "\n");
+                    writer.WriteLine(outLine.Data + "\n");
                     writer.Close();
                 }
                 catch
@@ -597,12 +584,12 @@ namespace V4
                 // Replacing '=' with spaces evens out "frame=  120" and "frame=120", so a
                 // whitespace split puts the frame count at index 1 and the fps value at index 3,
                 // for example "frame 120 fps 30 q …".
-                string input = Regex.Replace(outLine.Data.ToString(), "=", " ");
-                if (Regex.IsMatch(outLine.Data.ToString(), @"(^|\s)fps=(\s|$)") || Regex.IsMatch(input, @"(^|\s)fps(\s|$)"))
+                string input = Regex.Replace(outLine.Data, "=", " ");
+                if (Regex.IsMatch(outLine.Data, @"(^|\s)fps=(\s|$)") || Regex.IsMatch(input, @"(^|\s)fps(\s|$)"))
                 {
-                    string[] strArray = Regex.Split(input, @"\s+");
-                    string text = Regex.Replace(strArray[3], "=", "");
-                    text = "fps " + text;
+                    string[] fields = Regex.Split(input, @"\s+");
+                    string fpsText = Regex.Replace(fields[3], "=", "");
+                    fpsText = "fps " + fpsText;
                     // The label and the progress splitter are set on the UI thread, which paints
                     // them; once the window is gone, BeginInvoke throws and the line is dropped.
                     try
@@ -611,16 +598,16 @@ namespace V4
                         {
                             try
                             {
-                                string text2 = Regex.Replace(strArray[0], "=", "");
-                                this.thisFrame = strArray[1];
-                                text2 = "Frame " + strArray[1];
-                                this.labelLog.Text = text2 + " " + text;
-                                double num = double.Parse(this.thisFrame);
+                                string frameText = Regex.Replace(fields[0], "=", "");
+                                this.thisFrame = fields[1];
+                                frameText = "Frame " + fields[1];
+                                this.labelLog.Text = frameText + " " + fpsText;
+                                double frame = double.Parse(this.thisFrame);
                                 // Progress width is 80 × frame / numFrames; for example, frame 120 of
                                 // 1200 gives 80 / (1200 / 120) = 8. A zero frame divides to infinity,
                                 // and the cast and splitter errors are absorbed by the catch.
-                                double num2 = 80.0 / (this.numFrames / num);
-                                this.splitContainer1.SplitterDistance = (int)num2;
+                                double progress = 80.0 / (this.numFrames / frame);
+                                this.splitContainer1.SplitterDistance = (int)progress;
                             }
                             catch
                             {
@@ -695,7 +682,7 @@ namespace V4
             }
             else
             {
-                this.splitContainer1.Panel1.BackColor = Color.FromArgb(0xff, 0xff, 0x80, 0);
+                this.splitContainer1.Panel1.BackColor = Color.FromArgb(255, 255, 128, 0);
             }
         }
 
@@ -780,8 +767,8 @@ namespace V4
             {
                 this.pictureBoxThumb.Width = 160;
                 this.pictureBoxThumb.Height = 90;
-                point.X = 0xcb;
-                point.Y = 0x30;
+                point.X = 203;
+                point.Y = 48;
                 this.pictureBoxThumb.Location = point;
             }));
             // The scopes window is lowered while the dialog is open and raised again only if its
@@ -815,11 +802,11 @@ namespace V4
                 this.listView1.Location = point;
                 // origFile must be set before listViewInfo runs, because that helper reads it and
                 // leaves the result in duration, which is then stored in the row's second column.
-                foreach (string str in this.openFiles.FileNames)
+                foreach (string fileName in this.openFiles.FileNames)
                 {
-                    this.origFile = str;
+                    this.origFile = fileName;
                     this.listViewInfo();
-                    this.listView1.Items.Add(str, 0);
+                    this.listView1.Items.Add(fileName, 0);
                     this.listView1.Items[index].SubItems.Add(this.duration);
                     // The list grows 50 pixels per clip; bwConvert_DoWork later shifts it upward
                     // as clips are processed.
@@ -852,7 +839,7 @@ namespace V4
             if (e.Button == MouseButtons.Left)
             {
                 ReleaseCapture();
-                SendMessage(base.Handle, WM_NCLBUTTONDOWN, 2, 0);
+                SendMessage(base.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 
@@ -861,7 +848,7 @@ namespace V4
             if (e.Button == MouseButtons.Left)
             {
                 ReleaseCapture();
-                SendMessage(base.Handle, WM_NCLBUTTONDOWN, 2, 0);
+                SendMessage(base.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 
@@ -870,7 +857,7 @@ namespace V4
             if (e.Button == MouseButtons.Left)
             {
                 ReleaseCapture();
-                SendMessage(base.Handle, WM_NCLBUTTONDOWN, 2, 0);
+                SendMessage(base.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 
@@ -981,22 +968,22 @@ namespace V4
 
         /// <summary>
         /// Removes every item whose text is OrangeRed, which is the marking this method relies on
-        /// for removal. num tracks the position in the shrinking list and is stepped back after
+        /// for removal. row tracks the position in the shrinking list and is stepped back after
         /// each removal, so it lines up with the next item.
         /// </summary>
         private void removeSelected()
         {
-            int num = 0;
+            int row = 0;
             foreach (ListViewItem item in this.listView1.Items)
             {
-                if (this.listView1.Items[num].ForeColor == Color.OrangeRed)
+                if (this.listView1.Items[row].ForeColor == Color.OrangeRed)
                 {
                     this.listView1.Items.Remove(item);
                     this.pictureBoxThumb.Image = null;
                     this.pictureBoxThumb.Invalidate();
-                    num--;
+                    row--;
                 }
-                num++;
+                row++;
             }
             this.clearInfo();
             this.label1NumClips.Text = this.listView1.Items.Count.ToString();
@@ -1069,7 +1056,7 @@ namespace V4
             {
                 this.buttonConvert.Text = "Render Batch!";
                 this.labelLog.Text = (e.Error == null) ? "Done!" : "Failed: " + e.Error.Message;
-                this.notifyIcon1.ShowBalloonTip(0x2710, "V4 status update", (e.Error == null) ? "batch render complete" : "batch render failed", ToolTipIcon.Info);
+                this.notifyIcon1.ShowBalloonTip(10000, "V4 status update", (e.Error == null) ? "batch render complete" : "batch render failed", ToolTipIcon.Info);
             }
             this.labelPID.Text = "PID";
             // index above 2 means the trial limit cut the batch short, so the user is told why.
@@ -1092,40 +1079,39 @@ namespace V4
                 {
                     // H is the 24-hour clock, with no zero padding.
                     string format = "yyyy-M-d-H-m-s";
-                    DateTime now = DateTime.Now;
-                    string str2 = now.ToString(format);
-                    string text2 = "";
+                    string sessionDate = DateTime.Now.ToString(format);
+                    string burnFont = "";
                     if (this.checkBoxBurn.Checked)
                     {
-                        text2 = this.labelFont.Text;
+                        burnFont = this.labelFont.Text;
                     }
-                    string text3 = this.textBoxHour.Text + ":" + this.textBoxMin.Text + ":" + this.textBoxSec.Text + ":" + this.textBoxFrames.Text;
+                    string startTimecode = this.textBoxHour.Text + ":" + this.textBoxMin.Text + ":" + this.textBoxSec.Text + ":" + this.textBoxFrames.Text;
                     // GetFullPath throws on an empty or invalid path, which lands in the catch and
                     // shows the SQL error message.
-                    string text4 = Path.GetFullPath(this.textBoxRootDir.Text);
-                    string text5 = Path.GetFullPath(UIPrefs.textBoxLogDir.Text);
+                    string outputDir = Path.GetFullPath(this.textBoxRootDir.Text);
+                    string logDir = Path.GetFullPath(UIPrefs.textBoxLogDir.Text);
                     MySqlCommand command = this.sql.connect.CreateCommand();
                     this.sndString = "INSERT INTO xcodes (sessiondate, vcodec, acodec, vprofile, vquality, vburn, 3dlut, pscurve, tcmode, timecode, aspect, crop, deinterlace, rescale, copyright, reelname, outputdir, logfile, logdir) VALUES(@sessiondate, @vcodec, @acodec, @vprofile, @vquality, @vburn, @lut3d, @pscurve, @tcmode, @timecode, @aspect, @crop, @deinterlace, @rescale, @copyright, @reelname, @outputdir, @logfile, @logdir)";
                     command.CommandText = this.sndString;
-                    command.Parameters.AddWithValue("@sessiondate", str2);
+                    command.Parameters.AddWithValue("@sessiondate", sessionDate);
                     command.Parameters.AddWithValue("@vcodec", this.labelCodec.Text);
                     command.Parameters.AddWithValue("@acodec", this.labelAcodec.Text);
                     command.Parameters.AddWithValue("@vprofile", this.labelProfile.Text);
                     command.Parameters.AddWithValue("@vquality", this.textBoxCRF.Text);
-                    command.Parameters.AddWithValue("@vburn", text2);
+                    command.Parameters.AddWithValue("@vburn", burnFont);
                     command.Parameters.AddWithValue("@lut3d", this.labelLUT.Text);
                     command.Parameters.AddWithValue("@pscurve", this.labelCurve.Text);
                     command.Parameters.AddWithValue("@tcmode", this.labelTC.Text);
-                    command.Parameters.AddWithValue("@timecode", text3);
+                    command.Parameters.AddWithValue("@timecode", startTimecode);
                     command.Parameters.AddWithValue("@aspect", this.labelAspect.Text);
                     command.Parameters.AddWithValue("@crop", this.labelCrop.Text);
                     command.Parameters.AddWithValue("@deinterlace", this.labelDeinterlace.Text);
                     command.Parameters.AddWithValue("@rescale", this.labelScale.Text);
                     command.Parameters.AddWithValue("@copyright", this.textBoxCopyright.Text);
                     command.Parameters.AddWithValue("@reelname", this.textBoxPrefix.Text);
-                    command.Parameters.AddWithValue("@outputdir", text4);
+                    command.Parameters.AddWithValue("@outputdir", outputDir);
                     command.Parameters.AddWithValue("@logfile", this.logFileName);
-                    command.Parameters.AddWithValue("@logdir", text5);
+                    command.Parameters.AddWithValue("@logdir", logDir);
                     command.ExecuteNonQuery();
                 }
                 catch
@@ -1157,9 +1143,8 @@ namespace V4
             {
                 if (process.Id == this.PID)
                 {
-                    TimeSpan span = (TimeSpan) (DateTime.Now - this.startTime);
-                    string str = span.Hours + "h " + span.Minutes + "m " + span.Seconds + "s";
-                    this.labelTime.Text = str;
+                    TimeSpan span = DateTime.Now - this.startTime;
+                    this.labelTime.Text = span.Hours + "h " + span.Minutes + "m " + span.Seconds + "s";
                 }
             }
             if (this.listView1.Items.Count == 0)
@@ -1180,8 +1165,8 @@ namespace V4
                         // Integer division by 2^30 happens in long arithmetic before the
                         // conversion, so the value is whole gibibytes with the remainder dropped;
                         // for example, 53,687,091,200 bytes gives 50.
-                        double num2 = drive.TotalFreeSpace / 0x40000000L;
-                        this.labelSpace.Text = num2.ToString() + "G Free";
+                        double freeGiB = drive.TotalFreeSpace / 1073741824L;
+                        this.labelSpace.Text = freeGiB.ToString() + "G Free";
                     }
                 }
             }

@@ -28,7 +28,7 @@ namespace V4
         /// Runs the encoder on argz1 and blocks until it exits. It must only be called off the UI
         /// thread, or the form freezes for the whole encode.
         /// </summary>
-        private void p1()
+        private void encodeArgz1()
         {
 
             try
@@ -554,16 +554,16 @@ namespace V4
                 // ends, so the list cannot receive its own items, and drops are re-enabled
                 // afterwards.
                 listView1.AllowDrop = false;
-                List<string> a = new List<string>();
+                List<string> paths = new List<string>();
                 if (e.Button == MouseButtons.Left)
                 {
                     for (int m = 0; m <= listView1.SelectedItems.Count - 1; m++)
                     {
                         // Item text is used as the file path. This works because Watcher_Changed
                         // adds full paths as item text.
-                        a.Add(listView1.SelectedItems[m].Text);
+                        paths.Add(listView1.SelectedItems[m].Text);
                     }
-                    listView1.DoDragDrop(new DataObject(DataFormats.FileDrop, a.ToArray()), DragDropEffects.Copy);
+                    listView1.DoDragDrop(new DataObject(DataFormats.FileDrop, paths.ToArray()), DragDropEffects.Copy);
                 }
 
                 listView1.AllowDrop = true;
@@ -809,7 +809,7 @@ namespace V4
             if (e.Button == MouseButtons.Left)
             {
                 ReleaseCapture();
-                SendMessage(this.Handle, WM_NCLBUTTONDOWN, 2, 0);
+                SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 
@@ -1118,8 +1118,8 @@ namespace V4
                 listView1.Items.Clear();
                 listView1.Columns.Clear();
                 // Width -2 makes the second column fill the rest of the list's width.
-                listView1.Columns.Add("Media Clips", (530));
-                listView1.Columns.Add("", -(2));
+                listView1.Columns.Add("Media Clips", 530);
+                listView1.Columns.Add("", -2);
                 setRootDir();
                 if (!Directory.Exists(watchDir))
                 {
@@ -1176,8 +1176,8 @@ namespace V4
         }
 
         /// <summary>
-        /// A one-shot pass that runs bo on every file under watchDir, including subfolders, so
-        /// files that raised no watcher event are still picked up.
+        /// A one-shot pass that runs queueWatchedFile on every file under watchDir, including
+        /// subfolders, so files that raised no watcher event are still picked up.
         /// </summary>
         private void timerStragglers_Tick(object sender, EventArgs e)
         {
@@ -1185,7 +1185,7 @@ namespace V4
             {
 
                 // A missing or unreadable watchDir ends the pass with nothing processed.
-                Array.ForEach(Directory.GetFiles(watchDir, "*.*", SearchOption.AllDirectories), bo);
+                Array.ForEach(Directory.GetFiles(watchDir, "*.*", SearchOption.AllDirectories), queueWatchedFile);
             }
             catch { }
             timerStragglers.Enabled = false;

@@ -111,16 +111,16 @@ namespace V4
         {
             // Fades the panel from red toward blue in steps of four. The timer stops itself once
             // blue reaches 255 or red drops to 4 or below.
-            if (blu < 255 && rd > 4)
+            if (blue < 255 && red > 4)
             {
-                blu++;
-                blu++;
-                blu++;
-                blu++;
+                blue++;
+                blue++;
+                blue++;
+                blue++;
                 // Red is kept as the complement of blue, so the two channels always sum to 255
                 // during the fade.
-                rd = 255 - blu;
-                splitContainer1.Panel1.BackColor = Color.FromArgb(255, rd, 128, blu);
+                red = 255 - blue;
+                splitContainer1.Panel1.BackColor = Color.FromArgb(255, red, 128, blue);
             }
             else
             {
@@ -220,7 +220,7 @@ namespace V4
                 // Releasing capture and sending a non-client left-button-down with hit-test 2
                 // (caption) lets Windows move the form as if its title bar were dragged.
                 ReleaseCapture();
-                SendMessage(this.Handle, WM_NCLBUTTONDOWN, 2, 0);
+                SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
         private void panelMods_MouseDown(object sender, MouseEventArgs e)
@@ -228,7 +228,7 @@ namespace V4
             if (e.Button == MouseButtons.Left)
             {
                 ReleaseCapture();
-                SendMessage(this.Handle, WM_NCLBUTTONDOWN, 2, 0);
+                SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
         private void labelPkill_Click(object sender, EventArgs e)
