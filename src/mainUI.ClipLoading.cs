@@ -211,7 +211,7 @@ namespace V4
 				var pos = this.PointToClient(new Point((int)(m.LParam.ToInt64() & 0xffff), (int)((m.LParam.ToInt64() & 0xffff0000L) >> 16)));
 				var clientSize = this.ClientSize;
 
-				if (pos.X >= clientSize.Width - 16 && pos.Y >= clientSize.Height - 16 && clientSize.Height >= 16)
+				if (pos.X >= clientSize.Width - cGrip && pos.Y >= clientSize.Height - cGrip && clientSize.Height >= cGrip)
 				{
 					// Mirrored (right-to-left) layouts report the bottom-left code so the grip
 					// follows the visual corner.
@@ -323,9 +323,9 @@ namespace V4
 			if (e.Button == MouseButtons.Left)
 			{
 				ReleaseCapture();
-				// Sending WM_NCLBUTTONDOWN with 0x2 (HTCAPTION) after releasing capture lets
+				// Sending WM_NCLBUTTONDOWN with HT_CAPTION after releasing capture lets
 				// Windows drag the form as if by its title bar.
-				SendMessage(Handle, WM_NCLBUTTONDOWN, 0x2, 0);
+				SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
 			}
 		}
 

@@ -707,7 +707,7 @@ namespace V4
         ReleaseCapture();
         // Sends a non-client button press with hit-test code 2 (title bar), so dragging this panel
         // moves the borderless window.
-        SendMessage(this.Handle, WM_NCLBUTTONDOWN, 2, 0);
+        SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
       }
     }
 
@@ -1152,7 +1152,7 @@ namespace V4
       if (e.Button == MouseButtons.Left)
       {
         ReleaseCapture();
-        SendMessage(this.Handle, WM_NCLBUTTONDOWN, 2, 0);
+        SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
       }
     }
 
@@ -1163,7 +1163,7 @@ namespace V4
       if (e.Button == MouseButtons.Left)
       {
         ReleaseCapture();
-        SendMessage(this.Handle, WM_NCLBUTTONDOWN, 2, 0);
+        SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
       }
     }
 
