@@ -367,10 +367,10 @@ namespace V4
 		{
 			e.DrawDefault = false;
 
-			Color color = Color.FromArgb(20, 20, cCaption);
+			Color color = Color.FromArgb(20, 20, 25);
 			Color colSelect = Color.FromArgb(30, 30, 35);
 
-			// Odd rows take a blue that depends on cCaption. Even rows use the fixed dark grey.
+			// Odd rows and even rows each take a fixed dark grey.
 			// Set only on a change: under Mono each set repaints the list, which raises this event again.
 			Color rowColor = (e.ItemIndex % 2 == 1) ? Color.FromArgb(255, color.R, color.G, color.B) : Color.FromArgb(255, colSelect.R, colSelect.G, colSelect.B);
 			if (e.Item.BackColor != rowColor) e.Item.BackColor = rowColor;

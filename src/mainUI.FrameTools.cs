@@ -424,7 +424,7 @@ namespace V4
             aspect = 1.85;
             // loc.Y sets the top of the masked player for each ratio; setAspect then sets its
             // height and X.
-            loc.Y = cCaption; 
+            loc.Y = 25;
             setAspect();
         }
 
