@@ -32,8 +32,7 @@ namespace V4
 		/// </summary>
 		public bool PreFilterMessage(ref Message m) {
 			if (m.Msg == 0x20A) {
-				int num = (int)m.LParam;
-				Point point = new Point(num & 0xFFFF, (int)m.LParam >> 0x10);
+				Point point = new Point((int)m.LParam & 0xFFFF, (int)m.LParam >> 0x10);
 				IntPtr intPtr = WindowFromPoint(point);
 				// Forwards only to a different window that belongs to this application. Returning
 				// true swallows the original message, so the wheel is not handled twice.
@@ -177,8 +176,6 @@ namespace V4
 			ffmpegV = ((formRenderBatch)Application.OpenForms["formRenderBatch"]).ffmpegVer;
 			VolLev = 1;
 			labelVolLevel.Text = VolLev.ToString();
-			int devNum;
-			devNum = MidiIn.NumberOfDevices;
 			for (int dev = 0; dev < MidiIn.NumberOfDevices; dev++)
 			{
 				boxMIDIIn.Items.Add(MidiIn.DeviceInfo(dev).ProductName);
@@ -342,7 +339,7 @@ namespace V4
 		{
 			if (splitContainer1.SplitterDistance <= 40)
 			{
-				splitContainer1.Panel1.BackColor = Color.FromArgb(255, 255, 128, 0); ;
+				splitContainer1.Panel1.BackColor = Color.FromArgb(255, 255, 128, 0);
 			}
 			else
 			{
@@ -444,7 +441,7 @@ namespace V4
 			labelFileName.Text = origFile;
 			this.getScopeImage();
 			paintPicture();
-			splitContainer1.Panel1.BackColor = Color.FromArgb(255, 255, 128, 0); ;
+			splitContainer1.Panel1.BackColor = Color.FromArgb(255, 255, 128, 0);
 			splitContainer1.SplitterDistance = 0;
 			splitContainer1.Visible = true;
 			//if it is an xdcam or another container wrap it first on the fly
@@ -489,8 +486,7 @@ namespace V4
 
 			splitContainer1.Visible = false;
 			calcLastFrame();
-			string timestring = labelOutTC.Text;
-			labelSliceTime.Text = timestring;
+			labelSliceTime.Text = labelOutTC.Text;
 			timerPause.Enabled = true;
 		}
 
@@ -833,7 +829,7 @@ namespace V4
 				fn = Regex.Replace(fn, @",", ".");
 				string meta = "";
 				string ext = Path.GetExtension(labelFileName.Text).ToUpper();
-				meta = ":in_range=pc:out_range=tv"; ;
+				meta = ":in_range=pc:out_range=tv";
 				if (ext != ".MXF" && ext != ".M2V")
 				{
 					meta = ":in_color_matrix=bt709:out_color_matrix=bt601" + meta;
@@ -965,7 +961,6 @@ namespace V4
 				double ms = 1000f / max;
 				double mss = (val * ms) + ms;
 				p = this.labelIn.Location;
-				p.Y = p.Y;
 				p.X = (int)mss + 400 + Xoffset;
 				this.labelIn.Location = p;
 			}

@@ -309,7 +309,7 @@ namespace V4
                                         }
                                         else
                                         {
-                                            QT1.Movie.AudioVolume = int.Parse(labelVolLevel.Text.ToString());
+                                            QT1.Movie.AudioVolume = int.Parse(labelVolLevel.Text);
                                         }
                                     }
                                     catch
@@ -757,15 +757,14 @@ namespace V4
         /// </summary>
         private void timerOSCRelease_Tick(object sender, EventArgs e)
         {
-            QT1.Movie.AudioVolume = int.Parse(labelVolLevel.Text.ToString());
+            QT1.Movie.AudioVolume = int.Parse(labelVolLevel.Text);
             volVal = 0;
             timerOSCRelease.Enabled = false;
         }
 
         private void textBoxIP_KeyUp(object sender, KeyEventArgs e)
         {
-            Keys k = e.KeyCode;
-            if (k == Keys.Return)
+            if (e.KeyCode == Keys.Return)
             {
                 panelMIDI.Visible = false;
             }
@@ -780,7 +779,6 @@ namespace V4
         {
             // docPath holds the full paths of the dropped files and folders.
             var docPath = (string[])e.Data.GetData(DataFormats.FileDrop, false);
-            int counting = 0;
             // New rows are added at the end, so the row index starts at the current item count and
             // only goes up for accepted files.
             int numDirFiles = listView1.Items.Count;
@@ -817,7 +815,6 @@ namespace V4
                     listView1.Height = listView1.Height + 50;
                     numDirFiles++;
                 }
-                counting++;
             }
         }
 

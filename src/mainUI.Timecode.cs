@@ -199,12 +199,12 @@ namespace V4
       if (outLine.Data != null)
       {
         //regular expression to replace the key=value in the stats= output
-        string thisOut = Regex.Replace(outLine.Data.ToString(), "=", " ");
+        string thisOut = Regex.Replace(outLine.Data, "=", " ");
 
 
         // Matches encoder progress lines. Once "=" becomes a space, the tokens are assumed to be
         // frame, number, fps and rate, in that order.
-        if (Regex.IsMatch(outLine.Data.ToString(), @"(^|\s)fps=(\s|$)") || (Regex.IsMatch(thisOut, @"(^|\s)fps(\s|$)")))
+        if (Regex.IsMatch(outLine.Data, @"(^|\s)fps=(\s|$)") || (Regex.IsMatch(thisOut, @"(^|\s)fps(\s|$)")))
         {
           string[] nextWord = Regex.Split(thisOut, @"\s+");
           string finalrate = Regex.Replace(nextWord[3], "=", "");
@@ -255,17 +255,16 @@ namespace V4
       if (outLine.Data != null)
       {
         //regular expression to replace the key=value in the stats= output
-        string thisOut = Regex.Replace(outLine.Data.ToString(), "=", " ");
+        string thisOut = Regex.Replace(outLine.Data, "=", " ");
 
 
-        if (Regex.IsMatch(outLine.Data.ToString(), @"(^|\s)fps=(\s|$)") || (Regex.IsMatch(thisOut, @"(^|\s)fps(\s|$)")))
+        if (Regex.IsMatch(outLine.Data, @"(^|\s)fps=(\s|$)") || (Regex.IsMatch(thisOut, @"(^|\s)fps(\s|$)")))
         {
           string[] nextWord = Regex.Split(thisOut, @"\s+");
           string finalrate = Regex.Replace(nextWord[3], "=", "");
           finalrate = "fps " + finalrate;
 
 
-          string purg = Regex.Replace(nextWord[0], "=", "");
           thisFrame = nextWord[1];
           string purge = "frame " + nextWord[1];
 
@@ -918,8 +917,8 @@ namespace V4
       
       try
       {
-        listView1.Columns[0].Width = 480 + (int)splitFull;
-        listView1.Columns[1].Width = listView1.Columns[1].Width + (int)splitFull2;
+        listView1.Columns[0].Width = 480 + splitFull;
+        listView1.Columns[1].Width = listView1.Columns[1].Width + splitFull2;
       }
       catch{ };
 
@@ -976,7 +975,7 @@ namespace V4
       Point pointLocation = e.Location;
       pointLocation.Offset(0, e.Location.Y - previousLocation.Y);
 
-      if (pointLocation.Y > (0 - 1))
+      if (pointLocation.Y > -1)
       {
         Point LVLoc = new Point();
         LVLoc.X = 0;
@@ -986,11 +985,11 @@ namespace V4
         listView1.Location = LVLoc;
       }
 
-      if (pointLocation.Y < (0 - 1))
+      if (pointLocation.Y < -1)
       {
         Point LVLoc = new Point();
         LVLoc.X = 0;
-        LVLoc.Y = (0 );
+        LVLoc.Y = 0;
         listView1.Location = LVLoc;
       }
 
