@@ -127,20 +127,20 @@ namespace V4
                 Control.CheckForIllegalCrossThreadCalls = false;
                 this.Invoke((MethodInvoker)delegate()
                 {
-                    PitchWheelChangeEvent ewchg = (PitchWheelChangeEvent)e.MidiEvent;
-                    label24.Text = ewchg.Pitch.ToString();
+                    PitchWheelChangeEvent pitchChange = (PitchWheelChangeEvent)e.MidiEvent;
+                    label24.Text = pitchChange.Pitch.ToString();
                     // If the new slider value falls outside the TrackBar range, the setter throws and
                     // the outer catch skips the rest of this block, including the volume changes.
                     try
                     {
-                        if (ewchg.Pitch == 10)
+                        if (pitchChange.Pitch == 10)
                         {
                             // A pitch value of 10 steps forward and 5 steps back by scrollVal units,
                             // so the step size follows whatever A2, B2 or C3 last set (10, 100 or
                             // 1000).
                             trackBar1.Value += scrollVal;
                         }
-                        if (ewchg.Pitch == 5)
+                        if (pitchChange.Pitch == 5)
                         {
                             trackBar1.Value -= scrollVal;
                         }
@@ -164,7 +164,7 @@ namespace V4
                         // volVal is 1 only while this block runs, so timerOSC_Tick skips sending the
                         // volume rotary in that window. It returns to 0 at the end of the block.
                         volVal = 1;
-                        if (ewchg.Pitch == 30)
+                        if (pitchChange.Pitch == 30)
                         {
                             try
                             {
@@ -183,7 +183,7 @@ namespace V4
                         }
                         // The VolLev > 0 check keeps the counter from going negative when the pitch
                         // wheel turns the volume down.
-                        if (ewchg.Pitch == 20 && VolLev > 0)
+                        if (pitchChange.Pitch == 20 && VolLev > 0)
                         {
                             try
                             {
@@ -685,30 +685,30 @@ namespace V4
                 // Only one of the three LEDs is lit for the current step size. A scrollVal outside
                 // 10, 100 and 1000 keeps the starting values, which light both the 10 and 1000
                 // LEDs. The 1000 LED is sent the value 2 instead of 1.
-                int sc10 = 1;
-                int sc100 = 0;
-                int sc1000 = 1;
+                int led10 = 1;
+                int led100 = 0;
+                int led1000 = 1;
                 if (scrollVal == 10)
                 {
-                    sc10 = 1;
-                    sc100 = 0;
-                    sc1000 = 0;
+                    led10 = 1;
+                    led100 = 0;
+                    led1000 = 0;
                 }
                 if (scrollVal == 100)
                 {
-                    sc10 = 0;
-                    sc100 = 1;
-                    sc1000 = 0;
+                    led10 = 0;
+                    led100 = 1;
+                    led1000 = 0;
                 }
                 if (scrollVal == 1000)
                 {
-                    sc10 = 0;
-                    sc100 = 0;
-                    sc1000 = 2;
+                    led10 = 0;
+                    led100 = 0;
+                    led1000 = 2;
                 }
-                OscMessage messageSC10 = new OscMessage("/1/led4", sc10);
-                OscMessage messageSC100 = new OscMessage("/1/led2", sc100);
-                OscMessage messageSC1000 = new OscMessage("/1/led3", sc1000);
+                OscMessage messageLed10 = new OscMessage("/1/led4", led10);
+                OscMessage messageLed100 = new OscMessage("/1/led2", led100);
+                OscMessage messageLed1000 = new OscMessage("/1/led3", led1000);
                 
                 senderDur.Send(messageDur);
                 senderDur.Send(messageEnd);
@@ -722,9 +722,9 @@ namespace V4
                     senderDur.Send(messageVol);
                 }
 
-                senderDur.Send(messageSC10);
-                senderDur.Send(messageSC100);
-                senderDur.Send(messageSC1000);
+                senderDur.Send(messageLed10);
+                senderDur.Send(messageLed100);
+                senderDur.Send(messageLed1000);
                 
             }
             catch
@@ -781,7 +781,7 @@ namespace V4
             var docPath = (string[])e.Data.GetData(DataFormats.FileDrop, false);
             // New rows are added at the end, so the row index starts at the current item count and
             // only goes up for accepted files.
-            int numDirFiles = listView1.Items.Count;
+            int rowIndex = listView1.Items.Count;
 
             /* empty list? add column headers */
             if (listView1.Items.Count == 0)
@@ -808,12 +808,12 @@ namespace V4
                         listView1.Items.Add(doc);
                         // The second column takes the current value of the duration field, not a
                         // value read from the dropped file.
-                        listView1.Items[numDirFiles].SubItems.Add(duration);
+                        listView1.Items[rowIndex].SubItems.Add(duration);
                     });
                     // The list grows by 50 pixels for each accepted clip, so its height follows
                     // the row count and no scrollbar appears.
                     listView1.Height = listView1.Height + 50;
-                    numDirFiles++;
+                    rowIndex++;
                 }
             }
         }
