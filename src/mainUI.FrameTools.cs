@@ -68,21 +68,21 @@ namespace V4
 
         /// <summary>
         /// Builds the out timecode as the in point (hours, minutes, seconds, frames strings) plus
-        /// the clip length of numFrames at frameRate. Example at 25 fps with 250 frames: frmNo = 10
-        /// s, so minit = 0, hrs = 0, secs = 10, and lfm = ceil(250 - 10*25) = 0 leftover frames.
+        /// the clip length of numFrames at frameRate. Example at 25 fps with 250 frames: clipSeconds = 10
+        /// s, so minit = 0, hrs = 0, secs = 10, and framesOut = ceil(250 - 10*25) = 0 leftover frames.
         /// </summary>
         void calcLastFrame( )
         {
-            double frmNo = (numFrames) / frameRate;
-            double lfm = (numFrames);
+            double clipSeconds = (numFrames) / frameRate;
+            double framesOut = (numFrames);
 
-            double minit = Math.Truncate(frmNo / 60) % 60;
-            double hrs = Math.Truncate(frmNo / 3600);
-            double secs = Math.Truncate(frmNo - ((hrs * 60 * 60) + (minit * 60)));
+            double minit = Math.Truncate(clipSeconds / 60) % 60;
+            double hrs = Math.Truncate(clipSeconds / 3600);
+            double secs = Math.Truncate(clipSeconds - ((hrs * 60 * 60) + (minit * 60)));
 
-           // lfm keeps only the frames left over after whole seconds. Ceiling rounds fractional
+           // framesOut keeps only the frames left over after whole seconds. Ceiling rounds fractional
            // rates up to a whole frame.
-           lfm = Math.Ceiling(lfm - ((hrs * 60 * 60) + (minit * 60) + secs) * frameRate);
+           framesOut = Math.Ceiling(framesOut - ((hrs * 60 * 60) + (minit * 60) + secs) * frameRate);
 
             hrs = hrs + double.Parse(hours, CultureInfo.InvariantCulture);
             minit = minit + double.Parse(minutes, CultureInfo.InvariantCulture);
@@ -93,19 +93,19 @@ namespace V4
                    // The +1 makes the out point one frame past the summed position. If frames is
                    // not a number, the frame field falls back to 0 and the stored string is reset
                    // as well.
-                   lfm = lfm + double.Parse(frames, System.Globalization.CultureInfo.InvariantCulture) + 1;
+                   framesOut = framesOut + double.Parse(frames, System.Globalization.CultureInfo.InvariantCulture) + 1;
                 }
                 catch
                 {
-                    lfm = 0;
+                    framesOut = 0;
                     frames = "0";
                 }
 
             // Each unit carries only once, so each field must already be within one period of its
             // limit. Hours wrap past 23 as on a 24-hour clock.
-            if (lfm > frameRate || lfm == frameRate)
+            if (framesOut > frameRate || framesOut == frameRate)
             {
-                lfm = lfm - frameRate;
+                framesOut = framesOut - frameRate;
                 secs++;
             }
             if (secs > 59)
@@ -173,13 +173,13 @@ namespace V4
             }
 
             string f;
-            double fms = System.Math.Floor(lfm);
+            double fms = System.Math.Floor(framesOut);
             f = "0" + fms;
 
             // Frames below 10 keep the "0" prefix set just above.
-            if (lfm > 10 || lfm == 10)
+            if (framesOut > 10 || framesOut == 10)
             {
-                double fs = System.Math.Floor(lfm);
+                double fs = System.Math.Floor(framesOut);
                 f = (fs).ToString();
             }
 
@@ -232,10 +232,10 @@ namespace V4
                 Color hslc = Color.FromArgb(c.R, c.G, c.B);
                 float hue = hslc.GetHue();
                 float sat = hslc.GetSaturation();
-                float bbs = hslc.GetBrightness();
+                float brightness = hslc.GetBrightness();
                 // Saturation and lightness are shown as percentages; hue stays in degrees, 0 to
                 // 360.
-                textBoxHue.Text = "H " + Math.Round(hue, 2).ToString() + " S " + Math.Round(sat * 100, 2).ToString() + " L " + Math.Round(bbs * 100, 2).ToString();
+                textBoxHue.Text = "H " + Math.Round(hue, 2).ToString() + " S " + Math.Round(sat * 100, 2).ToString() + " L " + Math.Round(brightness * 100, 2).ToString();
 
 
             }
@@ -394,10 +394,10 @@ namespace V4
 }
         private void labelAspect_Click(object sender, EventArgs e)
         {
-            Label e1 = (Label)sender;
+            Label label = (Label)sender;
             // Opens the aspect menu right under the clicked label, in screen coordinates.
-            Point pt = new Point(0, e1.Height);
-            pt = e1.PointToScreen(pt);
+            Point pt = new Point(0, label.Height);
+            pt = label.PointToScreen(pt);
             contextMenuStripDAR.Show(pt);
         }
 
@@ -692,9 +692,9 @@ namespace V4
 
         private void button8_Click(object sender, EventArgs e)
         {
-            Button e1 = (Button)sender;
-            Point pt = new Point(0, e1.Height);
-            pt = e1.PointToScreen(pt);
+            Button button = (Button)sender;
+            Point pt = new Point(0, button.Height);
+            pt = button.PointToScreen(pt);
             contextMenuStripDAR.Show(pt);
         }
 
