@@ -33,12 +33,12 @@ namespace V4
 		public bool PreFilterMessage(ref Message m) {
 			if (m.Msg == 0x20A) {
 				Point point = new Point((int)m.LParam & 0xFFFF, (int)m.LParam >> 0x10);
-				IntPtr intPtr = WindowFromPoint(point);
+				IntPtr hWnd = WindowFromPoint(point);
 				// Forwards only to a different window that belongs to this application. Returning
 				// true swallows the original message, so the wheel is not handled twice.
-				if (intPtr != IntPtr.Zero && intPtr != m.HWnd && Control.FromHandle(intPtr) != null) {
+				if (hWnd != IntPtr.Zero && hWnd != m.HWnd && Control.FromHandle(hWnd) != null) {
 					if (listView1.Location.Y > 1) {
-						SendMessage(intPtr, m.Msg, m.WParam, m.LParam);
+						SendMessage(hWnd, m.Msg, m.WParam, m.LParam);
 						return true;
 					}
 				}
@@ -387,24 +387,24 @@ namespace V4
 			// clip.
 			if (Control.MouseButtons == MouseButtons.Right) return;
 			if (listView1.SelectedIndices.Count != 1) return;
-			int frameIndex = listView1.SelectedIndices[0];
-			if (frameIndex >= 0)
+			int selectedRow = listView1.SelectedIndices[0];
+			if (selectedRow >= 0)
 			{
-				origFile = listView1.Items[frameIndex].Text;
+				origFile = listView1.Items[selectedRow].Text;
 			}
 			// A missing file is dropped from the list. lastItem moves up with the rows below it, so
 			// it stays a valid index.
 			if (!File.Exists(origFile))
 			{
 				MessageBox.Show("File not found - removing...");
-				listView1.Items[frameIndex].Remove();
-				if (frameIndex <= lastItem && lastItem > 0) lastItem--;
+				listView1.Items[selectedRow].Remove();
+				if (selectedRow <= lastItem && lastItem > 0) lastItem--;
 				return;
 			}
 			// Turns the previously loaded row grey again. lastItem must be a valid index here.
 			listView1.Items[lastItem].ForeColor = Color.DarkGray;
-			listView1.Items[frameIndex].ForeColor = Color.OrangeRed;
-			lastItem = frameIndex;
+			listView1.Items[selectedRow].ForeColor = Color.OrangeRed;
+			lastItem = selectedRow;
 			this.loadClip();
 		}
 
@@ -825,8 +825,8 @@ namespace V4
 			{
 				// The seek time is frameNum / frameRate, e.g. frame 125 at 25 fps is 5. ToString
 				// follows the current culture, so a decimal comma becomes a point for ffmpeg.
-				fn = ((frameNum / frameRate)).ToString();
-				fn = Regex.Replace(fn, @",", ".");
+				seekTime = (frameNum / frameRate).ToString();
+				seekTime = Regex.Replace(seekTime, @",", ".");
 				string meta = "";
 				string ext = Path.GetExtension(labelFileName.Text).ToUpper();
 				meta = ":in_range=pc:out_range=tv";
@@ -836,7 +836,7 @@ namespace V4
 				}
 				// -ss before -i seeks on input. One frame is written at 480x270 as rgb24, the size
 				// of the scope bitmaps, and overwrites scopes.tif each time.
-				argz = "-threads 4 -ss " + fn + " -i \"" + labelFileName.Text + "\" -vf scale=w=480:h=270" + meta + " -vframes 1 -pix_fmt rgb24  -y \"" + tmpDirRoot + "\\scopes.tif\"";
+				argz = "-threads 4 -ss " + seekTime + " -i \"" + labelFileName.Text + "\" -vf scale=w=480:h=270" + meta + " -vframes 1 -pix_fmt rgb24  -y \"" + tmpDirRoot + "\\scopes.tif\"";
 				Process scopesi = new Process();
 				scopesi.StartInfo.FileName = ffmpegV;
 				scopesi.StartInfo.Arguments = argz;

@@ -29,7 +29,7 @@ namespace V4
             SaveFileDialog savefile = new SaveFileDialog();
             savefile.Filter = "TIFF Image (.tif)|*.tif";
 
-            // frameNum only names the saved file; the seek position passed to the encoder is fn.
+            // frameNum only names the saved file; the seek position passed to the encoder is seekTime.
             frameNum = (trackBar1.Value) / frameRate * .01;
 
             savefile.FileName = "Frame-" + frameNum;
@@ -38,13 +38,13 @@ namespace V4
             if (result == System.Windows.Forms.DialogResult.OK)
             {
                 // An empty position is sent as 0 so the -ss argument stays valid.
-                if (string.IsNullOrEmpty(fn))
+                if (string.IsNullOrEmpty(seekTime))
                 {
-                    fn = "0";
+                    seekTime = "0";
                 }
                 // -ss before -i seeks the input before decoding. The frame is scaled to 1920x1080
                 // RGB, and -y overwrites a file the dialog already confirmed.
-                argz = "-threads 4 -ss " + fn + " -i \"" + labelFileName.Text + "\" -vf scale=w=1920:h=1080 -vframes 1 -pix_fmt rgb24  -y \"" + savefile.FileName + "\"";
+                argz = "-threads 4 -ss " + seekTime + " -i \"" + labelFileName.Text + "\" -vf scale=w=1920:h=1080 -vframes 1 -pix_fmt rgb24  -y \"" + savefile.FileName + "\"";
                 Process proc = new Process();
                 proc.StartInfo.FileName = ffmpegV;
                 proc.StartInfo.Arguments = argz;
@@ -350,9 +350,9 @@ namespace V4
                 return;
             }
             
-            if (string.IsNullOrEmpty(fn))
+            if (string.IsNullOrEmpty(seekTime))
             {
-                fn = "0";
+                seekTime = "0";
             }
 
             // Clear the pictures first so the old frame is not shown while the new one is made.
@@ -371,7 +371,7 @@ namespace V4
             catch
             {
             }
-            argz = "-threads 4 -ss " + fn + " -i \"" + labelFileName.Text + "\" -vf scale=w=1920:h=1080 -vframes 1 -pix_fmt rgb24  -y \"" + tmpDirRoot + "\\relay.png\"";
+            argz = "-threads 4 -ss " + seekTime + " -i \"" + labelFileName.Text + "\" -vf scale=w=1920:h=1080 -vframes 1 -pix_fmt rgb24  -y \"" + tmpDirRoot + "\\relay.png\"";
             
             Process proc = new Process();
             proc.StartInfo.FileName = ffmpegV;

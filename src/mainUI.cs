@@ -206,7 +206,7 @@ namespace V4
         private string thisFrame;
         private string audioFormat;
         private string videoFormat;
-        private string fn;
+        private string seekTime;
         private string lastFrame;
         private double movieDuration;
         private double numFrames;
