@@ -418,8 +418,8 @@ namespace V4
 			QT1.FileName = Application.StartupPath + "\\black.png";
 			QT1.Invalidate();
 			playStatus = 0;
-			rd = 256;
-			blu = 0;
+			red = 256;
+			blue = 0;
 			labelInTC.Text = "00:00:00:00";
 			labelOutTC.Text = "00:00:00:00";
 			labelSliceTime.Text = "0.00";

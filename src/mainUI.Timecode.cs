@@ -59,10 +59,10 @@ namespace V4
       labelCurrTime.Text = thisTimeSec.ToString();
       position = thisTimeSec;
       doTimecode("tbPos");
-      double frameCount = ((double)QT1.Movie.Time / QT1.Movie.TimeScale);
+      double timeSeconds = ((double)QT1.Movie.Time / QT1.Movie.TimeScale);
       // Frame number is seconds times frameRate, truncated. Example: 2.5 s at 25 fps gives frame
       // 62.
-      frameNum = (int)Math.Abs(frameCount * frameRate);
+      frameNum = (int)Math.Abs(timeSeconds * frameRate);
       textBoxFrameNum.Text = frameNum.ToString();
     }
 
@@ -293,21 +293,21 @@ namespace V4
 
     /// <summary>
     /// Converts a playhead or clip extent into hh:mm:ss:ff text in the timecode boxes. "fullClip",
-    /// "extent" and "outMark" use framesInSeconds and set labelOutTC; "fullClip" and "inMark" also
+    /// "extent" and "outMark" use outSeconds and set labelOutTC; "fullClip" and "inMark" also
     /// set labelInTC. "noTC" resets the boxes to 00 and sets the out mark to the full duration. Any
     /// other value runs only the playhead pass.
     /// </summary>
     public void doTimecode(String operation)
     {
       double timeInSeconds = 0;
-      double framesInSeconds = 0;
+      double outSeconds = 0;
       double framesOut, secondsOut, minutesOut, hoursOut;
       if (operation == "fullClip")
       {
         timeInSeconds = 0;
         try
         {
-          framesInSeconds = Math.Round((double)trackBar1.Maximum / QT1.Movie.TimeScale, 3);
+          outSeconds = Math.Round((double)trackBar1.Maximum / QT1.Movie.TimeScale, 3);
         }
         catch { };
 
@@ -318,7 +318,7 @@ namespace V4
         
         try
         {
-          framesInSeconds = Math.Round((double)trackBar1.Maximum / QT1.Movie.TimeScale, 3);
+          outSeconds = Math.Round((double)trackBar1.Maximum / QT1.Movie.TimeScale, 3);
         }
         catch { };
       }
@@ -346,7 +346,7 @@ namespace V4
       {
         try
         {
-          framesInSeconds = Math.Round((double)trackBar1.Value / QT1.Movie.TimeScale, 3);
+          outSeconds = Math.Round((double)trackBar1.Value / QT1.Movie.TimeScale, 3);
         }
         catch { };
 
@@ -377,7 +377,7 @@ namespace V4
 
           try
           {
-            framesOut = framesInSeconds * frameRate;
+            framesOut = outSeconds * frameRate;
             secondsOut = framesOut / frameRate;
             minutesOut = Math.Truncate(secondsOut / 60) % 60;
             hoursOut = Math.Truncate(secondsOut / 3600);
@@ -582,19 +582,19 @@ namespace V4
     /// </summary>
     private void calcSliceTime()
     {
-      double totalFrames = double.Parse(labelMarkOut.Text) - double.Parse(labelMarkIn.Text);
+      double sliceSeconds = double.Parse(labelMarkOut.Text) - double.Parse(labelMarkIn.Text);
       string hrz = "00";
       string minz = "00";
       string secz = "00";
       string framez = "00";
 
-      // framesOut / frameRate gives back the seconds, so secondsOut equals totalFrames.
-      double framesOut = totalFrames * frameRate;
+      // framesOut / frameRate gives back the seconds, so secondsOut equals sliceSeconds.
+      double framesOut = sliceSeconds * frameRate;
       double secondsOut = framesOut / frameRate;
-      double correctAccuracy = 0;
+      double secondsPart = 0;
       double minutesOut=0;
       double hoursOut = 0;
-      double truefr = 0;
+      double framesPart = 0;
 
       
       
@@ -603,23 +603,23 @@ namespace V4
       if (secondsOut > 59)
       {
         minutesOut = (secondsOut / 60) % 60;
-        correctAccuracy = (secondsOut % 60);
+        secondsPart = (secondsOut % 60);
       }
 
       if (secondsOut <= 59)
       {
-        correctAccuracy = (secondsOut);
+        secondsPart = (secondsOut);
       }
       
       // Frames come from the fractional second. Example at 25 fps: 12.48 s gives 0.48 * 25 = 12
       // frames.
-      truefr = (correctAccuracy % 1) * (frameRate);
+      framesPart = (secondsPart % 1) * (frameRate);
       
       
       hrz = Math.Floor(hoursOut).ToString();
       minz = Math.Floor(minutesOut).ToString();
-      secz = Math.Floor(correctAccuracy).ToString();
-      framez = Math.Floor(truefr).ToString();
+      secz = Math.Floor(secondsPart).ToString();
+      framez = Math.Floor(framesPart).ToString();
 
       // Math.Floor(...).ToString() gives "0", never "00", so every value below 10 gets a leading
       // zero.
@@ -631,11 +631,11 @@ namespace V4
       {
         minz = "0" + minz;
       }
-      if (correctAccuracy < 10 && secz != "00")
+      if (secondsPart < 10 && secz != "00")
       {
         secz = "0" + secz;
       }
-      if (truefr < 10 && framez != "00")
+      if (framesPart < 10 && framez != "00")
       {
         framez = "0" + framez;
       }
@@ -1050,19 +1050,19 @@ namespace V4
     private void timerColors_Tick(object sender, EventArgs e)
     {
       
-        // Fades the panel from red to blue in steps of 4 per tick. rd is kept at 255 - blu, and
+        // Fades the panel from red to blue in steps of 4 per tick. red is kept at 255 - blue, and
         // the timer stops once blue reaches 255 or red reaches 4.
-        if (blu < 255 && rd > 4)
+        if (blue < 255 && red > 4)
         {
 
-          blu = blu + 1;
-          blu = blu + 1;
-          blu = blu + 1;
-          blu = blu + 1;
+          blue = blue + 1;
+          blue = blue + 1;
+          blue = blue + 1;
+          blue = blue + 1;
 
-          rd = 255 - blu;
+          red = 255 - blue;
 
-          splitContainer1.Panel1.BackColor = Color.FromArgb(255, rd, 128, blu);
+          splitContainer1.Panel1.BackColor = Color.FromArgb(255, red, 128, blue);
         }
         else
         {

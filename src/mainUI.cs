@@ -225,8 +225,8 @@ namespace V4
         int XAVC = 0;
         public int threads;
         int lastItem;
-        int rd;
-        int blu;
+        int red;
+        int blue;
         int PID;
         public int playStatus = 0;
         public int doAudio;
