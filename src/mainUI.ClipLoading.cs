@@ -32,8 +32,8 @@ namespace V4
 		/// </summary>
 		public bool PreFilterMessage(ref Message m) {
 			if (m.Msg == 0x20A) {
-				Point point = new Point((int)m.LParam & 0xFFFF, (int)m.LParam >> 0x10);
-				IntPtr hWnd = WindowFromPoint(point);
+				Point screenPoint = new Point((int)m.LParam & 0xFFFF, (int)m.LParam >> 0x10);
+				IntPtr hWnd = WindowFromPoint(screenPoint);
 				// Forwards only to a different window that belongs to this application. Returning
 				// true swallows the original message, so the wheel is not handled twice.
 				if (hWnd != IntPtr.Zero && hWnd != m.HWnd && Control.FromHandle(hWnd) != null) {
@@ -642,7 +642,6 @@ namespace V4
 				if (Regex.IsMatch(ffOut[i], @"(^|\s)(\d+)x(\d+)(\s|$)"))
 				{
 					resolution = ffOut[i];
-					string[] rez = Regex.Split(ffOut[i], @"x");
 					labelRez1.Text = ffOut[i];
 				}
 				if (Regex.IsMatch(ffOut[i], @"(^|\s)Duration:(\s|$)"))
