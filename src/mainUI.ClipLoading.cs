@@ -957,10 +957,10 @@ namespace V4
 				double max = trackBar1.Maximum;
 				// The marker is placed across a 1000 px span. For example, value 500 on a maximum
 				// of 1000 gives 501, so X is 901 + Xoffset.
-				double ms = 1000f / max;
-				double mss = (val * ms) + ms;
+				double pixelsPerUnit = 1000f / max;
+				double markerX = (val * pixelsPerUnit) + pixelsPerUnit;
 				p = this.labelIn.Location;
-				p.X = (int)mss + 400 + Xoffset;
+				p.X = (int)markerX + 400 + Xoffset;
 				this.labelIn.Location = p;
 			}
 			catch
@@ -994,10 +994,10 @@ namespace V4
 				labelCurrTime.Text = labelMarkOut.Text;
 				double val = trackBar1.Value;
 				double max = trackBar1.Maximum;
-				double ms = 1001f / max;
-				double mss = (val * ms) + ms;
+				double pixelsPerUnit = 1001f / max;
+				double markerX = (val * pixelsPerUnit) + pixelsPerUnit;
 				p.Y = 586;
-				p.X = (int)mss + 400 + Xoffset;
+				p.X = (int)markerX + 400 + Xoffset;
 				this.labelOut.Location = p;
 			}
 			catch
