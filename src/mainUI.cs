@@ -206,7 +206,7 @@ namespace V4
         private string thisFrame;
         private string audioFormat;
         private string videoFormat;
-        private string fn;
+        private string seekTime;
         private string lastFrame;
         private double movieDuration;
         private double numFrames;
@@ -225,8 +225,8 @@ namespace V4
         int XAVC = 0;
         public int threads;
         int lastItem;
-        int rd;
-        int blu;
+        int red;
+        int blue;
         int PID;
         public int playStatus = 0;
         public int doAudio;

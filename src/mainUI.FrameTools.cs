@@ -29,7 +29,7 @@ namespace V4
             SaveFileDialog savefile = new SaveFileDialog();
             savefile.Filter = "TIFF Image (.tif)|*.tif";
 
-            // frameNum only names the saved file; the seek position passed to the encoder is fn.
+            // frameNum only names the saved file; the seek position passed to the encoder is seekTime.
             frameNum = (trackBar1.Value) / frameRate * .01;
 
             savefile.FileName = "Frame-" + frameNum;
@@ -38,13 +38,13 @@ namespace V4
             if (result == System.Windows.Forms.DialogResult.OK)
             {
                 // An empty position is sent as 0 so the -ss argument stays valid.
-                if (string.IsNullOrEmpty(fn))
+                if (string.IsNullOrEmpty(seekTime))
                 {
-                    fn = "0";
+                    seekTime = "0";
                 }
                 // -ss before -i seeks the input before decoding. The frame is scaled to 1920x1080
                 // RGB, and -y overwrites a file the dialog already confirmed.
-                argz = "-threads 4 -ss " + fn + " -i \"" + labelFileName.Text + "\" -vf scale=w=1920:h=1080 -vframes 1 -pix_fmt rgb24  -y \"" + savefile.FileName + "\"";
+                argz = "-threads 4 -ss " + seekTime + " -i \"" + labelFileName.Text + "\" -vf scale=w=1920:h=1080 -vframes 1 -pix_fmt rgb24  -y \"" + savefile.FileName + "\"";
                 Process proc = new Process();
                 proc.StartInfo.FileName = ffmpegV;
                 proc.StartInfo.Arguments = argz;
@@ -68,21 +68,21 @@ namespace V4
 
         /// <summary>
         /// Builds the out timecode as the in point (hours, minutes, seconds, frames strings) plus
-        /// the clip length of numFrames at frameRate. Example at 25 fps with 250 frames: frmNo = 10
-        /// s, so minit = 0, hrs = 0, secs = 10, and lfm = ceil(250 - 10*25) = 0 leftover frames.
+        /// the clip length of numFrames at frameRate. Example at 25 fps with 250 frames: clipSeconds = 10
+        /// s, so minit = 0, hrs = 0, secs = 10, and framesOut = ceil(250 - 10*25) = 0 leftover frames.
         /// </summary>
         void calcLastFrame( )
         {
-            double frmNo = (numFrames) / frameRate;
-            double lfm = (numFrames);
+            double clipSeconds = (numFrames) / frameRate;
+            double framesOut = (numFrames);
 
-            double minit = Math.Truncate(frmNo / 60) % 60;
-            double hrs = Math.Truncate(frmNo / 3600);
-            double secs = Math.Truncate(frmNo - ((hrs * 60 * 60) + (minit * 60)));
+            double minit = Math.Truncate(clipSeconds / 60) % 60;
+            double hrs = Math.Truncate(clipSeconds / 3600);
+            double secs = Math.Truncate(clipSeconds - ((hrs * 60 * 60) + (minit * 60)));
 
-           // lfm keeps only the frames left over after whole seconds. Ceiling rounds fractional
+           // framesOut keeps only the frames left over after whole seconds. Ceiling rounds fractional
            // rates up to a whole frame.
-           lfm = Math.Ceiling(lfm - ((hrs * 60 * 60) + (minit * 60) + secs) * frameRate);
+           framesOut = Math.Ceiling(framesOut - ((hrs * 60 * 60) + (minit * 60) + secs) * frameRate);
 
             hrs = hrs + double.Parse(hours, CultureInfo.InvariantCulture);
             minit = minit + double.Parse(minutes, CultureInfo.InvariantCulture);
@@ -93,19 +93,19 @@ namespace V4
                    // The +1 makes the out point one frame past the summed position. If frames is
                    // not a number, the frame field falls back to 0 and the stored string is reset
                    // as well.
-                   lfm = lfm + double.Parse(frames, System.Globalization.CultureInfo.InvariantCulture) + 1;
+                   framesOut = framesOut + double.Parse(frames, System.Globalization.CultureInfo.InvariantCulture) + 1;
                 }
                 catch
                 {
-                    lfm = 0;
+                    framesOut = 0;
                     frames = "0";
                 }
 
             // Each unit carries only once, so each field must already be within one period of its
             // limit. Hours wrap past 23 as on a 24-hour clock.
-            if (lfm > frameRate || lfm == frameRate)
+            if (framesOut > frameRate || framesOut == frameRate)
             {
-                lfm = lfm - frameRate;
+                framesOut = framesOut - frameRate;
                 secs++;
             }
             if (secs > 59)
@@ -173,13 +173,13 @@ namespace V4
             }
 
             string f;
-            double fms = System.Math.Floor(lfm);
+            double fms = System.Math.Floor(framesOut);
             f = "0" + fms;
 
             // Frames below 10 keep the "0" prefix set just above.
-            if (lfm > 10 || lfm == 10)
+            if (framesOut > 10 || framesOut == 10)
             {
-                double fs = System.Math.Floor(lfm);
+                double fs = System.Math.Floor(framesOut);
                 f = (fs).ToString();
             }
 
@@ -232,10 +232,10 @@ namespace V4
                 Color hslc = Color.FromArgb(c.R, c.G, c.B);
                 float hue = hslc.GetHue();
                 float sat = hslc.GetSaturation();
-                float bbs = hslc.GetBrightness();
+                float brightness = hslc.GetBrightness();
                 // Saturation and lightness are shown as percentages; hue stays in degrees, 0 to
                 // 360.
-                textBoxHue.Text = "H " + Math.Round(hue, 2).ToString() + " S " + Math.Round(sat * 100, 2).ToString() + " L " + Math.Round(bbs * 100, 2).ToString();
+                textBoxHue.Text = "H " + Math.Round(hue, 2).ToString() + " S " + Math.Round(sat * 100, 2).ToString() + " L " + Math.Round(brightness * 100, 2).ToString();
 
 
             }
@@ -263,7 +263,7 @@ namespace V4
                 ReleaseCapture();
                 // Sending a non-client button-down with hit-test 2 (caption) to the form lets the
                 // user drag the window from this control.
-                SendMessage(this.Handle, WM_NCLBUTTONDOWN, 2, 0);
+                SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 
@@ -282,7 +282,7 @@ namespace V4
             if (e.Button == MouseButtons.Left)
             {
                 ReleaseCapture();
-                SendMessage(this.Handle, WM_NCLBUTTONDOWN, 2, 0);
+                SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 
@@ -291,7 +291,7 @@ namespace V4
             if (e.Button == MouseButtons.Left)
             {
                 ReleaseCapture();
-                SendMessage(this.Handle, WM_NCLBUTTONDOWN, 2, 0);
+                SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 
@@ -317,7 +317,7 @@ namespace V4
             if (e.Button == MouseButtons.Left)
             {
                 ReleaseCapture();
-                SendMessage(this.Handle, WM_NCLBUTTONDOWN, 2, 0);
+                SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 
@@ -350,9 +350,9 @@ namespace V4
                 return;
             }
             
-            if (string.IsNullOrEmpty(fn))
+            if (string.IsNullOrEmpty(seekTime))
             {
-                fn = "0";
+                seekTime = "0";
             }
 
             // Clear the pictures first so the old frame is not shown while the new one is made.
@@ -371,7 +371,7 @@ namespace V4
             catch
             {
             }
-            argz = "-threads 4 -ss " + fn + " -i \"" + labelFileName.Text + "\" -vf scale=w=1920:h=1080 -vframes 1 -pix_fmt rgb24  -y \"" + tmpDirRoot + "\\relay.png\"";
+            argz = "-threads 4 -ss " + seekTime + " -i \"" + labelFileName.Text + "\" -vf scale=w=1920:h=1080 -vframes 1 -pix_fmt rgb24  -y \"" + tmpDirRoot + "\\relay.png\"";
             
             Process proc = new Process();
             proc.StartInfo.FileName = ffmpegV;
@@ -394,10 +394,10 @@ namespace V4
 }
         private void labelAspect_Click(object sender, EventArgs e)
         {
-            Label e1 = (Label)sender;
+            Label label = (Label)sender;
             // Opens the aspect menu right under the clicked label, in screen coordinates.
-            Point pt = new Point(0, e1.Height);
-            pt = e1.PointToScreen(pt);
+            Point pt = new Point(0, label.Height);
+            pt = label.PointToScreen(pt);
             contextMenuStripDAR.Show(pt);
         }
 
@@ -424,7 +424,7 @@ namespace V4
             aspect = 1.85;
             // loc.Y sets the top of the masked player for each ratio; setAspect then sets its
             // height and X.
-            loc.Y = cCaption; 
+            loc.Y = 25;
             setAspect();
         }
 
@@ -692,9 +692,9 @@ namespace V4
 
         private void button8_Click(object sender, EventArgs e)
         {
-            Button e1 = (Button)sender;
-            Point pt = new Point(0, e1.Height);
-            pt = e1.PointToScreen(pt);
+            Button button = (Button)sender;
+            Point pt = new Point(0, button.Height);
+            pt = button.PointToScreen(pt);
             contextMenuStripDAR.Show(pt);
         }
 

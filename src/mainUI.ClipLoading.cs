@@ -32,14 +32,13 @@ namespace V4
 		/// </summary>
 		public bool PreFilterMessage(ref Message m) {
 			if (m.Msg == 0x20A) {
-				int num = (int)m.LParam;
-				Point point = new Point(num & 0xFFFF, (int)m.LParam >> 0x10);
-				IntPtr intPtr = WindowFromPoint(point);
+				Point screenPoint = new Point((int)m.LParam & 0xFFFF, (int)m.LParam >> 0x10);
+				IntPtr hWnd = WindowFromPoint(screenPoint);
 				// Forwards only to a different window that belongs to this application. Returning
 				// true swallows the original message, so the wheel is not handled twice.
-				if (intPtr != IntPtr.Zero && intPtr != m.HWnd && Control.FromHandle(intPtr) != null) {
+				if (hWnd != IntPtr.Zero && hWnd != m.HWnd && Control.FromHandle(hWnd) != null) {
 					if (listView1.Location.Y > 1) {
-						SendMessage(intPtr, m.Msg, m.WParam, m.LParam);
+						SendMessage(hWnd, m.Msg, m.WParam, m.LParam);
 						return true;
 					}
 				}
@@ -177,8 +176,6 @@ namespace V4
 			ffmpegV = ((formRenderBatch)Application.OpenForms["formRenderBatch"]).ffmpegVer;
 			VolLev = 1;
 			labelVolLevel.Text = VolLev.ToString();
-			int devNum;
-			devNum = MidiIn.NumberOfDevices;
 			for (int dev = 0; dev < MidiIn.NumberOfDevices; dev++)
 			{
 				boxMIDIIn.Items.Add(MidiIn.DeviceInfo(dev).ProductName);
@@ -211,7 +208,7 @@ namespace V4
 				var pos = this.PointToClient(new Point((int)(m.LParam.ToInt64() & 0xffff), (int)((m.LParam.ToInt64() & 0xffff0000L) >> 16)));
 				var clientSize = this.ClientSize;
 
-				if (pos.X >= clientSize.Width - 16 && pos.Y >= clientSize.Height - 16 && clientSize.Height >= 16)
+				if (pos.X >= clientSize.Width - cGrip && pos.Y >= clientSize.Height - cGrip && clientSize.Height >= cGrip)
 				{
 					// Mirrored (right-to-left) layouts report the bottom-left code so the grip
 					// follows the visual corner.
@@ -323,9 +320,9 @@ namespace V4
 			if (e.Button == MouseButtons.Left)
 			{
 				ReleaseCapture();
-				// Sending WM_NCLBUTTONDOWN with 0x2 (HTCAPTION) after releasing capture lets
+				// Sending WM_NCLBUTTONDOWN with HT_CAPTION after releasing capture lets
 				// Windows drag the form as if by its title bar.
-				SendMessage(Handle, WM_NCLBUTTONDOWN, 0x2, 0);
+				SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
 			}
 		}
 
@@ -342,7 +339,7 @@ namespace V4
 		{
 			if (splitContainer1.SplitterDistance <= 40)
 			{
-				splitContainer1.Panel1.BackColor = Color.FromArgb(255, 255, 128, 0); ;
+				splitContainer1.Panel1.BackColor = Color.FromArgb(255, 255, 128, 0);
 			}
 			else
 			{
@@ -367,10 +364,10 @@ namespace V4
 		{
 			e.DrawDefault = false;
 
-			Color color = Color.FromArgb(20, 20, cCaption);
+			Color color = Color.FromArgb(20, 20, 25);
 			Color colSelect = Color.FromArgb(30, 30, 35);
 
-			// Odd rows take a blue that depends on cCaption. Even rows use the fixed dark grey.
+			// Odd rows and even rows each take a fixed dark grey.
 			// Set only on a change: under Mono each set repaints the list, which raises this event again.
 			Color rowColor = (e.ItemIndex % 2 == 1) ? Color.FromArgb(255, color.R, color.G, color.B) : Color.FromArgb(255, colSelect.R, colSelect.G, colSelect.B);
 			if (e.Item.BackColor != rowColor) e.Item.BackColor = rowColor;
@@ -390,24 +387,24 @@ namespace V4
 			// clip.
 			if (Control.MouseButtons == MouseButtons.Right) return;
 			if (listView1.SelectedIndices.Count != 1) return;
-			int frameIndex = listView1.SelectedIndices[0];
-			if (frameIndex >= 0)
+			int selectedRow = listView1.SelectedIndices[0];
+			if (selectedRow >= 0)
 			{
-				origFile = listView1.Items[frameIndex].Text;
+				origFile = listView1.Items[selectedRow].Text;
 			}
 			// A missing file is dropped from the list. lastItem moves up with the rows below it, so
 			// it stays a valid index.
 			if (!File.Exists(origFile))
 			{
 				MessageBox.Show("File not found - removing...");
-				listView1.Items[frameIndex].Remove();
-				if (frameIndex <= lastItem && lastItem > 0) lastItem--;
+				listView1.Items[selectedRow].Remove();
+				if (selectedRow <= lastItem && lastItem > 0) lastItem--;
 				return;
 			}
 			// Turns the previously loaded row grey again. lastItem must be a valid index here.
 			listView1.Items[lastItem].ForeColor = Color.DarkGray;
-			listView1.Items[frameIndex].ForeColor = Color.OrangeRed;
-			lastItem = frameIndex;
+			listView1.Items[selectedRow].ForeColor = Color.OrangeRed;
+			lastItem = selectedRow;
 			this.loadClip();
 		}
 
@@ -421,8 +418,8 @@ namespace V4
 			QT1.FileName = Application.StartupPath + "\\black.png";
 			QT1.Invalidate();
 			playStatus = 0;
-			rd = 256;
-			blu = 0;
+			red = 256;
+			blue = 0;
 			labelInTC.Text = "00:00:00:00";
 			labelOutTC.Text = "00:00:00:00";
 			labelSliceTime.Text = "0.00";
@@ -444,7 +441,7 @@ namespace V4
 			labelFileName.Text = origFile;
 			this.getScopeImage();
 			paintPicture();
-			splitContainer1.Panel1.BackColor = Color.FromArgb(255, 255, 128, 0); ;
+			splitContainer1.Panel1.BackColor = Color.FromArgb(255, 255, 128, 0);
 			splitContainer1.SplitterDistance = 0;
 			splitContainer1.Visible = true;
 			//if it is an xdcam or another container wrap it first on the fly
@@ -489,8 +486,7 @@ namespace V4
 
 			splitContainer1.Visible = false;
 			calcLastFrame();
-			string timestring = labelOutTC.Text;
-			labelSliceTime.Text = timestring;
+			labelSliceTime.Text = labelOutTC.Text;
 			timerPause.Enabled = true;
 		}
 
@@ -646,7 +642,6 @@ namespace V4
 				if (Regex.IsMatch(ffOut[i], @"(^|\s)(\d+)x(\d+)(\s|$)"))
 				{
 					resolution = ffOut[i];
-					string[] rez = Regex.Split(ffOut[i], @"x");
 					labelRez1.Text = ffOut[i];
 				}
 				if (Regex.IsMatch(ffOut[i], @"(^|\s)Duration:(\s|$)"))
@@ -829,18 +824,18 @@ namespace V4
 			{
 				// The seek time is frameNum / frameRate, e.g. frame 125 at 25 fps is 5. ToString
 				// follows the current culture, so a decimal comma becomes a point for ffmpeg.
-				fn = ((frameNum / frameRate)).ToString();
-				fn = Regex.Replace(fn, @",", ".");
+				seekTime = (frameNum / frameRate).ToString();
+				seekTime = Regex.Replace(seekTime, @",", ".");
 				string meta = "";
 				string ext = Path.GetExtension(labelFileName.Text).ToUpper();
-				meta = ":in_range=pc:out_range=tv"; ;
+				meta = ":in_range=pc:out_range=tv";
 				if (ext != ".MXF" && ext != ".M2V")
 				{
 					meta = ":in_color_matrix=bt709:out_color_matrix=bt601" + meta;
 				}
 				// -ss before -i seeks on input. One frame is written at 480x270 as rgb24, the size
 				// of the scope bitmaps, and overwrites scopes.tif each time.
-				argz = "-threads 4 -ss " + fn + " -i \"" + labelFileName.Text + "\" -vf scale=w=480:h=270" + meta + " -vframes 1 -pix_fmt rgb24  -y \"" + tmpDirRoot + "\\scopes.tif\"";
+				argz = "-threads 4 -ss " + seekTime + " -i \"" + labelFileName.Text + "\" -vf scale=w=480:h=270" + meta + " -vframes 1 -pix_fmt rgb24  -y \"" + tmpDirRoot + "\\scopes.tif\"";
 				Process scopesi = new Process();
 				scopesi.StartInfo.FileName = ffmpegV;
 				scopesi.StartInfo.Arguments = argz;
@@ -962,11 +957,10 @@ namespace V4
 				double max = trackBar1.Maximum;
 				// The marker is placed across a 1000 px span. For example, value 500 on a maximum
 				// of 1000 gives 501, so X is 901 + Xoffset.
-				double ms = 1000f / max;
-				double mss = (val * ms) + ms;
+				double pixelsPerUnit = 1000f / max;
+				double markerX = (val * pixelsPerUnit) + pixelsPerUnit;
 				p = this.labelIn.Location;
-				p.Y = p.Y;
-				p.X = (int)mss + 400 + Xoffset;
+				p.X = (int)markerX + 400 + Xoffset;
 				this.labelIn.Location = p;
 			}
 			catch
@@ -1000,10 +994,10 @@ namespace V4
 				labelCurrTime.Text = labelMarkOut.Text;
 				double val = trackBar1.Value;
 				double max = trackBar1.Maximum;
-				double ms = 1001f / max;
-				double mss = (val * ms) + ms;
+				double pixelsPerUnit = 1001f / max;
+				double markerX = (val * pixelsPerUnit) + pixelsPerUnit;
 				p.Y = 586;
-				p.X = (int)mss + 400 + Xoffset;
+				p.X = (int)markerX + 400 + Xoffset;
 				this.labelOut.Location = p;
 			}
 			catch
